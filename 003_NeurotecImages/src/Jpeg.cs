@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using Neurotec.IO;
 
 namespace Neurotec.Images
 {

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using Neurotec.IO;
 using System.Text;
 
 namespace Neurotec.Images

@@ -26,7 +26,7 @@ namespace Neurotec.Images
 		public static string GetOpenFileFilter()
 		{
 			StringBuilder sb = new StringBuilder();
-			foreach (var imageFormat in NImageFormat.Formats)
+			foreach (NImageFormat imageFormat in NImageFormat.Formats)
 			{
 				if (imageFormat.CanRead)
 				{
@@ -43,7 +43,7 @@ namespace Neurotec.Images
 		public static string GetSaveFileFilter()
 		{
 			StringBuilder sb = new StringBuilder();
-			foreach (var imageFormat in NImageFormat.Formats)
+			foreach (NImageFormat imageFormat in NImageFormat.Formats)
 			{
 				if (imageFormat.CanWrite)
 				{
@@ -69,7 +69,7 @@ namespace Neurotec.Images
 			{
 				sb.AppendFormat("All Image Files ({0})|{0}", GetOpenFileFilter());
 			}
-			foreach (var imageFormat in NImageFormat.Formats)
+			foreach (NImageFormat imageFormat in NImageFormat.Formats)
 			{
 				if (imageFormat.CanRead)
 				{
@@ -92,7 +92,7 @@ namespace Neurotec.Images
 		public static string GetSaveFileFilterString()
 		{
 			StringBuilder sb = new StringBuilder();
-			foreach (var imageFormat in NImageFormat.Formats)
+			foreach (NImageFormat imageFormat in NImageFormat.Formats)
 			{
 				if (imageFormat.CanWrite)
 				{

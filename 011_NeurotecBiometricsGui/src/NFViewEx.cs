@@ -974,7 +974,7 @@ namespace Neurotec.Biometrics.Gui
 					}
 				}
 
-				if (_pathMinutiaDiplayFormat != MinutiaNumberDiplayFormat.None)
+				if (_pathMinutiaDiplayFormat != MinutiaNumberDiplayFormat.DontDisplay)
 				{
 					//red number next to the minutia
 					if (_pathMinutiaDiplayFormat == MinutiaNumberDiplayFormat.CloseToMinutia || _pathMinutiaDiplayFormat == MinutiaNumberDiplayFormat.Both)
