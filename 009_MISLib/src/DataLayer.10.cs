@@ -6,24 +6,8 @@ using System.Security;
 using Advantage.Data.Provider;
 
 using Rebex.Net;
-using Rebex.IO;
-using Rebex.Security.Cryptography;
 using MISLib.Objects;
-using MISLib.Reports.Expiration;
-using MISLib.Exceptions;
 
-using Interop.SendPmt;
-using MISLib.Reports;
-using MISLib.Reports.Contracts;
-using MISLib.Reports.Revenue;
-using MISLib.Reports.ClassUsage;
-using MISLib.Reports.ClassPopularity;
-using MISLib.Reports.Demography;
-using MISLib.Reports.Booklet;
-using MISLib.Reports.Directory;
-using MISLib.Reports.Financial;
-using MISLib.Reports.Membership;
-using MISLib.Reports.Statistics;
 using MISLib.Utilities;
 
 namespace MISLib

@@ -652,7 +652,7 @@ namespace MISLib
                         walkInTimeClock.EndTime = Format.NCDate(reader["EndTime"]);
                     else
                         walkInTimeClock.EndTime = null;
-                    // The value read here is not used, and HoursSpan stays 0 on each item.
+                    // The value read here is not used; HoursSpan is worked out from the times when read.
                     int hours = walkInTimeClock.HoursSpan;
 
                     list.Add(walkInTimeClock);

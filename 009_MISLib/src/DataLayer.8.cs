@@ -1,6 +1,5 @@
 using Advantage.Data.Provider;
 using MISLib;
-using MISLib.ObjectMapping;
 using MISLib.Objects;
 using MISLib.Utilities;
 using System;

@@ -7,7 +7,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using DevExpress.XtraScheduler;
 using DevExpress.XtraScheduler.Printing;
-using MISLib.Member;
+using MISLib.Members;
 using MISLib.Objects;
 using Advantage.Data.Provider;
 

@@ -5,7 +5,7 @@ using Advantage.Data.Provider;
 using MISLib.Objects;
 using MISLib.Utilities;
 
-namespace MISLib.Member
+namespace MISLib.Members
 {
     /// <summary>
     /// Reads members from the Members table. Each call opens its own connection.

@@ -1,5 +1,4 @@
 using System;
-using MISLib.DAL;
 using MISLib.Utilities;
 
 namespace MISLib.Objects

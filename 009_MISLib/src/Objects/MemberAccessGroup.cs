@@ -1,5 +1,4 @@
 using System;
-using MISLib.DAL;
 
 namespace MISLib.Objects
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using MISLib.Utilities;
-using MISLib.DAL;
 
 namespace MISLib.Objects
 {

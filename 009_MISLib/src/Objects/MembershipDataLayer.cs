@@ -1,5 +1,4 @@
 using System;
-using MISLib.Data.Abstract;
 using Advantage.Data.Provider;
 using MISLib.Utilities;
 

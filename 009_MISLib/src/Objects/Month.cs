@@ -1,4 +1,3 @@
-using MISLib.DAL;
 using MISLib.Utilities;
 
 namespace MISLib.Objects

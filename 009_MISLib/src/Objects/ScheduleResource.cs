@@ -1,4 +1,3 @@
-using MISLib.DAL;
 
 namespace MISLib.Objects
 {

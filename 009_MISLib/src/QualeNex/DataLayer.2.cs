@@ -1,10 +1,10 @@
 using System;
 using System.Text;
 using Advantage.Data.Provider;
-using QualeNex.Objects;
-using QualeNex.Utilities;
+using MISLib.Objects;
+using MISLib.Utilities;
 
-namespace QualeNex {
+namespace MISLib {
     
     
     public partial class DataLayer {

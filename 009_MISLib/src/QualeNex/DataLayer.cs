@@ -1,12 +1,12 @@
 using Advantage.Data.Provider;
-using QualeNex.Objects;
-using QualeNex.Utilities;
+using MISLib.Objects;
+using MISLib.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Text;
 
-namespace QualeNex
+namespace MISLib
 {
     public partial class DataLayer
     {

@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.IO;
 using System.Resources;
-using Rebex.Security.Cryptography;
 using System.Security.Cryptography;
 
 namespace MISLib.Utilities

@@ -8,19 +8,19 @@ namespace MISLib.Utilities
     /// Null-coalescing converters for database values. Both null and DBNull map to the type's
     /// default: false, empty string, 0, 0.0 or DateTime.MinValue.
     /// </summary>
-    public class Format
+    public static class Format
     {
-        public static bool NCBool(object value)
+        public static bool NCBool(this object value)
         {
             return (!(value == DBNull.Value || value == null)) ? Convert.ToBoolean(value) : false;            
         }
 
-        public static string NCStr(object value)
+        public static string NCStr(this object value)
         {
             return (!(value == DBNull.Value || value == null)) ? value.ToString() : string.Empty;        
         }
 
-        public static int NCInt(object value)
+        public static int NCInt(this object value)
         {
             // Only null and DBNull are caught. A non-numeric string still makes Convert throw.
             return (!(value == DBNull.Value || value == null)) ? Convert.ToInt32(value) : 0;            
@@ -31,7 +31,7 @@ namespace MISLib.Utilities
             return (!(value == DBNull.Value || value == null)) ? Convert.ToInt64(value) : 0;
         }
 
-        public static DateTime NCDate(object value)
+        public static DateTime NCDate(this object value)
         {
             DateTime dt;
 
@@ -48,7 +48,7 @@ namespace MISLib.Utilities
             return dt;
         }
 
-        public static double NCDbl(object value)
+        public static double NCDbl(this object value)
         {
             return (!(value == DBNull.Value || value == null)) ? Convert.ToDouble(value) : 0.0;
         }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using MISLib.Data.Abstract;
 using Advantage.Data.Provider;
 using MISLib.Utilities;
 using MISLib.Objects;

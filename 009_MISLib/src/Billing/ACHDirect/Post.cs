@@ -24,6 +24,7 @@ namespace MISLib.Billing.ACHDirect
             CCCredit = 13,
             CCVoid = 14,
             RecurrDelete = 42,
+            CreditCardSale = CCSale, ElectronicCheckDebit = EFTSale, CREDIT = CCSale, ACHCREDIT = EFTSale,
         }
 
         private String _merchantId;

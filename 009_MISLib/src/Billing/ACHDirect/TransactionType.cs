@@ -1,6 +1,5 @@
 using System;
 using MISLib.Utilities;
-using MISLib.DAL;
 
 namespace MISLib.Billing.ACHDirect
 {

@@ -8,8 +8,8 @@ namespace MISLib.Billing.ACHDirect
 {
     public class Utilities
     {
-        public enum AdjustType { FixedDate = 1, AddSpan = 2 };
-        public enum AddSpanType { AddDays = 1, AddMonths = 2, AddYears = 3 };
+        public enum AdjustType { FixedDate = 1, AddSpan = 2, ADS_ADJUST_SET = FixedDate, ADS_ADJUST_ADD = AddSpan };
+        public enum AddSpanType { AddDays = 1, AddMonths = 2, AddYears = 3, ADS_ADDSPAN_DAY = AddDays, ADS_ADDSPAN_MONTH = AddMonths, ADS_ADDSPAN_YEAR = AddYears };
 
         #region Fields
 
