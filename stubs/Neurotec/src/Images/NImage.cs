@@ -155,25 +155,25 @@ namespace Neurotec.Images
 		internal byte[] GetGrayscalePixels()
 		{
 			int width = (int)Width, height = (int)Height, stride = (int)Stride;
+			bool gray = NativePixelFormat == GrayscalePixelFormat;
 			byte[] pixels = GetPixels();
-			if (NativePixelFormat == GrayscalePixelFormat && stride == width) return pixels;
-			byte[] gray = new byte[width * height];
+			if (gray && stride == width) return pixels;
+			byte[] levels = new byte[width * height];
 			for (int y = 0; y != height; y++)
 			{
 				for (int x = 0; x != width; x++)
 				{
 					int s = y * stride;
-					gray[y * width + x] = NativePixelFormat == GrayscalePixelFormat ? pixels[s + x]
+					levels[y * width + x] = gray ? pixels[s + x]
 						: (byte)((pixels[s + x * 3] * 299 + pixels[s + x * 3 + 1] * 587 + pixels[s + x * 3 + 2] * 114) / 1000);
 				}
 			}
-			return gray;
+			return levels;
 		}
 
 		private byte[] GetPixels()
 		{
-			IntPtr pixels;
-			NResult.Check(NativeMethods.NImageGetPixels(Handle, out pixels));
+			IntPtr pixels = Get<IntPtr>(NativeMethods.NImageGetPixels);
 			byte[] result = NCore.PtrToArray(pixels, (int)(Stride * Height));
 			GC.KeepAlive(this);
 			return result;
@@ -188,71 +188,27 @@ namespace Neurotec.Images
 			}
 		}
 
-		internal int NativePixelFormat
+		private delegate int NativeGetter<T>(IntPtr hImage, out T value);
+
+		private T Get<T>(NativeGetter<T> getter)
 		{
-			get
-			{
-				int value;
-				NResult.Check(NativeMethods.NImageGetPixelFormat(Handle, out value));
-				GC.KeepAlive(this);
-				return value;
-			}
+			T value;
+			NResult.Check(getter(Handle, out value));
+			GC.KeepAlive(this);
+			return value;
 		}
 
-		public uint Width
-		{
-			get
-			{
-				uint value;
-				NResult.Check(NativeMethods.NImageGetWidth(Handle, out value));
-				GC.KeepAlive(this);
-				return value;
-			}
-		}
+		internal int NativePixelFormat { get { return Get<int>(NativeMethods.NImageGetPixelFormat); } }
 
-		public uint Height
-		{
-			get
-			{
-				uint value;
-				NResult.Check(NativeMethods.NImageGetHeight(Handle, out value));
-				GC.KeepAlive(this);
-				return value;
-			}
-		}
+		public uint Width { get { return Get<uint>(NativeMethods.NImageGetWidth); } }
 
-		internal uint Stride
-		{
-			get
-			{
-				uint value;
-				NResult.Check(NativeMethods.NImageGetStride(Handle, out value));
-				GC.KeepAlive(this);
-				return value;
-			}
-		}
+		public uint Height { get { return Get<uint>(NativeMethods.NImageGetHeight); } }
 
-		public float HorzResolution
-		{
-			get
-			{
-				float value;
-				NResult.Check(NativeMethods.NImageGetHorzResolution(Handle, out value));
-				GC.KeepAlive(this);
-				return value;
-			}
-		}
+		internal uint Stride { get { return Get<uint>(NativeMethods.NImageGetStride); } }
 
-		public float VertResolution
-		{
-			get
-			{
-				float value;
-				NResult.Check(NativeMethods.NImageGetVertResolution(Handle, out value));
-				GC.KeepAlive(this);
-				return value;
-			}
-		}
+		public float HorzResolution { get { return Get<float>(NativeMethods.NImageGetHorzResolution); } }
+
+		public float VertResolution { get { return Get<float>(NativeMethods.NImageGetVertResolution); } }
 
 		/// <summary>
 		/// The palette of an indexed image. The stand-in keeps grayscale and colour images only,
