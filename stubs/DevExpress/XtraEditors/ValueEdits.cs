@@ -1,0 +1,314 @@
+// Stand-in for DateEdit, TimeEdit, SpinEdit and CheckEdit of DevExpress.XtraEditors (DevExpress
+// WinForms), on WinForms' DateTimePicker, NumericUpDown and CheckBox. Each has EditValue with
+// EditValueChanging/EditValueChanged, so "EditValue" can be data-bound; null and DBNull leave a
+// date empty, a number 0 and a check box unchecked.
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraEditors
+{
+    public class DateEdit : DateTimePicker
+    {
+        readonly RepositoryItemDateEdit properties;
+        object editValue;
+        bool syncing;
+
+        public DateEdit()
+        {
+            properties = CreateProperties();
+            properties.Changed += (s, e) => OnPropertiesChanged();
+            Format = DateTimePickerFormat.Short;
+            ShowEmpty();
+        }
+
+        protected virtual RepositoryItemDateEdit CreateProperties() => new RepositoryItemDateEdit();
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public RepositoryItemDateEdit Properties => properties;
+
+        public string ToolTip { get; set; } = "";
+
+        public event EventHandler EditValueChanged { add => properties.EditValueChanged += value; remove => properties.EditValueChanged -= value; }
+        public event ChangingEventHandler EditValueChanging { add => properties.EditValueChanging += value; remove => properties.EditValueChanging -= value; }
+
+        /// <summary>The date, or null; a date equal to Properties.NullDate counts as empty.</summary>
+        [Bindable(true)]
+        public object EditValue
+        {
+            get => editValue;
+            set
+            {
+                object v = value;
+                if (v is DateTime d && properties.NullDate != DateTime.MinValue && d == properties.NullDate) v = null;
+                else if (v is string s) v = DateTime.TryParse(s, out DateTime p) ? (object)p : null;
+                Change(v);
+            }
+        }
+
+        /// <summary>The date shown; DateTime.MinValue when the editor is empty.</summary>
+        public DateTime DateTime
+        {
+            get => editValue is DateTime d ? d : DateTime.MinValue;
+            set => EditValue = value;
+        }
+
+        public override string Text
+        {
+            get => TextEdit.IsNull(editValue) ? "" : base.Text;
+            set => base.Text = value;
+        }
+
+        void Change(object v)
+        {
+            if (TextEdit.IsNull(v)) v = TextEdit.IsNull(editValue) ? editValue : null;
+            if (Equals(v, editValue)) { Show(); return; }
+            var e = new ChangingEventArgs(editValue, v);
+            properties.RaiseEditValueChanging(this, e);
+            if (e.Cancel) { Show(); return; }
+            editValue = e.NewValue;
+            Show();
+            properties.RaiseEditValueChanged(this, EventArgs.Empty);
+        }
+
+        void Show()
+        {
+            syncing = true;
+            try
+            {
+                if (editValue is DateTime d)
+                {
+                    if (d < MinDate) d = MinDate;
+                    if (d > MaxDate) d = MaxDate;
+                    ApplyFormat();
+                    Value = d;
+                }
+                else ShowEmpty();
+            }
+            finally { syncing = false; }
+        }
+
+        void ShowEmpty()
+        {
+            Format = DateTimePickerFormat.Custom;
+            CustomFormat = " ";
+        }
+
+        protected virtual void ApplyFormat()
+        {
+            string f = properties.DisplayFormat.NetFormat;
+            if (properties.Mask.UseMaskAsDisplayFormat && properties.Mask.EditMask.Length > 1) f = properties.Mask.EditMask;
+            if (f.Length > 1) { Format = DateTimePickerFormat.Custom; CustomFormat = f; }
+            else if (f == "t" || f == "T") Format = DateTimePickerFormat.Time;
+            else if (f == "D") Format = DateTimePickerFormat.Long;
+            else Format = DateTimePickerFormat.Short;
+        }
+
+        protected override void OnValueChanged(EventArgs eventargs)
+        {
+            if (!syncing)
+            {
+                DateTime v = Value;
+                if (TextEdit.IsNull(editValue)) ApplyFormat();
+                if (editValue is DateTime old && Format != DateTimePickerFormat.Time) v = v.Date + old.TimeOfDay;
+                Change(v);
+            }
+            base.OnValueChanged(eventargs);
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            if ((e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back) && properties.AllowNullInput) { Change(null); e.Handled = true; }
+            base.OnKeyDown(e);
+        }
+
+        protected virtual void OnPropertiesChanged()
+        {
+            if (editValue is DateTime) { syncing = true; ApplyFormat(); syncing = false; }
+        }
+    }
+
+    /// <summary>A time editor: EditValue and Time are a DateTime whose time of day is edited.</summary>
+    public class TimeEdit : DateEdit
+    {
+        public TimeEdit()
+        {
+            ShowUpDown = true;
+        }
+
+        protected override RepositoryItemDateEdit CreateProperties() => new RepositoryItemDateEdit();
+
+        public DateTime Time
+        {
+            get => DateTime;
+            set => EditValue = value;
+        }
+
+        protected override void ApplyFormat()
+        {
+            string f = Properties.DisplayFormat.NetFormat;
+            if (Properties.Mask.EditMask.Length > 1) f = Properties.Mask.EditMask;
+            if (f.Length > 1) { Format = DateTimePickerFormat.Custom; CustomFormat = f; }
+            else Format = DateTimePickerFormat.Time;
+        }
+    }
+
+    public class SpinEdit : NumericUpDown
+    {
+        readonly RepositoryItemSpinEdit properties;
+        object editValue = 0m;
+        bool syncing;
+
+        public SpinEdit()
+        {
+            properties = new RepositoryItemSpinEdit();
+            properties.Changed += (s, e) => OnPropertiesChanged();
+            Minimum = decimal.MinValue;
+            Maximum = decimal.MaxValue;
+            DecimalPlaces = 2;
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public RepositoryItemSpinEdit Properties => properties;
+
+        public string ToolTip { get; set; } = "";
+
+        public event EventHandler EditValueChanged { add => properties.EditValueChanged += value; remove => properties.EditValueChanged -= value; }
+        public event ChangingEventHandler EditValueChanging { add => properties.EditValueChanging += value; remove => properties.EditValueChanging -= value; }
+
+        /// <summary>The number (decimal); null and DBNull show as 0.</summary>
+        [Bindable(true)]
+        public object EditValue
+        {
+            get => editValue;
+            set
+            {
+                object v = value;
+                if (v is string s) v = decimal.TryParse(s, out decimal d) ? (object)d : 0m;
+                else if (!TextEdit.IsNull(v)) v = Convert.ToDecimal(v);
+                Change(v);
+            }
+        }
+
+        public new decimal Value
+        {
+            get => TextEdit.IsNull(editValue) ? 0m : (decimal)editValue;
+            set => EditValue = value;
+        }
+
+        void Change(object v)
+        {
+            if (Equals(v, editValue)) { Show(); return; }
+            var e = new ChangingEventArgs(editValue, v);
+            properties.RaiseEditValueChanging(this, e);
+            if (e.Cancel) { Show(); return; }
+            editValue = e.NewValue;
+            Show();
+            properties.RaiseEditValueChanged(this, EventArgs.Empty);
+        }
+
+        void Show()
+        {
+            syncing = true;
+            try
+            {
+                decimal d = TextEdit.IsNull(editValue) ? 0m : Convert.ToDecimal(editValue);
+                base.Value = Math.Max(Minimum, Math.Min(Maximum, d));
+            }
+            finally { syncing = false; }
+        }
+
+        protected override void OnValueChanged(EventArgs e)
+        {
+            if (!syncing) Change(base.Value);
+            base.OnValueChanged(e);
+        }
+
+        protected virtual void OnPropertiesChanged()
+        {
+            syncing = true;
+            try
+            {
+                bool bounded = properties.MinValue != 0 || properties.MaxValue != 0;
+                Minimum = bounded ? properties.MinValue : decimal.MinValue;
+                Maximum = bounded ? properties.MaxValue : decimal.MaxValue;
+                Increment = properties.Increment;
+                string f = properties.DisplayFormat.NetFormat;
+                if (!properties.IsFloatValue) DecimalPlaces = 0;
+                else if (f.Length > 1 && (f[0] == 'n' || f[0] == 'N' || f[0] == 'c' || f[0] == 'C' || f[0] == 'f' || f[0] == 'F') && int.TryParse(f.Substring(1), out int places)) DecimalPlaces = places;
+                ReadOnly = properties.ReadOnly;
+            }
+            finally { syncing = false; }
+            Show();
+        }
+    }
+
+    public class CheckEdit : CheckBox
+    {
+        readonly RepositoryItemCheckEdit properties;
+        bool syncing;
+        object editValue = false;
+
+        public CheckEdit()
+        {
+            properties = new RepositoryItemCheckEdit();
+            properties.Changed += (s, e) => { if (properties.Caption != "") base.Text = properties.Caption; AutoCheck = !properties.ReadOnly; };
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public RepositoryItemCheckEdit Properties => properties;
+
+        public string ToolTip { get; set; } = "";
+
+        public override string Text
+        {
+            get => base.Text;
+            set { base.Text = value; }
+        }
+
+        public event EventHandler EditValueChanged { add => properties.EditValueChanged += value; remove => properties.EditValueChanged -= value; }
+        public event ChangingEventHandler EditValueChanging { add => properties.EditValueChanging += value; remove => properties.EditValueChanging -= value; }
+
+        /// <summary>ValueChecked (true) or ValueUnchecked (false); null and DBNull show unchecked.</summary>
+        [Bindable(true)]
+        public object EditValue
+        {
+            get => editValue;
+            set => Change(value, true);
+        }
+
+        bool IsCheckedValue(object v)
+        {
+            if (TextEdit.IsNull(v)) return false;
+            if (Equals(v, properties.ValueChecked)) return true;
+            if (v is bool b) return b;
+            try { return Convert.ToBoolean(v); } catch (Exception) { return false; }
+        }
+
+        void Change(object v, bool show)
+        {
+            if (Equals(v, editValue)) { if (show) Show(); return; }
+            var e = new ChangingEventArgs(editValue, v);
+            properties.RaiseEditValueChanging(this, e);
+            if (e.Cancel) { Show(); return; }
+            editValue = e.NewValue;
+            Show();
+            properties.RaiseEditValueChanged(this, EventArgs.Empty);
+        }
+
+        void Show()
+        {
+            syncing = true;
+            try { Checked = IsCheckedValue(editValue); }
+            finally { syncing = false; }
+        }
+
+        protected override void OnCheckedChanged(EventArgs e)
+        {
+            if (!syncing) Change(Checked ? properties.ValueChecked : properties.ValueUnchecked, false);
+            base.OnCheckedChanged(e);
+        }
+    }
+}
