@@ -106,17 +106,26 @@ namespace DevExpress.XtraPrinting
             StreamWriter w = new StreamWriter(stream, new UTF8Encoding(false), 1024, true);
             foreach (DocumentPage page in Pages)
             {
-                SortedDictionary<int, List<TextBrick>> rows = new SortedDictionary<int, List<TextBrick>>();
+                // Texts whose tops lie within a few hundredths of an inch of each other share a row.
+                List<TextBrick> texts = new List<TextBrick>();
                 foreach (Brick b in page.Bricks)
                 {
                     TextBrick t = b as TextBrick;
-                    if (t == null || string.IsNullOrEmpty(t.Text)) continue;
-                    int key = (int)Math.Round(t.Bounds.Top);
-                    List<TextBrick> row;
-                    if (!rows.TryGetValue(key, out row)) rows[key] = row = new List<TextBrick>();
-                    row.Add(t);
+                    if (t != null && !string.IsNullOrEmpty(t.Text)) texts.Add(t);
                 }
-                foreach (List<TextBrick> row in rows.Values)
+                texts.Sort((a, c) => a.Bounds.Top.CompareTo(c.Bounds.Top));
+                List<List<TextBrick>> rows = new List<List<TextBrick>>();
+                float rowTop = float.MinValue;
+                foreach (TextBrick t in texts)
+                {
+                    if (t.Bounds.Top > rowTop + 4F)
+                    {
+                        rows.Add(new List<TextBrick>());
+                        rowTop = t.Bounds.Top;
+                    }
+                    rows[rows.Count - 1].Add(t);
+                }
+                foreach (List<TextBrick> row in rows)
                 {
                     row.Sort((a, c) => a.Bounds.Left.CompareTo(c.Bounds.Left));
                     List<string> cells = new List<string>();

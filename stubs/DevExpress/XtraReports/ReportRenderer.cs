@@ -417,7 +417,11 @@ namespace DevExpress.XtraReports
             if (!band.RaiseBeforePrint()) return null;
             Rendered r = new Rendered { Height = band.Height };
             List<KeyValuePair<RectangleF, float>> grown = new List<KeyValuePair<RectangleF, float>>();
-            foreach (XRControl c in band.Controls)
+            // Controls are laid out from the top down, so a control that grows pushes down those below it.
+            List<XRControl> controls = new List<XRControl>();
+            foreach (XRControl c in band.Controls) controls.Add(c);
+            controls = controls.OrderBy(c => c.Location.Y).ThenBy(c => c.Location.X).ToList();
+            foreach (XRControl c in controls)
             {
                 Fill(c, rowIndex, header);
                 if (!c.RaiseBeforePrint()) continue;
