@@ -46,12 +46,12 @@ namespace Reports {
 
         private void ConfigureMonthly(ref double[] dValues) {
             string[] sLabels = { "Jan", "Feb", "Mar", "Apr", "May", "Jun", "Jul", "Aug", "Sep", "Oct", "Nov", "Dec" };
-            GMonthly.GraphPane.Title = "Monthly " + sGridTitle;
+            GMonthly.GraphPane.Title.Text = "Monthly " + sGridTitle;
 
             //pass array of values for B value
             BarItem myBar = GMonthly.GraphPane.AddBar("",null,dValues, Color.Green);
             // Text labels pair with the values by index, so dValues[0] is the January bar.
-            GMonthly.GraphPane.XAxis.TextLabels = sLabels;
+            GMonthly.GraphPane.XAxis.Scale.TextLabels = sLabels;
             GMonthly.GraphPane.XAxis.Type = AxisType.Text;
              GMonthly.AxisChange();
             GMonthly.Invalidate();
@@ -59,12 +59,12 @@ namespace Reports {
 
         private void ConfigureDaily(ref double[] dValues) {
             string[] sLabels = { "Sunday", "Monday", "Tuesday", "Wednesday", "Thursday", "Friday", "Saturday" };
-            GDaily.GraphPane.Title = "Daily " + sGridTitle;
+            GDaily.GraphPane.Title.Text = "Daily " + sGridTitle;
             
             //pass array of values for B value
             BarItem myBar = GDaily.GraphPane.AddBar("",null,dValues, Color.Blue);
             // Labels pair by index, so dValues[0] must be Sunday's count.
-            GDaily.GraphPane.XAxis.TextLabels = sLabels;
+            GDaily.GraphPane.XAxis.Scale.TextLabels = sLabels;
             GDaily.GraphPane.XAxis.Type = AxisType.Text;
             GDaily.AxisChange();
             GDaily.Invalidate();
@@ -78,9 +78,9 @@ namespace Reports {
             double[] dValues = null;
             HourlyGenerate(ref iHourKount,ref sLabels,ref dValues);
 
-            GHourly.GraphPane.Title = "Hourly " + sGridTitle;
+            GHourly.GraphPane.Title.Text = "Hourly " + sGridTitle;
             BarItem myBar = GHourly.GraphPane.AddBar("",null,dValues, Color.Red);
-            GHourly.GraphPane.XAxis.TextLabels = sLabels;
+            GHourly.GraphPane.XAxis.Scale.TextLabels = sLabels;
             GHourly.GraphPane.XAxis.Type = AxisType.Text;
             // AxisChange rescales the axes to the data just added; Invalidate then redraws the
             // control.
@@ -175,7 +175,7 @@ namespace Reports {
             // GMonthly
             // 
             this.GMonthly.IsAntiAlias = true;
-            this.GMonthly.IsEnablePan = true;
+            this.GMonthly.IsEnableHPan = this.GMonthly.IsEnableVPan = true;
             this.GMonthly.IsEnableZoom = true;
             this.GMonthly.IsShowContextMenu = true;
             this.GMonthly.IsShowPointValues = false;
@@ -196,7 +196,7 @@ namespace Reports {
             // GDaily
             // 
             this.GDaily.IsAntiAlias = true;
-            this.GDaily.IsEnablePan = true;
+            this.GDaily.IsEnableHPan = this.GDaily.IsEnableVPan = true;
             this.GDaily.IsEnableZoom = true;
             this.GDaily.IsShowContextMenu = true;
             this.GDaily.IsShowPointValues = false;
@@ -217,7 +217,7 @@ namespace Reports {
             // GHourly
             // 
             this.GHourly.IsAntiAlias = true;
-            this.GHourly.IsEnablePan = true;
+            this.GHourly.IsEnableHPan = this.GHourly.IsEnableVPan = true;
             this.GHourly.IsEnableZoom = true;
             this.GHourly.IsShowContextMenu = true;
             this.GHourly.IsShowPointValues = false;
