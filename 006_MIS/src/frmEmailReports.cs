@@ -200,7 +200,7 @@ namespace MIS
 						case 2:
 						{
 							Reports.FrmARFilter   arFilter	= new Reports.FrmARFilter( _mainForm.MainConnection, _mainForm.DSMain );
-							MailAttachment attachment		= arFilter.GetCSVReport( Reports.FrmARFilter.ReportType.Combined, DFrom.DateTime, DTo.DateTime );
+							MailAttachment attachment		= arFilter.GetCSVReport( Reports.FrmARFilter.ReportType.SummaryDetail, DFrom.DateTime, DTo.DateTime );
 
 							if ( attachment != null )
 								_attachments.Add( attachment );
