@@ -61,11 +61,12 @@ namespace MIS.Tests
         [Fact]
         public void UpdateScriptsReadWithTheVersionFilterOfTheStart()
         {
-            // MISInit.DataBaseScriptsRun reads Tables[0] and filters it on the dictionary version.
+            // MISInit.DataBaseScriptsRun reads Tables[0] and filters it on the dictionary version; a new
+            // database has nothing to update.
             DataSet scripts = new DataSet();
             scripts.ReadXml(TestDatabase.SourcePath("006_MIS", "src", "UpdateDataBase.xml"));
             scripts.Tables[0].DefaultView.RowFilter = "Version > 0.0";
-            Assert.Equal(0, scripts.Tables[0].DefaultView.Count);
+            Assert.Empty(scripts.Tables[0].DefaultView);
             Assert.True(scripts.Tables[0].Columns.Contains("Command"));
         }
     }
