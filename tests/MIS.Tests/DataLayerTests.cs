@@ -1,0 +1,181 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Advantage.Data.Provider;
+using MISLib;
+using MISLib.Billing.ACHDirect;
+using DataLayer = MISLib.DataLayer;
+using MISLib.Objects;
+using Xunit;
+
+namespace MIS.Tests
+{
+    /// <summary>
+    /// The jobs of MISLib's data layer that the program uses, each on a new database made from
+    /// NewDB.xml.
+    /// </summary>
+    public class DataLayerTests
+    {
+        private static Member NewMember(DataLayer dl, int number, string first, string last)
+        {
+            Member member = new Member
+            {
+                MemberNumber = number,
+                FirstName = first,
+                LastName = last,
+                EmailAddress = first.ToLower() + "@example.org",
+                Status = "ACTIVE",
+                StartDate = DateTime.Today,
+                StartTime = DateTime.Now,
+                BirthDay = new DateTime(1980, 5, 17)
+            };
+            dl.InsertMember(member);
+            return member;
+        }
+
+        [Fact]
+        public void A_member_inserted_is_read_back_by_id_and_by_number()
+        {
+            using (TestDatabase db = new TestDatabase())
+            {
+                DataLayer dl = new DataLayer(db.ConnectionString);
+                Member first = NewMember(dl, 1001, "Ann", "Lee");
+                Member second = NewMember(dl, 1002, "Bob", "Ray");
+
+                Assert.NotEqual(first.MemId, second.MemId);
+                Member read = dl.GetMemberById(second.MemId);
+                Assert.Equal(new object[] { 1002, "Bob", "Ray", "bob@example.org" },
+                             new object[] { read.MemberNumber, read.FirstName, read.LastName, read.EmailAddress });
+                Assert.Equal(first.MemId, dl.GetMemberByMemberUserId(1001).MemId);
+                Assert.True(dl.MemberExistsByUserId(1001));
+                Assert.Null(dl.GetMemberById(second.MemId + 100));
+            }
+        }
+
+        [Fact]
+        public void A_member_signed_in_by_the_hour_is_listed_until_signed_out()
+        {
+            using (TestDatabase db = new TestDatabase())
+            {
+                DataLayer dl = new DataLayer(db.ConnectionString);
+                Member member = NewMember(dl, 2001, "Cid", "Moe");
+                DateTime signedIn = DateTime.Now.AddMinutes(-10);
+                dl.InsertSignedInHourly(new HourlySignIn { MemberId = member.MemId, SignInDate = signedIn, Expires = signedIn.AddHours(2) });
+                dl.InsertSignIn(new SignIn { MemId = member.MemId, SignInDate = DateTime.Today, SignInTime = DateTime.Now, SignInRate = 0 });
+
+                HourlySignIn listed = Assert.Single(dl.GetSignedInHourly());
+                Assert.Equal(new object[] { member.MemId, 2001, "Cid Moe", null },
+                             new object[] { listed.MemberId, listed.MemberUserId, listed.MemberFirstMiddleLast, listed.SignOutDate });
+                Assert.Equal(signedIn.AddHours(2).ToString("g"), listed.Expires.ToString("g"));
+
+                dl.SignHourlyOut(listed);
+                Assert.Empty(dl.GetSignedInHourly());
+            }
+        }
+
+        [Fact]
+        public void Payments_recorded_on_an_invoice_add_up_to_what_is_paid()
+        {
+            using (TestDatabase db = new TestDatabase())
+            {
+                DataLayer dl = new DataLayer(db.ConnectionString);
+                Member member = NewMember(dl, 3001, "Dee", "Fox");
+                PurchaseHeader invoice = dl.InsertPurchaseHeader(new PurchaseHeader
+                {
+                    MemberId = member.MemId, PurchaseDate = DateTime.Today, Gross = 100, Tax = 8, Net = 108, PrimaryPayment = "CASH"
+                });
+                dl.InsertPayment(new Payment { PurchaseId = invoice.PurchaseId, PaymentType = "CASH", Amount = 50, PaymentDate = DateTime.Today.AddDays(-1), UserInfo = "ADMIN" });
+                Payment card = new Payment { PurchaseId = invoice.PurchaseId, PaymentType = "CREDIT", Amount = 25.5, PaymentDate = DateTime.Today, UserInfo = "ADMIN", ApprovalCode = "AP1", TransactionId = "TR1" };
+                dl.InsertPayment(card);
+
+                InvoicePayments payments = dl.GetInvoicePaymentsByPurchaseId(invoice.PurchaseId);
+                Assert.Equal(new[] { "CASH", "CREDIT" }, payments.Select(p => p.PaymentType));
+                Assert.Equal(75.5, payments.TotalPaid, 2);
+                Assert.Equal(card.Id, payments[1].Id);
+
+                PurchaseHeader read = dl.GetPurchaseHeaderById(invoice.PurchaseId);
+                read.Paid = payments.TotalPaid;
+                dl.UpdatePurchaseHeader(read);
+                Assert.Equal(32.5, dl.GetPurchaseHeaderById(invoice.PurchaseId).Balance, 2);
+            }
+        }
+
+        [Fact]
+        public void A_member_billed_by_card_shows_in_the_billing_summary()
+        {
+            using (TestDatabase db = new TestDatabase())
+            {
+                DataLayer dl = new DataLayer(db.ConnectionString);
+                using (AdsConnection conn = db.Open())
+                {
+                    AdsCommand header = new AdsCommand("INSERT INTO MembershipsHeader (MembershipType, Membership_Description) VALUES (:type, :name)", conn);
+                    header.Parameters.Add(new AdsParameter("type", "MONTHLY"));
+                    header.Parameters.Add(new AdsParameter("name", "GOLD"));
+                    header.ExecuteNonQuery();
+                    AdsCommand detail = new AdsCommand("INSERT INTO MembershipsDetail (Membershiips_Parent_ID, Description, Rate, Span, Quantity) VALUES (:parent, :desc, :rate, :span, 1)", conn);
+                    detail.Parameters.Add(new AdsParameter("parent", header.LastAutoinc));
+                    detail.Parameters.Add(new AdsParameter("desc", "Gold monthly"));
+                    detail.Parameters.Add(new AdsParameter("rate", 39.95));
+                    detail.Parameters.Add(new AdsParameter("span", "MONTH"));
+                    detail.ExecuteNonQuery();
+                }
+                Member member = NewMember(dl, 4001, "Eve", "Hart");
+                Member unbilled = NewMember(dl, 4002, "Flo", "Ng");
+                DateTime expires = DateTime.Today.AddDays(20);
+                dl.InsertMemberMembership(new MemberMembership { MemberId = member.MemId, Membership = "GOLD", Expires = expires, PriceMemberShip = 39.95 });
+                dl.InsertMemberMembership(new MemberMembership { MemberId = unbilled.MemId, Membership = "GOLD", Expires = expires });
+                MemberCreditCardAccount card = new MemberCreditCardAccount(member.MemId) { PaymentToken = "TOKEN-4001", FirstName = "Eve", LastName = "Hart" };
+                dl.InsertMemberCreditCardType(card);
+                MembershipRate rate = Assert.Single(dl.GetMembershipRates());
+                dl.InsertMemberBilling(new MemberBilling { MemberId = member.MemId, BillType = 1, CreditCardAccount = card, Rate = rate });
+                dl.InsertMemberContract(new MemberContract { MemberId = member.MemId, StartDate = DateTime.Today, EndDate = DateTime.Today.AddYears(1), Remaining = 12, Balance = 479.4 });
+
+                MemberBillingSummary summary = Assert.Single(dl.GetMemberBillingSummaries());
+                Assert.Equal(new object[] { 4001, "Eve Hart", "TOKEN-4001", "GOLD", "Gold monthly", 12 },
+                             new object[] { summary.MemberId, summary.MemberName, summary.PaymentToken, summary.Membership, summary.Description, summary.Remaining });
+                Assert.Equal(39.95, summary.MembershipRate, 2);
+                Assert.Equal((DateTime?)expires, summary.BillDate);
+                Assert.Equal((DateTime?)DateTime.Today.AddYears(1), summary.ContractEnd);
+            }
+        }
+
+        [Fact]
+        public void Settlement_lines_of_the_processors_file_are_parsed_and_stored()
+        {
+            // Lines of the processor's settlement file as FTP.GetSettleMents hands them on: comma
+            // separated, E for a checking account and C for a card, the date as yyyyMMdd and the
+            // member's id in the external customer id.
+            Settlement eft = new Settlement { SettleMentText = "E,S,A01,TRACE-E1,AUTH-E1,20261212,D,C,Ann Lee,123456789,000111,25.00,0,Dues,5001,INV1,1|2|3,,1 Main St,,Town,ST,12345,US,5551234,ann@example.org,R,W" };
+            Settlement card = new Settlement { SettleMentText = "C,D,U02,TRACE-C1,AUTH-C1,20261211,Ann Lee,VISA,4111,12,29,10.50,0,5001,INV2,,,1 Main St,,Town,ST,12345,US,5551234,ann@example.org,R,W" };
+            eft.ParseEFT();
+            card.ParseCreditCard();
+            using (TestDatabase db = new TestDatabase())
+            {
+                MISLib.Billing.ACHDirect.DataLayer achDl = new MISLib.Billing.ACHDirect.DataLayer(db.ConnectionString);
+                achDl.InsertSettleMent(card);
+                achDl.InsertSettleMent(eft);
+
+                List<Settlement> stored = achDl.GetSettlementsByMember(5001);
+                Assert.Equal(new[] { "TRACE-E1", "TRACE-C1" }, stored.Select(s => s.TraceCode));
+                Assert.Equal(new object[] { "A01", "AUTH-E1", new DateTime(2026, 12, 12), "Ann Lee", "C", "25.00" },
+                             new object[] { stored[0].ResponseCode, stored[0].AuthorizationCode, stored[0].ResponseDate, stored[0].CustomerName, stored[0].CheckingSavings, stored[0].TotalAmount });
+                Assert.Equal("10.50", stored[1].TotalAmount);
+                Assert.True(achDl.TraceAlreadyExists("TRACE-C1", "U02"));
+                Assert.False(achDl.TraceAlreadyExists("TRACE-C1", "A01"));
+            }
+        }
+
+        [Fact]
+        public void The_payment_gateway_declines_a_card_sale()
+        {
+            Post post = new Post { MerchantId = "M1", Password = "pw", TotalAmount = 12.5, FirstName = "Ann", LastName = "Lee", ConsumerId = 5001, TransactionId = "INV9", CreditCardPaymentToken = "TOKEN" };
+
+            Response response = new SendTransaction().Send(post.GetCreditCardSaleBill(), "TEST");
+
+            Assert.False(response.IsApproved);
+            Assert.NotEqual("A01", response.ResponseCode);
+            Assert.False(string.IsNullOrWhiteSpace(response.ErrorMessage));
+            Assert.Equal(new[] { "M1", "12.50", "INV9" }, new[] { response.MerchantId, response.TotalAmount, response.ConsumerOrderId });
+        }
+    }
+}
