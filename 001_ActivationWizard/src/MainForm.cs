@@ -624,8 +624,8 @@ namespace ActivationWizard
 
         void bwOnlineActivation_DoWork(object sender, DoWorkEventArgs e)
         {
-            string p1 = "http://activation1.example/cgi-bin/activation.cgi";
-            string p2 = "http://activation2.example/cgi-bin/activation.cgi";
+            string p1 = Properties.Settings.Default.activationServer1;
+            string p2 = Properties.Settings.Default.activationServer2;
 
             string regErrMsg;
             RegErr err = tryReg(p1, this._id, this._serial, out regErrMsg);

@@ -174,7 +174,7 @@ namespace ActivationWizard
             // This is the win32 path of the type library registration. Its default value holds the
             // full path of the registered library, and the sibling DLL and the FPSmm folder are
             // looked up next to that path.
-            RegistryKey TLib = Registry.ClassesRoot.OpenSubKey(@"\TypeLib\{24E40465-FFA5-48A1-8D4D-89B660B89C44}\1.0\0\win32");
+            RegistryKey TLib = Registry.ClassesRoot.OpenSubKey(@"TypeLib\{24E40465-FFA5-48A1-8D4D-89B660B89C44}\1.0\0\win32");
             if (TLib != null)
             {
                 string lib = TLib.GetValue("").ToString();
