@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
+using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraScheduler
 {
@@ -18,6 +19,8 @@ namespace DevExpress.XtraScheduler
         {
             MaxSelectionCount = 1;
         }
+
+        public DateEditCalendarViewType View { get; set; }
 
         public SchedulerControl SchedulerControl
         {

@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using DevExpress.LookAndFeel;
 using DevExpress.XtraScheduler.Drawing;
 using DevExpress.XtraScheduler.Printing;
 
@@ -52,6 +53,7 @@ namespace DevExpress.XtraScheduler
         public SchedulerOptionsPrint OptionsPrint { get; } = new SchedulerOptionsPrint();
         public SchedulerPrintStyleCollection PrintStyles { get; } = new SchedulerPrintStyleCollection();
         public SchedulerAppearance Appearance { get; } = new SchedulerAppearance();
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public SchedulerGroupType GroupType { get { return groupType; } set { groupType = value; Invalidate(); } }
         SchedulerGroupType groupType = SchedulerGroupType.None;
 
