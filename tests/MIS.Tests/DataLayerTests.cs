@@ -165,6 +165,92 @@ namespace MIS.Tests
             }
         }
 
+        private static int Execute(TestDatabase db, string sql, params object[] nameValues)
+        {
+            using (AdsConnection conn = db.Open())
+            using (AdsCommand cmd = new AdsCommand(sql, conn))
+            {
+                for (int i = 0; i < nameValues.Length; i += 2)
+                    cmd.Parameters.Add(new AdsParameter((string)nameValues[i], nameValues[i + 1]));
+                cmd.ExecuteNonQuery();
+                return cmd.LastAutoinc;
+            }
+        }
+
+        [Fact]
+        public void A_member_is_offered_the_classes_of_the_day_that_a_live_membership_allows()
+        {
+            DateTime classDay = new DateTime(2026, 12, 16); // a Wednesday
+            using (TestDatabase db = new TestDatabase())
+            {
+                DataLayer dl = new DataLayer(db.ConnectionString);
+                string insertClass = "INSERT INTO CategorySchedule (Subject, StartTime, EndTime, CreditDeduction) VALUES (:subject, :start, :end, 1)";
+                int spin = Execute(db, insertClass, "subject", "Spin", "start", classDay.AddHours(18), "end", classDay.AddHours(19));
+                int yoga = Execute(db, insertClass, "subject", "Yoga", "start", classDay.AddDays(1).AddHours(9), "end", classDay.AddDays(1).AddHours(10));
+                foreach (string membership in new[] { "GOLD", "PUNCH" })
+                    foreach (int schedule in new[] { spin, yoga })
+                        dl.InsertMembershipSchedule(new MembershipSchedule { ScheduleId = schedule, Membership = membership });
+
+                Member dated = NewMember(dl, 6001, "Gus", "Ito");
+                dl.InsertMemberMembership(new MemberMembership { MemberId = dated.MemId, Membership = "GOLD", Expires = classDay.AddDays(10) });
+                Member punch = NewMember(dl, 6002, "Hal", "Jo");
+                dl.InsertMemberMembership(new MemberMembership { MemberId = punch.MemId, Membership = "GOLD", Expires = classDay });
+                dl.InsertMemberMembership(new MemberMembership { MemberId = punch.MemId, Membership = "PUNCH", Credits = 5 });
+                Member spent = NewMember(dl, 6003, "Ida", "Kim");
+                dl.InsertMemberMembership(new MemberMembership { MemberId = spent.MemId, Membership = "PUNCH", Credits = 0 });
+
+                AvailableClass datedClass = Assert.Single(dl.GetAvailableClassesByMemUserIdAndDate(dated.MemId, classDay));
+                Assert.Equal(new object[] { "Spin", false }, new object[] { datedClass.Class, datedClass.IsCredit });
+                Assert.Empty(dl.GetAvailableClassesByMemUserIdAndDate(spent.MemId, classDay));
+
+                // Signing in to a credit class takes one credit from the membership it came through.
+                AvailableClass punchClass = Assert.Single(dl.GetAvailableClassesByMemUserIdAndDate(punch.MemId, classDay));
+                Assert.True(punchClass.IsCredit);
+                dl.InsertSignIn(new SignIn { MemId = punch.MemId, Class = punchClass.Class, SignInDate = classDay, SignInTime = classDay.AddHours(17.5), ClassStartTime = punchClass.StartTime, ClassEndTime = punchClass.EndTime });
+                dl.DeductCreditFromMemberMembership(punchClass.MemberMembershipId);
+                MemberMembership punched = dl.GetMemberMembershipsByMemberId(punch.MemId).Single(m => m.Membership == "PUNCH");
+                Assert.Equal(4.0, punched.Credits);
+            }
+        }
+
+        [Fact]
+        public void A_contract_invoice_carries_the_members_full_name_and_balance()
+        {
+            using (TestDatabase db = new TestDatabase())
+            {
+                DataLayer dl = new DataLayer(db.ConnectionString);
+                Member member = NewMember(dl, 7001, "Jan", "Lund");
+                PurchaseHeader invoice = dl.InsertPurchaseHeader(new PurchaseHeader { MemberId = member.MemId, PurchaseDate = DateTime.Today, Gross = 60, Net = 60, Paid = 15.25, PrimaryPayment = "CHECK" });
+                PurchaseHeader walkIn = dl.InsertPurchaseHeader(new PurchaseHeader { PurchaseDate = DateTime.Today, Gross = 5, Net = 5, PrimaryPayment = "CASH" });
+
+                System.Data.DataRow row = Assert.Single(dl.GetContractInvoice(invoice.PurchaseId).Rows.Cast<System.Data.DataRow>());
+                Assert.Equal("Lund Jan", row["FullName"].ToString().Trim());
+                Assert.Equal(44.75, Convert.ToDouble(row["Balance"]), 2);
+                Assert.Equal("", dl.GetContractInvoice(walkIn.PurchaseId).Rows[0]["FullName"].ToString().Trim());
+            }
+        }
+
+        [Fact]
+        public void The_receivables_summary_takes_sales_by_their_date_and_time_and_leaves_out_credit_tabs()
+        {
+            DateTime day = new DateTime(2026, 11, 3);
+            using (TestDatabase db = new TestDatabase())
+            {
+                DataLayer dl = new DataLayer(db.ConnectionString);
+                Member member = NewMember(dl, 8001, "Kai", "Moss");
+                string insertSale = "INSERT INTO PurchaseHeader (Member_ID, PurchaseDate, PurchaseTime, Gross, Net, Paid, PrimaryPayment) VALUES (:member, :date, :time, 20, 20, 0, :payment)";
+                int morning = Execute(db, insertSale, "member", member.MemId, "date", day, "time", day.AddHours(10), "payment", "CASH");
+                int evening = Execute(db, insertSale, "member", member.MemId, "date", day, "time", day.AddHours(20), "payment", "CASH");
+                int tab = Execute(db, insertSale, "member", member.MemId, "date", day, "time", day.AddHours(11), "payment", "CREDIT TAB");
+                foreach (int id in new[] { morning, evening, tab })
+                    dl.InsertPurchaseDetail(new PurchaseDetail { PurchaseId = id, Description = "Towel", Price = 20, Quantity = 1, PurchaseDate = day });
+
+                ARSummaryDetail line = Assert.Single(dl.GetARSummaryDetails(day.AddHours(9), day.AddHours(12)));
+                Assert.Equal(new object[] { morning, 8001, "Towel", 20.0 }, new object[] { line.InvoiceId, line.MemberUserId, line.Inventory, line.Balance });
+                Assert.Equal(2, dl.GetARSummaryDetails(day, day.AddDays(1)).Count);
+            }
+        }
+
         [Fact]
         public void The_payment_gateway_declines_a_card_sale()
         {
