@@ -10,7 +10,7 @@ using Advantage.Data.Provider;
 using System.Reflection;
 using System.Drawing.Printing;
 using ItemLists;
-using Neurotec.Biometrics.Gui.NFView;
+using Neurotec.Biometrics.Gui;
 using MLists;
 using System.Runtime.InteropServices;
 
@@ -150,6 +150,8 @@ namespace MIS
 				B_ClearThumbnails_ItemClick(null, null);
 			else if (e.Button == T_WalkInSignIn)
 				_SignWalkIn();
+			else if (e.Button == T_MemberDelete)
+				T_MemberDelete_ItemClick(null, null);
 			LogUserOff.Enabled = this.sUserLoggedIn.Trim() != "" &&  Convert.ToBoolean(DSMain.Tables["Options"].Rows[0]["LogUserOff"]);
 		}
 		

@@ -225,6 +225,11 @@ namespace MIS
                 M_MemberComments.Enabled = Convert.ToBoolean(SRUserInfo["M_MemberComments"]);
             else
                 M_MemberComments.Enabled = false;
+
+            if (SRUserInfo["M_MemberContracts"] != DBNull.Value)
+                M_MemberContracts.Enabled = Convert.ToBoolean(SRUserInfo["M_MemberContracts"]);
+            else
+                M_MemberContracts.Enabled = false;
             #endregion   
 
             #region Transactions
@@ -344,6 +349,9 @@ namespace MIS
                 B_CheckOut.Enabled = Convert.ToBoolean(SRUserInfo["B_CheckOut"]);
             else
                 B_CheckOut.Enabled = false;
+
+            // Deleting a member still asks for the admin password (DeleteMember).
+            T_MemberDelete.Enabled = true;
             #endregion 
 
             // The member panel is only shown when auto-scan mode is off. When it is on, the panel
@@ -450,6 +458,7 @@ namespace MIS
             M_SignIns.Enabled = false;
             M_MemberDueList.Enabled = false;
             M_MemberComments.Enabled = false;
+            M_MemberContracts.Enabled = false;
             m_Settlements.Enabled = false;
             M_ARReports.Enabled = false;
             M_Purchases.Enabled = false;
@@ -472,6 +481,7 @@ namespace MIS
             M_QuickAccess.Enabled = false;
             B_CheckOut.Enabled = false;
             T_WalkInSignIn.Enabled = false;
+            T_MemberDelete.Enabled = false;
             // B_ClearThumbnails is disabled here but never enabled in LogUserIn.
             B_ClearThumbnails.Enabled = false;
 

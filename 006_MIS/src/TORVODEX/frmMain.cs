@@ -12,9 +12,8 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid;
 using System.Data.Common;
 using ADSFunc;
-using TORVODEXLib;
 
-namespace TORVODEX
+namespace MIS
 {
 	//FRMMAIN - MAIN WINDOW OF APPLICATION
 
@@ -358,7 +357,7 @@ namespace TORVODEX
 			AdsCommand DelCredits = new AdsCommand("update memberships set credits = 0 where NOW() > CreditsExpire and CreditsExpire is not null and credits > 0",MainConnection);
 			AdsCommand ActRel = new AdsCommand("update members set status = membersmain.status from members inner join members membersmain on members.family_id = membersmain.mem_id where members.linktoparent = true;",MainConnection);
 
-			bool bCreditsExpire = TORVODEXLib.Utilities.Format.NCBool(DSMain.Tables["Options"].Rows[0]["CreditsExpire"]);
+			bool bCreditsExpire = MISLib.Utilities.Format.NCBool(DSMain.Tables["Options"].Rows[0]["CreditsExpire"]);
 			int iDaysInactive = Convert.ToInt32(DSMain.Tables["Options"].Rows[0]["DaysInactive"]);
 
 			
