@@ -264,7 +264,8 @@ namespace Advantage.Data.Provider
         /// <summary>
         /// A parameter's value as it is stored: dates as text 'yyyy-MM-dd HH:mm:ss' (a DbType.Date
         /// parameter gives the date alone at midnight), times as 'HH:mm:ss', Logical as 1 or 0,
-        /// decimals as doubles, enums as their numbers, numbers given as text as numbers.
+        /// decimals as doubles, enums as their numbers, numbers and dates given as text as
+        /// numbers and dates (blank text as NULL).
         /// </summary>
         internal static object ToSqlite(AdsParameter p)
         {
@@ -301,11 +302,15 @@ namespace Advantage.Data.Provider
                     case DbType.Decimal:
                     case DbType.Currency:
                     case DbType.Single:
+                        if (s.Trim() == "")
+                            return DBNull.Value;
                         if (double.TryParse(s, NumberStyles.Any, CultureInfo.InvariantCulture, out number))
                             return number == Math.Floor(number) && Math.Abs(number) < long.MaxValue ? (object)(long)number : number;
                         break;
                     case DbType.Date:
                     case DbType.DateTime:
+                        if (s.Trim() == "")
+                            return DBNull.Value;
                         DateTime date;
                         if (DateTime.TryParse(s, CultureInfo.CurrentCulture, DateTimeStyles.None, out date))
                             return AdsSql.FormatTimestamp(p.DbType == DbType.Date ? date.Date : date);

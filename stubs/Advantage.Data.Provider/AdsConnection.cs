@@ -1,7 +1,10 @@
 // Stand-in for Advantage.Data.Provider.AdsConnection (Advantage Database Server .NET provider).
 // The connection string's Data Source names the database file (MIS.add), which here is a SQLite
-// database; a Data Source naming a folder opens no file and only takes CREATE DATABASE.
+// database; a Data Source naming a folder opens no file and only takes CREATE DATABASE. Every
+// AdsConnection open on a file shares one SQLite connection, so that work done through one
+// connection never waits on a lock that another connection of the same program holds.
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using System.IO;
@@ -13,8 +16,35 @@ namespace Advantage.Data.Provider
     {
         private string connectionString = "";
         private ConnectionState state = ConnectionState.Closed;
-        internal SqliteConnection Inner;
-        internal AdsTransaction ActiveTransaction;
+        private static readonly Dictionary<string, Shared> Files = new Dictionary<string, Shared>();
+        private Shared shared;
+
+        /// <summary>The SQLite connection to one database file and the AdsConnections open on it.</summary>
+        private sealed class Shared
+        {
+            public string Path;
+            public SqliteConnection Connection;
+            public int Users;
+            public AdsTransaction Transaction;
+        }
+
+        internal SqliteConnection Inner
+        {
+            get { return this.shared == null ? null : this.shared.Connection; }
+        }
+
+        /// <summary>The transaction open on the database file, which every command on it takes part in.</summary>
+        internal AdsTransaction ActiveTransaction
+        {
+            get { return this.shared == null ? null : this.shared.Transaction; }
+            set { this.shared.Transaction = value; }
+        }
+
+        /// <summary>The full path of the open database file.</summary>
+        internal string FilePath
+        {
+            get { return this.shared.Path; }
+        }
 
         public AdsConnection()
         {
@@ -78,9 +108,9 @@ namespace Advantage.Data.Provider
         /// <summary>Closes the pooled database handles, so the files can be copied or replaced.</summary>
         public static void FlushConnectionPool()
         {
+            // A file's SQLite connection is closed with the last AdsConnection on it; SQLite's
+            // own pool is all that can still hold one.
             SqliteConnection.ClearAllPools();
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
         }
 
         public override void Open()
@@ -98,7 +128,16 @@ namespace Advantage.Data.Provider
             {
                 if (!File.Exists(path))
                     throw new AdsException("The database " + path + " does not exist.", 14, null);
-                this.Inner = OpenFile(path);
+                path = Path.GetFullPath(path);
+                lock (Files)
+                {
+                    if (!Files.TryGetValue(path, out this.shared))
+                    {
+                        this.shared = new Shared { Path = path, Connection = OpenFile(path) };
+                        Files[path] = this.shared;
+                    }
+                    this.shared.Users++;
+                }
             }
             this.state = ConnectionState.Open;
         }
@@ -119,12 +158,19 @@ namespace Advantage.Data.Provider
 
         public override void Close()
         {
-            if (this.ActiveTransaction != null)
+            if (this.ActiveTransaction != null && this.ActiveTransaction.Connection == this)
                 this.ActiveTransaction.Dispose();
-            if (this.Inner != null)
+            if (this.shared != null)
             {
-                this.Inner.Dispose();
-                this.Inner = null;
+                lock (Files)
+                {
+                    if (--this.shared.Users == 0)
+                    {
+                        this.shared.Connection.Dispose();
+                        Files.Remove(this.shared.Path);
+                    }
+                }
+                this.shared = null;
             }
             this.Folder = null;
             this.state = ConnectionState.Closed;
@@ -139,6 +185,8 @@ namespace Advantage.Data.Provider
         {
             if (this.Inner == null)
                 throw new InvalidOperationException("The connection is not open on a database.");
+            if (this.ActiveTransaction != null)
+                throw new AdsException("A transaction is already open on the database.");
             this.ActiveTransaction = new AdsTransaction(this, isolationLevel);
             return this.ActiveTransaction;
         }
@@ -177,7 +225,7 @@ namespace Advantage.Data.Provider
             using (SqliteConnection conn = OpenFile(path))
             using (SqliteCommand cmd = conn.CreateCommand())
             {
-                cmd.CommandText = "PRAGMA journal_mode=WAL; " + AdsSchema.DictionaryDdl;
+                cmd.CommandText = AdsSchema.DictionaryDdl;
                 cmd.ExecuteNonQuery();
             }
         }

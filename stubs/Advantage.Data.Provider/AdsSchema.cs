@@ -39,10 +39,10 @@ namespace Advantage.Data.Provider
                 return Empty;
             long version = Scalar(connection.Inner, "PRAGMA schema_version");
             AdsSchema schema;
-            if (Loaded.TryGetValue(connection.DataSource, out schema) && schema.version == version)
+            if (Loaded.TryGetValue(connection.FilePath, out schema) && schema.version == version)
                 return schema;
             schema = Read(connection.Inner, version);
-            Loaded[connection.DataSource] = schema;
+            Loaded[connection.FilePath] = schema;
             return schema;
         }
 
