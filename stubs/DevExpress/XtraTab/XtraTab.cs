@@ -48,6 +48,9 @@ namespace DevExpress.XtraTab
         public TabOrientation HeaderOrientation { get; set; }
         public TabHeaderLocation HeaderLocation { get; set; }
         public bool MultiLine { get; set; }
+        public DefaultBoolean HeaderAutoFill { get; set; }
+        public TabButtonShowMode HeaderButtonsShowMode { get; set; }
+        public string PaintStyleName { get; set; } = "";
         public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         public DevExpress.XtraEditors.Controls.BorderStyles BorderStylePage { get; set; }
 

@@ -59,7 +59,8 @@ namespace DevExpress.XtraEditors.Repository
         public char PasswordChar { get => passwordChar; set { passwordChar = value; OnChanged(); } }
         public MaskProperties Mask { get; } = new MaskProperties();
         public string NullText { get; set; } = "";
-        public bool AllowNullInput { get; set; } = true;
+        public DefaultBoolean AllowNullInput { get; set; }
+        internal bool NullAllowed => AllowNullInput != DefaultBoolean.False;
         public bool ValidateOnEnterKey { get; set; }
     }
 
