@@ -165,6 +165,28 @@ namespace MIS.Tests
             }
         }
 
+        [Fact]
+        public void A_walk_in_clocked_in_and_out_is_charged_every_hour_begun()
+        {
+            using (TestDatabase db = new TestDatabase())
+            {
+                DataLayer dl = new DataLayer(db.ConnectionString);
+                dl.InsertWalkInId("W-17");
+                Assert.Contains("W-17", dl.GetWalkInIds());
+                DateTime start = DateTime.Now.AddMinutes(-130);
+                dl.StartWalkInTimeClock(new WalkInTimeClock { WalkInId = "W-17", StartTime = start });
+
+                WalkInTimeClock open = dl.GetOpenWalkInTimeClockByWalkInId("W-17");
+                Assert.Equal(open.Id, Assert.Single(dl.GetOpenWalkInTimeClocks()).Id);
+                open.EndTime = start.AddMinutes(130);
+                dl.EndWalkInTimeClock(open);
+
+                Assert.Null(dl.GetOpenWalkInTimeClockByWalkInId("W-17"));
+                Assert.Empty(dl.GetOpenWalkInTimeClocks());
+                Assert.Equal(3, open.HoursSpan);
+            }
+        }
+
         private static int Execute(TestDatabase db, string sql, params object[] nameValues)
         {
             using (AdsConnection conn = db.Open())
