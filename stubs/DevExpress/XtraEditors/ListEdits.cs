@@ -252,7 +252,7 @@ namespace DevExpress.XtraEditors
 
         protected override void OnKeyDown(KeyEventArgs e)
         {
-            if ((e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back) && properties.AllowNullInput) { Change(null, true); e.Handled = true; }
+            if ((e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back) && properties.AllowNullInput != DefaultBoolean.False) { Change(null, true); e.Handled = true; }
             base.OnKeyDown(e);
         }
 

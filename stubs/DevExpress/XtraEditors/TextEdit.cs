@@ -222,7 +222,7 @@ namespace DevExpress.XtraEditors
 
         protected override object ParseText(string text)
         {
-            if (text.Trim() == "") return Properties.AllowNullInput ? null : (object)0m;
+            if (text.Trim() == "") return Properties.AllowNullInput != DevExpress.Utils.DefaultBoolean.False ? null : (object)0m;
             return decimal.TryParse(text, NumberStyles.Any, CultureInfo.CurrentCulture, out decimal n) ? (object)n : text;
         }
     }

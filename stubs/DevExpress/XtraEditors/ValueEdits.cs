@@ -120,7 +120,7 @@ namespace DevExpress.XtraEditors
 
         protected override void OnKeyDown(KeyEventArgs e)
         {
-            if ((e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back) && properties.AllowNullInput) { Change(null); e.Handled = true; }
+            if ((e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back) && properties.AllowNullInput != DevExpress.Utils.DefaultBoolean.False) { Change(null); e.Handled = true; }
             base.OnKeyDown(e);
         }
 

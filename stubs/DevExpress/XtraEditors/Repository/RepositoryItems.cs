@@ -59,7 +59,7 @@ namespace DevExpress.XtraEditors.Repository
         public char PasswordChar { get => passwordChar; set { passwordChar = value; OnChanged(); } }
         public MaskProperties Mask { get; } = new MaskProperties();
         public string NullText { get; set; } = "";
-        public bool AllowNullInput { get; set; } = true;
+        public DefaultBoolean AllowNullInput { get; set; } = DefaultBoolean.Default;
         public bool ValidateOnEnterKey { get; set; }
     }
 
