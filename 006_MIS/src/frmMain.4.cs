@@ -30,7 +30,7 @@ namespace MIS
             MyCommand.Parameters.Add(new AdsParameter("EmployeeID", DbType.Int32, -1));
             AdsCommand InsertCommand = new AdsCommand("INSERT INTO EmployeeTimes (EmployeeID, TimeIN,PayRate) VALUES (:EmployeeID,CURRENT_TIMESTAMP(0),:PayRate)", MainConnection);
             InsertCommand.Parameters.Add(new AdsParameter("EmployeeID", DbType.Int32, -1));
-            InsertCommand.Parameters.Add(new AdsParameter("PayRate", DbType.Decimal, 0m));
+            InsertCommand.Parameters.Add(new AdsParameter("PayRate", DbType.Decimal, -1));
             AdsCommand UpdateCommand = new AdsCommand("Update EmployeeTimes Set TimeOUT = CURRENT_TIMESTAMP(0) where EmployeeTimesID = :EmployeeTimesID", MainConnection);
             AdsDataReader DRTimeIN = null;
             AdsCommand TimeINCommand = new AdsCommand("Select TimeIN From EmployeeTimes where EmployeeTimesID = :EmployeeTimesID", MainConnection);
