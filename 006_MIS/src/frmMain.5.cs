@@ -12,13 +12,8 @@ using System.Data.OleDb;
 using Neurotec.Biometrics;
 using Neurotec.Images;
 using MIS.Types;
-using MISLib.Database;
-using MISLib.Logging;
 using MISLib.Utilities;
-using MISLib.Exceptions;
 
-using MISLib.Utilities.Hid;
-using MISLib.Utilities.Hid.Keyboard;
 
 using MISLib;
 

@@ -13,7 +13,6 @@ using Schedule;
 using MLists;
 using Global;
 using Reports;
-using HID;
 
 using Advantage.Data.Provider;
 using Neurotec.Images;
