@@ -182,6 +182,8 @@ namespace Advantage.Data.Provider
 
         private static string Unquote(string name)
         {
+            if (name == null)
+                return "";
             if (name.Length >= 2 && (name[0] == '"' || name[0] == '[' || name[0] == '\''))
                 return name.Substring(1, name.Length - 2);
             return name;

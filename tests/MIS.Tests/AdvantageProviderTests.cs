@@ -123,12 +123,15 @@ namespace MIS.Tests
         }
 
         [Fact]
-        public void UpdateFromJoinsTheTargetToItself()
+        public void UpdateFromJoinsTheTargetToItselfOrToADerivedTable()
         {
             Run("INSERT INTO Members (LastName, Status, LinkToParent) VALUES ('Parent', 'FROZEN', false)");
             Run("INSERT INTO Members (LastName, Status, FAMILY_ID, LinkToParent) VALUES ('Child', 'ACTIVE', 1, true)");
             Run("update members set status = membersmain.status from members inner join members membersmain on members.family_id = membersmain.mem_id where members.linktoparent = true;");
             Assert.Equal("FROZEN", Row("SELECT Status FROM Members WHERE MEM_ID = 2")["Status"]);
+            // The other form (frmMain.6.cs): FROM a derived table.
+            Run("Update Members Set FAMILY_ID = IIF(t.Kids >= 0, t.Kids, 0) From (Select FAMILY_ID As Parent, Count(*) As Kids From Members Where LinkToParent = true Group By FAMILY_ID) t Where t.Parent = Members.MEM_ID");
+            Assert.Equal(1, Row("SELECT FAMILY_ID FROM Members WHERE MEM_ID = 1")["FAMILY_ID"]);
         }
 
         [Fact]
