@@ -24,8 +24,6 @@ namespace Advantage.Data.Provider
         /// <summary>The file that a CREATE DATABASE statement makes, else null.</summary>
         public string CreateDatabase;
         public bool IsInsert;
-        /// <summary>True for CREATE, ALTER and DROP, after which the schema is read again.</summary>
-        public bool ChangesSchema;
     }
 
     internal static class AdsSql
@@ -48,6 +46,9 @@ namespace Advantage.Data.Provider
         public static List<AdsStatement> Translate(string sql, AdsConnection connection)
         {
             AdsSchema schema = AdsSchema.Of(connection);
+            // SQL with values spliced into it seldom repeats; the cache is emptied before it grows large.
+            if (schema.Translations.Count > 2000)
+                schema.Translations.Clear();
             return schema.Translations.GetOrAdd(sql, s => TranslateWith(s, schema));
         }
 
@@ -61,9 +62,7 @@ namespace Advantage.Data.Provider
                     continue;
                 List<string> keys = new List<string>();
                 AdsStatement statement = new AdsStatement(Statement(trimmed, schema, keys).Trim(), keys);
-                string first = trimmed[0].Text.ToUpperInvariant();
-                statement.IsInsert = first == "INSERT";
-                statement.ChangesSchema = first == "CREATE" || first == "ALTER" || first == "DROP";
+                statement.IsInsert = trimmed[0].Is("INSERT");
                 if (trimmed.Count > 2 && trimmed[0].Is("CREATE") && NonSpace(trimmed, 1).Is("DATABASE"))
                     statement.CreateDatabase = Unquote(trimmed.First(n => n.Kind == Kind.Quoted || n.Kind == Kind.Str).Text);
                 result.Add(statement);
@@ -91,7 +90,7 @@ namespace Advantage.Data.Provider
             @"(?<Space>\s+|--[^\n]*|/\*.*?\*/)|(?<Str>'(?:[^']|'')*')|(?<Quoted>""[^""]*""|\[[^\]]*\])" +
             @"|(?<Param>[:@][A-Za-z_][A-Za-z0-9_]*)|(?<Num>\d+(?:\.\d+)?(?:[eE][-+]?\d+)?|\.\d+)" +
             @"|(?<Word>[A-Za-z_#$][A-Za-z0-9_#$]*)|(?<Comma>,)|(?<Semi>;)|(?<Paren>[()])" +
-            @"|(?<Op><=|>=|<>|!=|\|\||[-+*/%=<>.!])", RegexOptions.Singleline);
+            @"|(?<Op><=|>=|<>|!=|\|\||[^\s\w'""\[(),;])", RegexOptions.Singleline);
 
         private static List<Node> Parse(string sql)
         {
