@@ -18,6 +18,7 @@ using Advantage.Data.Provider;
 using Neurotec.Images;
 using MISLib.Objects;
 using MISLib.Utilities;
+using PlugInInterface;
 
 
 namespace MIS
