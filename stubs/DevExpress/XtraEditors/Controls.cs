@@ -105,6 +105,7 @@ namespace DevExpress.XtraEditors
                 if (e.Cancel) return;
                 editValue = e.NewValue;
                 base.Image = ToImage(editValue);
+                EditorBindings.WriteBack(this, "EditValue");
                 properties.RaiseEditValueChanged(this, EventArgs.Empty);
             }
         }

@@ -75,6 +75,7 @@ namespace DevExpress.XtraEditors
             if (e.Cancel) { Show(); return; }
             editValue = e.NewValue;
             if (show || !Equals(e.NewValue, v)) Show();
+            EditorBindings.WriteBack(this, "EditValue");
             properties.RaiseEditValueChanged(this, EventArgs.Empty);
         }
 
@@ -179,6 +180,7 @@ namespace DevExpress.XtraEditors
             if (e.Cancel) { Show(); return; }
             editValue = e.NewValue;
             Show();
+            EditorBindings.WriteBack(this, "EditValue");
             properties.RaiseEditValueChanged(this, EventArgs.Empty);
         }
 
@@ -348,8 +350,10 @@ namespace DevExpress.XtraEditors
                 if (e.Cancel) { ShowSelection(); return; }
                 selectedIndex = value;
                 ShowSelection();
+                EditorBindings.WriteBack(this, "SelectedIndex");
                 SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
-                properties.RaiseEditValueChanged(this, EventArgs.Empty);
+                EditorBindings.WriteBack(this, "EditValue");
+            properties.RaiseEditValueChanged(this, EventArgs.Empty);
             }
         }
 

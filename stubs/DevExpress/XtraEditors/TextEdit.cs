@@ -71,7 +71,11 @@ namespace DevExpress.XtraEditors
             return true;
         }
 
-        protected virtual void OnEditValueChanged(EventArgs e) => properties.RaiseEditValueChanged(this, e);
+        protected virtual void OnEditValueChanged(EventArgs e)
+        {
+            EditorBindings.WriteBack(this, "EditValue");
+            properties.RaiseEditValueChanged(this, e);
+        }
 
         internal static bool IsNull(object value) => value == null || value is DBNull;
 
@@ -157,16 +161,11 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)base.Properties;
     }
 
-    /// <summary>A text box with buttons at its right; a click raises ButtonClick with the button.</summary>
+    /// <summary>A text box with buttons at its right; a click raises ButtonClick with the button. The
+    /// buttons are placed beside the text box, over its right end (Mono draws no child of a TextBox).</summary>
     public class ButtonEdit : TextEdit
     {
-        readonly FlowLayoutPanel buttonPanel;
-
-        public ButtonEdit()
-        {
-            buttonPanel = new FlowLayoutPanel { Dock = DockStyle.Right, AutoSize = true, FlowDirection = FlowDirection.RightToLeft, WrapContents = false, Margin = Padding.Empty, Padding = Padding.Empty };
-            Controls.Add(buttonPanel);
-        }
+        readonly System.Collections.Generic.List<Button> buttons = new System.Collections.Generic.List<Button>();
 
         protected override RepositoryItemTextEdit CreateProperties() => new RepositoryItemButtonEdit();
         public new RepositoryItemButtonEdit Properties => (RepositoryItemButtonEdit)base.Properties;
@@ -195,15 +194,50 @@ namespace DevExpress.XtraEditors
         {
             base.OnPropertiesChanged();
             if (Properties.TextEditStyle != TextEditStyles.Standard) ReadOnly = true;
-            buttonPanel.Controls.Clear();
-            for (int i = Properties.Buttons.Count - 1; i >= 0; i--)
+            foreach (Button b in buttons) { b.Parent?.Controls.Remove(b); b.Dispose(); }
+            buttons.Clear();
+            foreach (EditorButton b in Properties.Buttons)
             {
-                EditorButton b = Properties.Buttons[i];
                 if (!b.Visible) continue;
-                var btn = new Button { Text = b.Glyph, Enabled = b.Enabled, Width = b.Width > 0 ? b.Width : 18, Height = Math.Max(Height - 4, 14), Margin = Padding.Empty, Padding = Padding.Empty, TabStop = false, Tag = b, FlatStyle = FlatStyle.System };
+                var btn = new GlyphButton { Text = b.Glyph, Enabled = b.Enabled, Width = b.Width > 0 ? b.Width : 18, TabStop = false, Tag = b };
                 btn.Click += (s, e) => OnClickButton((EditorButton)((Button)s).Tag);
-                buttonPanel.Controls.Add(btn);
+                buttons.Add(btn);
             }
+            PlaceButtons();
+        }
+
+        void PlaceButtons()
+        {
+            int right = Right;
+            foreach (Button b in buttons)
+            {
+                if (b.Parent != Parent) { b.Parent?.Controls.Remove(b); Parent?.Controls.Add(b); }
+                b.Bounds = new Rectangle(right - b.Width, Top, b.Width, Height);
+                b.Visible = Visible;
+                b.Enabled = Enabled && ((EditorButton)b.Tag).Enabled;
+                b.Anchor = Anchor;
+                right -= b.Width;
+                b.BringToFront();
+            }
+        }
+
+        protected override void OnParentChanged(EventArgs e) { base.OnParentChanged(e); PlaceButtons(); }
+        protected override void OnLocationChanged(EventArgs e) { base.OnLocationChanged(e); PlaceButtons(); }
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); PlaceButtons(); }
+        protected override void OnVisibleChanged(EventArgs e) { base.OnVisibleChanged(e); PlaceButtons(); }
+        protected override void OnEnabledChanged(EventArgs e) { base.OnEnabledChanged(e); PlaceButtons(); }
+    }
+
+    /// <summary>A small button that draws its own caption (Mono leaves the text of a short button out).</summary>
+    internal class GlyphButton : Button
+    {
+        public GlyphButton() { Padding = Padding.Empty; Margin = Padding.Empty; }
+
+        protected override void OnPaint(PaintEventArgs pevent)
+        {
+            base.OnPaint(pevent);
+            TextRenderer.DrawText(pevent.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText,
+                TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine);
         }
     }
 

@@ -70,6 +70,7 @@ namespace DevExpress.XtraEditors
             if (e.Cancel) { Show(); return; }
             editValue = e.NewValue;
             Show();
+            EditorBindings.WriteBack(this, "EditValue");
             properties.RaiseEditValueChanged(this, EventArgs.Empty);
         }
 
@@ -173,6 +174,16 @@ namespace DevExpress.XtraEditors
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public RepositoryItemSpinEdit Properties => properties;
 
+        BindingContext ownContext;
+
+        /// <summary>The form's BindingContext (an up-down control would otherwise make its own when bound
+        /// before it is placed on the form, and its bindings would not follow the form's rows).</summary>
+        public override BindingContext BindingContext
+        {
+            get => ownContext ?? Parent?.BindingContext;
+            set { ownContext = value; base.BindingContext = value; }
+        }
+
         public string ToolTip { get; set; } = "";
 
         public event EventHandler EditValueChanged { add => properties.EditValueChanged += value; remove => properties.EditValueChanged -= value; }
@@ -206,6 +217,7 @@ namespace DevExpress.XtraEditors
             if (e.Cancel) { Show(); return; }
             editValue = e.NewValue;
             Show();
+            EditorBindings.WriteBack(this, "EditValue");
             properties.RaiseEditValueChanged(this, EventArgs.Empty);
         }
 
@@ -295,6 +307,7 @@ namespace DevExpress.XtraEditors
             if (e.Cancel) { Show(); return; }
             editValue = e.NewValue;
             Show();
+            EditorBindings.WriteBack(this, "EditValue");
             properties.RaiseEditValueChanged(this, EventArgs.Empty);
         }
 
@@ -308,6 +321,7 @@ namespace DevExpress.XtraEditors
         protected override void OnCheckedChanged(EventArgs e)
         {
             if (!syncing) Change(Checked ? properties.ValueChecked : properties.ValueUnchecked, false);
+            if (!syncing) EditorBindings.WriteBack(this, "Checked");
             base.OnCheckedChanged(e);
         }
     }

@@ -17,7 +17,7 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace DevExpress.XtraGrid
 {
-    public class GridControl : UserControl, ISupportInitialize
+    public class GridControl : Control, ISupportInitialize
     {
         public const int InvalidRowHandle = int.MinValue;
         public const int NewItemRowHandle = int.MinValue + 1;
@@ -184,7 +184,7 @@ namespace DevExpress.XtraGrid
         internal ControlNavigator(GridControl owner)
         {
             this.owner = owner;
-            Height = 24;
+            Height = 26;
             FlowDirection = FlowDirection.LeftToRight;
             WrapContents = false;
         }
@@ -223,7 +223,7 @@ namespace DevExpress.XtraGrid
             foreach (NavigatorButton b in Buttons.All)
             {
                 if (!b.Visible) continue;
-                var btn = new Button { Text = Glyph(b.ButtonType), Tag = b, Enabled = b.Enabled, Width = 32, Height = 20, Margin = new Padding(1), TabStop = false };
+                var btn = new GlyphButton { Text = Glyph(b.ButtonType), Tag = b, Enabled = b.Enabled, Width = 32, Height = 22, Margin = new Padding(1), TabStop = false };
                 btn.Click += (s, e) => PerformClick((NavigatorButton)((Button)s).Tag);
                 Controls.Add(btn);
             }

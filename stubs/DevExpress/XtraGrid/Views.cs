@@ -355,8 +355,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                 RebuildColumns();
                 if (gridControl.DataSource != null)
                 {
-                    g.DataMember = gridControl.DataMember;
                     g.DataSource = gridControl.DataSource;
+                    g.DataMember = gridControl.DataMember;
                 }
                 ApplyOptions();
             }
@@ -388,8 +388,29 @@ namespace DevExpress.XtraGrid.Views.Grid
         void OnListChanged(object sender, ListChangedEventArgs e)
         {
             UpdateFooter();
+            var g = Grid;
+            if (g != null && g.IsHandleCreated) g.BeginInvoke((Action)SyncRows);
             if (e.ListChangedType == ListChangedType.Reset || e.ListChangedType == ListChangedType.ItemDeleted || e.ListChangedType == ListChangedType.ItemAdded)
                 RaiseFocusedRowChanged();
+        }
+
+        /// <summary>Rebinds the DataGridView when its rows no longer match the list (Mono's grid adds
+        /// a committed new row twice).</summary>
+        void SyncRows()
+        {
+            var g = Grid;
+            if (g == null || cm == null || gridControl?.DataSource == null || g.Rows.Count == cm.Count) return;
+            int pos = cm.Position;
+            bool was = rebuilding;
+            rebuilding = true;
+            try
+            {
+                g.DataSource = null;
+                g.DataSource = gridControl.DataSource;
+                g.DataMember = gridControl.DataMember;
+            }
+            finally { rebuilding = was; }
+            if (pos >= 0 && pos < cm.Count) cm.Position = pos;
         }
 
         void RaiseFocusedRowChanged()
@@ -463,6 +484,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 dc.SortMode = OptionsCustomization.AllowSort && c.OptionsColumn.AllowSort ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
                 c.DataGridViewColumn = dc;
                 g.Columns.Add(dc);
+                dc.DisplayIndex = g.Columns.Count - 1;
                 dc.Width = Math.Max(5, c.Width);
             }
             g.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
@@ -514,7 +536,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (column == null) return;
             FormatInfo f = column.DisplayFormat;
             if (f.FormatString == "" && column.ColumnEdit != null) f = column.ColumnEdit.DisplayFormat;
-            if (f.FormatString != "" && !(Grid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) && !(Grid.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn))
+            if (column.ColumnEdit is RepositoryItemLookUpEdit lookup)
+            {
+                e.Value = lookup.GetDisplayText(e.Value);
+                e.FormattingApplied = true;
+            }
+            else if (f.FormatString != "" && !(Grid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) && !(Grid.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn))
             {
                 e.Value = f.Format(e.Value);
                 e.FormattingApplied = true;
@@ -723,7 +750,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             var pd = FindProperty(fieldName);
             if (row == null || pd == null) return;
             pd.SetValue(row, value ?? DBNull.Value);
-            Grid?.InvalidateRow(rowHandle);
+            if (Grid != null && rowHandle < Grid.Rows.Count) Grid.InvalidateRow(rowHandle);
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, Columns[fieldName], value));
         }
 
@@ -746,9 +773,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (cm == null) return;
             if (!UpdateCurrentRow()) return;
             cm.AddNew();
+            SyncRows();
             int handle = cm.Position;
             InitNewRow?.Invoke(this, new InitNewRowEventArgs(handle));
-            Grid?.InvalidateRow(handle);
+            if (Grid != null && handle >= 0 && handle < Grid.Rows.Count) Grid.InvalidateRow(handle);
         }
 
         // ---- editing ----------------------------------------------------------------------
@@ -775,7 +803,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             CloseEditor();
             int handle = FocusedRowHandle;
             if (IsRowModified(handle) && !ValidateRowCore(handle)) return false;
-            try { cm.EndCurrentEdit(); }
+            try { cm.EndCurrentEdit(); SyncRows(); }
             catch (Exception ex) when (ex is DataException || ex is ArgumentException || ex is InvalidCastException || ex is FormatException)
             {
                 var args = new InvalidRowExceptionEventArgs(ex.Message, GetRow(handle)) { RowHandle = handle };
@@ -973,7 +1001,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             Grid?.Invalidate();
         }
 
-        public void RefreshRow(int rowHandle) => Grid?.InvalidateRow(rowHandle);
+        public void RefreshRow(int rowHandle) { if (Grid != null && rowHandle >= 0 && rowHandle < Grid.Rows.Count) Grid.InvalidateRow(rowHandle); }
         public void BestFitColumns() => Grid?.AutoResizeColumns();
 
         /// <summary>Adds a visible column for each field of the data source.</summary>
@@ -1021,7 +1049,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 foreach (XmlElement e in doc.SelectNodes("/GridLayout/Column"))
                 {
-                    GridColumn c = Columns.ColumnByName(e.GetAttribute("Name")) ?? Columns[e.GetAttribute("FieldName")];
+                    string name = e.GetAttribute("Name");
+                    GridColumn c = (name != "" ? Columns.ColumnByName(name) : null) ?? Columns[e.GetAttribute("FieldName")];
                     if (c == null) continue;
                     c.VisibleIndex = int.Parse(e.GetAttribute("VisibleIndex"));
                     c.Width = int.Parse(e.GetAttribute("Width"));

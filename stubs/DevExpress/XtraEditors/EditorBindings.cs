@@ -1,0 +1,40 @@
+// Part of the DevExpress.XtraEditors stand-in (DevExpress WinForms): how a changed EditValue
+// reaches the data source it is bound to. The editors post the new value to their bindings at
+// once (Mono's CurrencyManager.EndCurrentEdit does not pull values from the controls), and only
+// when it differs from the source, so that showing a row never marks it modified.
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace DevExpress.XtraEditors
+{
+    internal static class EditorBindings
+    {
+        public static void WriteBack(Control editor, string propertyName)
+        {
+            foreach (Binding b in editor.DataBindings)
+            {
+                if (!string.Equals(b.PropertyName, propertyName, StringComparison.OrdinalIgnoreCase) || !b.IsBinding) continue;
+                BindingManagerBase bm = b.BindingManagerBase;
+                if (bm == null || bm.Count == 0 || bm.Position < 0) continue;
+                object current = bm.Current;
+                PropertyDescriptor field = bm.GetItemProperties().Find(b.BindingMemberInfo.BindingField, true);
+                PropertyDescriptor prop = TypeDescriptor.GetProperties(editor).Find(b.PropertyName, true);
+                if (field == null || prop == null) continue;
+                object stored = field.GetValue(current);
+                object shown = prop.GetValue(editor);
+                if (SameValue(stored, shown)) continue;
+                b.WriteValue();
+            }
+        }
+
+        static bool SameValue(object stored, object shown)
+        {
+            bool storedNull = stored == null || stored is DBNull, shownNull = shown == null || shown is DBNull || shown is string s && s.Length == 0 && storedNull;
+            if (storedNull || shownNull) return storedNull && shownNull;
+            if (Equals(stored, shown)) return true;
+            try { return Equals(stored, Convert.ChangeType(shown, stored.GetType())); }
+            catch (Exception ex) when (ex is InvalidCastException || ex is FormatException || ex is OverflowException) { return false; }
+        }
+    }
+}
