@@ -88,5 +88,139 @@ namespace MIS.Tests
                 Assert.Contains("49.25", text);
             }
         }
+
+        [Fact]
+        public void PaymentReceiptShowsThePaymentAndWhoMadeIt()
+        {
+            DataSet ds = new DataSet();
+            DataTable t = ds.Tables.Add("Payment");
+            foreach (string c in new[] { "UserInfo", "MEM_ID_USER", "FullName" })
+                t.Columns.Add(c);
+            t.Columns.Add("Amount", typeof(double));
+            t.Columns.Add("Balance", typeof(double));
+            t.Columns.Add("PaymentDate", typeof(DateTime));
+            t.Rows.Add("clerk", "1001", "Doe John", 25.5, 14.5, new DateTime(2026, 3, 2));
+
+            Reports.ReceiptPayment receipt = new Reports.ReceiptPayment(false, Company(), ds, "check", "", Margins());
+            receipt.CreateDocument();
+            string[] lines = Csv(receipt.PrintingSystem);
+
+            Assert.Contains("CHECK PAYMENT,25.50", lines);
+            Assert.Contains("Member:,Doe John", lines);
+            Assert.Contains("Member #:,1001", lines);
+        }
+
+        /// <summary>Payroll rows as FrmPayroll computes them: one a pay rate of an employee.</summary>
+        static DataSet Payroll()
+        {
+            DataSet ds = new DataSet();
+            DataTable t = ds.Tables.Add("Payroll");
+            t.Columns.Add("FullNameGroup");
+            t.Columns.Add("FullName");
+            foreach (string c in new[] { "PayRate", "RegHrs", "RegTotal", "OTHrs", "OTTotal", "GrandTotal" })
+                t.Columns.Add(c, typeof(double));
+            t.Rows.Add("Smith Jane", "Smith Jane", 10, 30, 300, 5, 75, 375);
+            t.Rows.Add("Brown Bob", "Brown Bob", 12, 20, 240, 0, 0, 240);
+            t.Rows.Add("Smith Jane", "Smith Jane", 10, 10, 100, 0, 0, 100);
+            return ds;
+        }
+
+        [Fact]
+        public void PayrollGroupsEachEmployeesRatesAndTotalsHoursWithOvertime()
+        {
+            Reports.Payroll report = new Reports.Payroll(Payroll(), "03/01/2026 - 03/14/2026");
+            report.CreateDocument();
+            string[] lines = Csv(report.PrintingSystem);
+            int bob = Array.FindIndex(lines, l => l.StartsWith("Brown Bob,"));
+            int jane = Array.FindIndex(lines, l => l.StartsWith("Smith Jane,"));
+
+            // Rows come sorted by the group field, each employee's rates together.
+            Assert.True(bob >= 0 && jane > bob);
+            Assert.Contains(",30.00,5.00,", lines[jane]);
+            Assert.StartsWith("Smith Jane,", lines[jane + 1]);
+            // The group footer keeps the report's running totals: Bob's 20 hours, then 60 with Jane's.
+            Assert.StartsWith("20.00,0.00,", lines[bob + 1]);
+            Assert.StartsWith("60.00,5.00,", lines[jane + 2]);
+            // The report footer counts the employees (one group footer each) and sums every row.
+            string footer = lines.Single(l => l.StartsWith("Total Employees:"));
+            Assert.StartsWith("Total Employees:,2,60.00,5.00,", footer);
+            Assert.Contains("715.00", footer);
+        }
+
+        [Fact]
+        public void DailyRosterPrintsEachClassOnItsOwnPageWithItsMemberCount()
+        {
+            DataSet ds = new DataSet();
+            DataTable t = ds.Tables.Add("Roster");
+            foreach (string c in new[] { "ScheduleID", "Subject", "TimeDesc", "MEM_ID_USER", "FullName" })
+                t.Columns.Add(c);
+            t.Columns.Add("TodaysDate", typeof(DateTime));
+            DateTime day = new DateTime(2026, 3, 2);
+            t.Rows.Add("1", "Yoga", "9:00 AM,10:00 AM", "11", "Ann Able", day);
+            t.Rows.Add("2", "Spin", "6:00 PM,7:00 PM", "12", "Ben Best", day);
+            t.Rows.Add("1", "Yoga", "9:00 AM,10:00 AM", "13", "Cal Cole", day);
+
+            Reports.Roster roster = new Reports.Roster(ds, "");
+            roster.CreateDocument();
+            MemoryStream pdf = new MemoryStream();
+            roster.PrintingSystem.ExportToPdf(pdf);
+
+            using (PdfDocument doc = PdfDocument.Open(pdf.ToArray()))
+            {
+                Assert.Equal(2, doc.NumberOfPages);
+                string yoga = string.Join(" ", doc.GetPage(1).GetWords().Select(w => w.Text));
+                string spin = string.Join(" ", doc.GetPage(2).GetWords().Select(w => w.Text));
+                Assert.Contains("Yoga", yoga);
+                Assert.Contains("9:00 AM - 10:00 AM", yoga);
+                Assert.Contains("Ann Able", yoga);
+                Assert.Contains("Cal Cole", yoga);
+                Assert.DoesNotContain("Ben Best", yoga);
+                Assert.Contains("Total Members: 2", yoga);
+                Assert.Contains("Spin", spin);
+                Assert.Contains("Total Members: 1", spin);
+            }
+        }
+
+        [Fact]
+        public void AccountsReceivableSummaryTotalsTheSalesOfTheRange()
+        {
+            DataSet ds = new DataSet();
+            DataTable t = ds.Tables.Add("AR");
+            t.Columns.Add("FullName");
+            t.Columns.Add("PurchaseDate", typeof(DateTime));
+            foreach (string c in new[] { "Gross", "Tax", "Discount", "Net", "Paid", "Balance" })
+                t.Columns.Add(c, typeof(decimal));
+            t.Rows.Add("1001 - Doe John", new DateTime(2026, 3, 2), 40m, 3.3m, 0m, 43.3m, 43.3m, 0m);
+            t.Rows.Add("1002 - Roe Jane", new DateTime(2026, 3, 3), 100m, 8.25m, 10m, 98.25m, 50m, 48.25m);
+
+            Reports.ARSummary report = new Reports.ARSummary(ds, "03/01/2026 03/31/2026");
+            report.CreateDocument();
+            string[] lines = Csv(report.PrintingSystem);
+
+            Assert.Contains(lines, l => l.StartsWith("1001 - Doe John,03/02/2026,") && l.Contains("43.30"));
+            Assert.Contains(lines, l => l.StartsWith("1002 - Roe Jane,03/03/2026,") && l.Contains("48.25"));
+            // The footer sums every sale: gross, tax, discount, net, paid and the balance.
+            string totals = lines.Single(l => l.Contains("140.00"));
+            foreach (string total in new[] { "11.55", "10.00", "141.55", "93.30", "48.25" })
+                Assert.Contains(total, totals);
+        }
+
+        [Fact]
+        public void BarcodeLabelsPrintOneCardForEachMemberWithItsNumber()
+        {
+            DataTable ids = new DataTable("BARCODE");
+            ids.Columns.Add("BarcodeID");
+            ids.Rows.Add("1001");
+            ids.Rows.Add("1002");
+            DataTable company = new DataTable("Company");
+            company.Columns.Add("Logo", typeof(byte[]));
+
+            MLists.BarcodeLabels2 labels = new MLists.BarcodeLabels2(company.Rows.Add(new object[] { null }), ids.DefaultView, "BarcodeID", true, true);
+            labels.CreateDocument();
+
+            // A guest card's number gets its G; each is printed under its bars.
+            Assert.Contains("G1001", Csv(labels.PrintingSystem));
+            Assert.Contains("G1002", Csv(labels.PrintingSystem));
+        }
     }
 }
