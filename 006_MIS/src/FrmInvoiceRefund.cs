@@ -703,7 +703,7 @@ namespace MIS
                     Object oPrinter = rkeyMIS.GetValue("PrinterReceipt");
                     string strPrinterName = "";
 
-                    DataLayer datalayerMIS = new DataLayer(MAINFORM.MainConnection.ConnectionString);
+                    MISLib.DataLayer datalayerMIS = new MISLib.DataLayer(MAINFORM.MainConnection.ConnectionString);
 
                     if (oPrinter != null) strPrinterName = oPrinter.ToString();
                     DataSet dsPurchase = new DataSet();
