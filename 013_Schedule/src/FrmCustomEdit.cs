@@ -371,6 +371,7 @@ namespace Schedule
 			// 
 			this.spnEvery.Location = new Point(244, 22);
 			this.spnEvery.Name = "spnEvery";
+			this.spnEvery.Properties.IsFloatValue = false;
 			this.spnEvery.Properties.MinValue = 1;
 			this.spnEvery.Properties.MaxValue = 99;
 			this.spnEvery.Size = new Size(60, 20);
@@ -387,6 +388,7 @@ namespace Schedule
 			// 
 			this.spnOccurrences.Location = new Point(134, 50);
 			this.spnOccurrences.Name = "spnOccurrences";
+			this.spnOccurrences.Properties.IsFloatValue = false;
 			this.spnOccurrences.Properties.MinValue = 1;
 			this.spnOccurrences.Properties.MaxValue = 999;
 			this.spnOccurrences.Size = new Size(60, 20);

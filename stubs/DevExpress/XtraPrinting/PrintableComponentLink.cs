@@ -145,6 +145,14 @@ namespace DevExpress.XtraPrinting
             DataGridView grid = FindGrid(control);
             if (grid == null)
             {
+                // A scheduler prints its appointments in its chosen print style, one picture a page.
+                DevExpress.XtraScheduler.SchedulerControl scheduler = Component as DevExpress.XtraScheduler.SchedulerControl;
+                if (scheduler != null)
+                {
+                    foreach (Image image in scheduler.PrintPageImages(new SizeF(content.Width, bottom - top)))
+                        newPage().Bricks.Add(new ImageBrick { Image = image, Bounds = new RectangleF(content.Left, top, content.Width, bottom - top) });
+                    return pages;
+                }
                 DocumentPage p = newPage();
                 if (control != null && control.Width > 0 && control.Height > 0)
                 {

@@ -385,6 +385,33 @@ namespace DevExpress.XtraScheduler
             return PrintStyles[kind] ?? SchedulerPrintStyle.Create(kind);
         }
 
+        /// <summary>
+        /// The pages of the active print style as pictures of the given size (in hundredths of an
+        /// inch), drawn at 300 dots an inch, for a printing link to place on its pages.
+        /// </summary>
+        internal List<Image> PrintPageImages(SizeF size)
+        {
+            List<Image> images = new List<Image>();
+            SchedulerPrinter printer = new SchedulerPrinter(this, ActivePrintStyle());
+            Rectangle bounds = new Rectangle(0, 0, (int)size.Width, (int)size.Height);
+            bool more = true;
+            for (int page = 0; more && page < 100; page++)
+            {
+                Bitmap bmp = new Bitmap(Math.Max(1, bounds.Width * 3), Math.Max(1, bounds.Height * 3));
+                bmp.SetResolution(300, 300);
+                using (Graphics g = Graphics.FromImage(bmp))
+                {
+                    g.Clear(Color.White);
+                    g.PageUnit = GraphicsUnit.Document;
+                    g.ScaleTransform(3F, 3F);
+                    g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
+                    more = printer.PrintPage(g, bounds, page);
+                }
+                images.Add(bmp);
+            }
+            return images;
+        }
+
         /// <summary>The pages of the active print style, drawn one by one.</summary>
         public System.Drawing.Printing.PrintDocument CreatePrintDocument()
         {
