@@ -133,6 +133,11 @@ namespace DevExpress.XtraEditors
         {
             base.OnLeave(e);
             if (!(editValue is string)) RefreshText();
+            else if (properties.Mask.MaskType == Mask.MaskType.Simple)
+            {
+                string masked = Mask.SimpleMask.Format(properties.Mask.EditMask, base.Text);
+                if (masked != base.Text) base.Text = masked;
+            }
         }
 
         protected virtual void OnPropertiesChanged()

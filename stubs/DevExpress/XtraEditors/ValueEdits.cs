@@ -89,22 +89,41 @@ namespace DevExpress.XtraEditors
                 else ShowEmpty();
             }
             finally { syncing = false; }
+            Invalidate();
         }
 
         void ShowEmpty()
         {
-            Format = DateTimePickerFormat.Custom;
             CustomFormat = " ";
+            Format = DateTimePickerFormat.Custom;
         }
 
         protected virtual void ApplyFormat()
         {
             string f = properties.DisplayFormat.NetFormat;
-            if (properties.Mask.UseMaskAsDisplayFormat && properties.Mask.EditMask.Length > 1) f = properties.Mask.EditMask;
-            if (f.Length > 1) { Format = DateTimePickerFormat.Custom; CustomFormat = f; }
-            else if (f == "t" || f == "T") Format = DateTimePickerFormat.Time;
-            else if (f == "D") Format = DateTimePickerFormat.Long;
-            else Format = DateTimePickerFormat.Short;
+            var mask = properties.Mask;
+            if (mask.UseMaskAsDisplayFormat && (mask.MaskType == Mask.MaskType.DateTime || mask.MaskType == Mask.MaskType.DateTimeAdvancingCaret)) f = mask.EditMask;
+            ShowFormat(f, DateTimePickerFormat.Short);
+        }
+
+        /// <summary>Shows a .NET date format: a standard one ("d", "g", "t") by its culture pattern, a custom one as written.</summary>
+        protected void ShowFormat(string f, DateTimePickerFormat fallback)
+        {
+            var dtf = System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat;
+            switch (f)
+            {
+                case "d": Format = DateTimePickerFormat.Short; return;
+                case "D": Format = DateTimePickerFormat.Long; return;
+                case "t": f = dtf.ShortTimePattern; break;
+                case "T": Format = DateTimePickerFormat.Time; return;
+                case "g": f = dtf.ShortDatePattern + " " + dtf.ShortTimePattern; break;
+                case "G": f = dtf.ShortDatePattern + " " + dtf.LongTimePattern; break;
+                case "f": f = dtf.LongDatePattern + " " + dtf.ShortTimePattern; break;
+                case "F": f = dtf.FullDateTimePattern; break;
+            }
+            bool custom = f != null && f.Length > 1 && f.IndexOfAny(new[] { 'd', 'M', 'y', 'h', 'H', 'm', 's' }) >= 0;
+            if (custom) { Format = DateTimePickerFormat.Custom; CustomFormat = f; }
+            else Format = fallback;
         }
 
         protected override void OnValueChanged(EventArgs eventargs)
@@ -150,9 +169,8 @@ namespace DevExpress.XtraEditors
         protected override void ApplyFormat()
         {
             string f = Properties.DisplayFormat.NetFormat;
-            if (Properties.Mask.EditMask.Length > 1) f = Properties.Mask.EditMask;
-            if (f.Length > 1) { Format = DateTimePickerFormat.Custom; CustomFormat = f; }
-            else Format = DateTimePickerFormat.Time;
+            if (Properties.Mask.EditMask != "") f = Properties.Mask.EditMask;
+            ShowFormat(f, DateTimePickerFormat.Time);
         }
     }
 
