@@ -1035,13 +1035,13 @@ namespace MIS
             this.GSearchBy.Properties.LookAndFeel.Style = DevExpress.LookAndFeel.LookAndFeelStyle.Office2003;
             this.GSearchBy.Properties.LookAndFeel.UseDefaultLookAndFeel = false;
             this.GSearchBy.Properties.LookAndFeel.UseWindowsXPTheme = true;
-            this.GSearchBy.Size = new System.Drawing.Size(112, 64);
+            this.GSearchBy.Size = new System.Drawing.Size(420, 24);
             this.GSearchBy.TabIndex = 0;
             this.GSearchBy.SelectedIndexChanged += new System.EventHandler(this.GSearchBy_SelectedIndexChanged);
             // 
             // lblSearch
             // 
-            this.lblSearch.Location = new System.Drawing.Point(128, 12);
+            this.lblSearch.Location = new System.Drawing.Point(8, 44);
             this.lblSearch.Name = "lblSearch";
             this.lblSearch.Size = new System.Drawing.Size(56, 16);
             this.lblSearch.TabIndex = 1;
@@ -1050,7 +1050,7 @@ namespace MIS
             // TxtSearch
             // 
             this.TxtSearch.EditValue = "";
-            this.TxtSearch.Location = new System.Drawing.Point(188, 10);
+            this.TxtSearch.Location = new System.Drawing.Point(64, 42);
             this.TxtSearch.Name = "TxtSearch";
             this.TxtSearch.Properties.LookAndFeel.Style = DevExpress.LookAndFeel.LookAndFeelStyle.Office2003;
             this.TxtSearch.Properties.LookAndFeel.UseDefaultLookAndFeel = false;
@@ -1061,7 +1061,7 @@ namespace MIS
             // 
             // btnSearch
             // 
-            this.btnSearch.Location = new System.Drawing.Point(372, 9);
+            this.btnSearch.Location = new System.Drawing.Point(248, 41);
             this.btnSearch.LookAndFeel.Style = DevExpress.LookAndFeel.LookAndFeelStyle.Office2003;
             this.btnSearch.LookAndFeel.UseDefaultLookAndFeel = false;
             this.btnSearch.LookAndFeel.UseWindowsXPTheme = true;
@@ -1073,7 +1073,7 @@ namespace MIS
             // 
             // lblFilter
             // 
-            this.lblFilter.Location = new System.Drawing.Point(128, 42);
+            this.lblFilter.Location = new System.Drawing.Point(288, 44);
             this.lblFilter.Name = "lblFilter";
             this.lblFilter.Size = new System.Drawing.Size(56, 16);
             this.lblFilter.TabIndex = 4;
@@ -1081,7 +1081,7 @@ namespace MIS
             // 
             // CmbFilter
             // 
-            this.CmbFilter.Location = new System.Drawing.Point(188, 40);
+            this.CmbFilter.Location = new System.Drawing.Point(336, 42);
             this.CmbFilter.Name = "CmbFilter";
             this.CmbFilter.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
@@ -1095,7 +1095,7 @@ namespace MIS
             // 
             // label1
             // 
-            this.label1.Location = new System.Drawing.Point(316, 42);
+            this.label1.Location = new System.Drawing.Point(468, 44);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(32, 16);
             this.label1.TabIndex = 6;
@@ -1103,7 +1103,7 @@ namespace MIS
             // 
             // CmbTag
             // 
-            this.CmbTag.Location = new System.Drawing.Point(352, 40);
+            this.CmbTag.Location = new System.Drawing.Point(504, 42);
             this.CmbTag.Name = "CmbTag";
             this.CmbTag.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
@@ -1120,13 +1120,13 @@ namespace MIS
             this.GMembers.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.GMembers.Location = new System.Drawing.Point(0, 80);
+            this.GMembers.Location = new System.Drawing.Point(0, 72);
             this.GMembers.LookAndFeel.Style = DevExpress.LookAndFeel.LookAndFeelStyle.Office2003;
             this.GMembers.LookAndFeel.UseDefaultLookAndFeel = false;
             this.GMembers.LookAndFeel.UseWindowsXPTheme = true;
             this.GMembers.MainView = this.ViewMain;
             this.GMembers.Name = "GMembers";
-            this.GMembers.Size = new System.Drawing.Size(1016, 490);
+            this.GMembers.Size = new System.Drawing.Size(1016, 498);
             this.GMembers.TabIndex = 8;
             this.GMembers.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.ViewMain,
@@ -2397,7 +2397,6 @@ namespace MIS
             this.Name = "frmMain";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "MIS";
-            this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Activated += new System.EventHandler(this.frmMain_Activated);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmMain_Closing);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmMain_FormClosed);
