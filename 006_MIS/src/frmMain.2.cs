@@ -338,6 +338,9 @@ namespace MIS
                             drNewMember["Family_Id"] = DBNull.Value;
 
                         DSMain.Tables["Members"].Rows.Add(drNewMember);
+                        // The member is already in the database (DataLayer.InsertMember), so the row
+                        // must not be inserted again by the next DAMembers.Update.
+                        drNewMember.AcceptChanges();
                     }
                     catch (Advantage.Data.Provider.AdsException AdsErr)
                     {
