@@ -97,17 +97,7 @@ namespace DevExpress.XtraEditors
         public object EditValue
         {
             get => editValue;
-            set
-            {
-                if (ReferenceEquals(value, editValue)) return;
-                var e = new ChangingEventArgs(editValue, value);
-                properties.RaiseEditValueChanging(this, e);
-                if (e.Cancel) return;
-                editValue = e.NewValue;
-                base.Image = ToImage(editValue);
-                EditorBindings.WriteBack(this, "EditValue");
-                properties.RaiseEditValueChanged(this, EventArgs.Empty);
-            }
+            set => EditValueChange.Apply(this, properties, ref editValue, value, true, () => base.Image = ToImage(editValue));
         }
 
         /// <summary>The picture; setting it stores it in EditValue as bytes when the store mode asks for them.</summary>

@@ -8,6 +8,34 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraEditors
 {
+    /// <summary>The one way every editor changes its EditValue: EditValueChanging (which may cancel or
+    /// replace the value), the new value shown, posted to the bindings, then EditValueChanged.</summary>
+    internal static class EditValueChange
+    {
+        /// <summary>Returns true when the value changed. show(true) redraws the editor; it is called
+        /// when the value is refused, replaced by the handler, or showAlways is set.</summary>
+        public static bool Apply(Control editor, Repository.RepositoryItem properties, ref object current, object value, bool showAlways, Action show)
+        {
+            if (Equals(value, current))
+            {
+                if (showAlways) show();
+                return false;
+            }
+            var e = new Controls.ChangingEventArgs(current, value);
+            properties.RaiseEditValueChanging(editor, e);
+            if (e.Cancel)
+            {
+                show();
+                return false;
+            }
+            current = e.NewValue;
+            if (showAlways || !Equals(e.NewValue, value)) show();
+            EditorBindings.WriteBack(editor, "EditValue");
+            properties.RaiseEditValueChanged(editor, EventArgs.Empty);
+            return true;
+        }
+    }
+
     internal static class EditorBindings
     {
         public static void WriteBack(Control editor, string propertyName)

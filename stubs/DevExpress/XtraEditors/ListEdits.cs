@@ -67,17 +67,7 @@ namespace DevExpress.XtraEditors
             return -1;
         }
 
-        protected void Change(object v, bool show)
-        {
-            if (Equals(v, editValue)) { if (show) Show(); return; }
-            var e = new ChangingEventArgs(editValue, v);
-            properties.RaiseEditValueChanging(this, e);
-            if (e.Cancel) { Show(); return; }
-            editValue = e.NewValue;
-            if (show || !Equals(e.NewValue, v)) Show();
-            EditorBindings.WriteBack(this, "EditValue");
-            properties.RaiseEditValueChanged(this, EventArgs.Empty);
-        }
+        protected void Change(object v, bool show) => EditValueChange.Apply(this, properties, ref editValue, v, show, Show);
 
         void Show()
         {
@@ -174,14 +164,8 @@ namespace DevExpress.XtraEditors
 
         void Change(object v, bool show)
         {
-            if (Equals(v, editValue) || TextEdit.IsNull(v) && TextEdit.IsNull(editValue)) { if (show) Show(); return; }
-            var e = new ChangingEventArgs(editValue, v);
-            properties.RaiseEditValueChanging(this, e);
-            if (e.Cancel) { Show(); return; }
-            editValue = e.NewValue;
-            Show();
-            EditorBindings.WriteBack(this, "EditValue");
-            properties.RaiseEditValueChanged(this, EventArgs.Empty);
+            if (TextEdit.IsNull(v) && TextEdit.IsNull(editValue)) v = editValue;
+            EditValueChange.Apply(this, properties, ref editValue, v, true, Show);
         }
 
         int FindKey(object key)

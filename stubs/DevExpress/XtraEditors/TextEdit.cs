@@ -53,28 +53,8 @@ namespace DevExpress.XtraEditors
         /// <summary>Sets the value; EditValueChanging may cancel it. Returns true when it changed.</summary>
         protected bool SetEditValue(object value, bool updateText)
         {
-            if (Equals(value, editValue) || IsNull(value) && IsNull(editValue) && value?.GetType() == editValue?.GetType())
-            {
-                if (updateText) RefreshText();
-                return false;
-            }
-            var e = new ChangingEventArgs(editValue, value);
-            properties.RaiseEditValueChanging(this, e);
-            if (e.Cancel)
-            {
-                RefreshText();
-                return false;
-            }
-            editValue = e.NewValue;
-            if (updateText || !Equals(e.NewValue, value)) RefreshText();
-            OnEditValueChanged(EventArgs.Empty);
-            return true;
-        }
-
-        protected virtual void OnEditValueChanged(EventArgs e)
-        {
-            EditorBindings.WriteBack(this, "EditValue");
-            properties.RaiseEditValueChanged(this, e);
+            if (IsNull(value) && IsNull(editValue) && value?.GetType() == editValue?.GetType()) value = editValue;
+            return EditValueChange.Apply(this, properties, ref editValue, value, updateText, RefreshText);
         }
 
         internal static bool IsNull(object value) => value == null || value is DBNull;

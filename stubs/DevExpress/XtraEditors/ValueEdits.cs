@@ -64,14 +64,7 @@ namespace DevExpress.XtraEditors
         void Change(object v)
         {
             if (TextEdit.IsNull(v)) v = TextEdit.IsNull(editValue) ? editValue : null;
-            if (Equals(v, editValue)) { Show(); return; }
-            var e = new ChangingEventArgs(editValue, v);
-            properties.RaiseEditValueChanging(this, e);
-            if (e.Cancel) { Show(); return; }
-            editValue = e.NewValue;
-            Show();
-            EditorBindings.WriteBack(this, "EditValue");
-            properties.RaiseEditValueChanged(this, EventArgs.Empty);
+            EditValueChange.Apply(this, properties, ref editValue, v, true, Show);
         }
 
         void Show()
@@ -227,17 +220,7 @@ namespace DevExpress.XtraEditors
             set => EditValue = value;
         }
 
-        void Change(object v)
-        {
-            if (Equals(v, editValue)) { Show(); return; }
-            var e = new ChangingEventArgs(editValue, v);
-            properties.RaiseEditValueChanging(this, e);
-            if (e.Cancel) { Show(); return; }
-            editValue = e.NewValue;
-            Show();
-            EditorBindings.WriteBack(this, "EditValue");
-            properties.RaiseEditValueChanged(this, EventArgs.Empty);
-        }
+        void Change(object v) => EditValueChange.Apply(this, properties, ref editValue, v, true, Show);
 
         void Show()
         {
@@ -317,17 +300,7 @@ namespace DevExpress.XtraEditors
             try { return Convert.ToBoolean(v); } catch (Exception) { return false; }
         }
 
-        void Change(object v, bool show)
-        {
-            if (Equals(v, editValue)) { if (show) Show(); return; }
-            var e = new ChangingEventArgs(editValue, v);
-            properties.RaiseEditValueChanging(this, e);
-            if (e.Cancel) { Show(); return; }
-            editValue = e.NewValue;
-            Show();
-            EditorBindings.WriteBack(this, "EditValue");
-            properties.RaiseEditValueChanged(this, EventArgs.Empty);
-        }
+        void Change(object v, bool show) => EditValueChange.Apply(this, properties, ref editValue, v, show, Show);
 
         void Show()
         {
