@@ -7,11 +7,11 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.DXErrorProvider;
 using Advantage.Data.Provider;
-using MISLibrary;
-using MemberLists;
+using MISLib;
+using MLists;
 using DevExpress.XtraGrid.Repository;
 using System.Linq;
-using SQLFunc;
+using MISLib.Utilities;
 
 namespace MIS
 {

@@ -12,13 +12,13 @@ using System.Data.Common;
 
 
 using SecurityTools;
-using SQLFunc;
+using MISLib.Utilities;
 using Global;
-using MemberLists;
+using MLists;
 using ItemLists;
-using DataListManager = Global.UTILS;
-using DBManager = Global.UTILS;
-using MemberManager = Global.MEMBERS;
+using DataListManager = Global;
+using DBManager = Global;
+using MemberManager = Global;
 using Reports;
 
 using Advantage.Data.Provider;

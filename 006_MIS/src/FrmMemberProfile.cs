@@ -8,7 +8,7 @@ using DevExpress.Utils;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraEditors;
 using MISLib;
-using MISLib.Functions.UtilityFunctions;
+using MISLib.Utilities;
 using Vintasoft.Twain;
 namespace MIS
 {
