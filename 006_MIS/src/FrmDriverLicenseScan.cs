@@ -191,13 +191,14 @@ namespace MIS
 			Match track2 = Regex.Match(text, @";(\d{6})(\d{1,13})=(\d{4})(\d{8})(\d{0,5})\?");
 			if (track2.Success)
 			{
-				sLicense = track2.Groups[2].Value + track2.Groups[5].Value;
-				if (_california && sLicense.Length == 9)
+				string number = track2.Groups[2].Value;
+				if (_california && number.Length == 9)
 				{
-					int letter = int.Parse(sLicense.Substring(0, 2));
+					int letter = int.Parse(number.Substring(0, 2));
 					if (letter >= 1 && letter <= 26)
-						sLicense = (char)('A' + letter - 1) + sLicense.Substring(2);
+						number = (char)('A' + letter - 1) + number.Substring(2);
 				}
+				sLicense = number + track2.Groups[5].Value;
 				_SetBirthDay(track2.Groups[4].Value, "yyyyMMdd");
 			}
 			Match track3 = Regex.Match(text, @"%(.)(.)([0-9A-Z ]{11})(.{2})(.{10})(.{4})([12MF])");
