@@ -512,8 +512,8 @@ namespace MIS
 			}
 		}
 
-		/// <summary>Shows rows in a read-only grid window.</summary>
-		private void _ShowRows(string title, object rows)
+		/// <summary>Shows rows in a grid window, read-only unless editable.</summary>
+		private void _ShowRows(string title, object rows, bool editable = false)
 		{
 			using (Form list = new Form())
 			{
@@ -521,12 +521,12 @@ namespace MIS
 				DevExpress.XtraGrid.Views.Grid.GridView view = new DevExpress.XtraGrid.Views.Grid.GridView();
 				grid.MainView = view;
 				view.GridControl = grid;
-				view.OptionsBehavior.Editable = false;
+				view.OptionsBehavior.Editable = editable;
 				grid.Dock = DockStyle.Fill;
 				grid.DataSource = rows;
 				list.Text = title + " - " + _FullName();
 				list.StartPosition = FormStartPosition.CenterParent;
-				list.ClientSize = new Size(640, 360);
+				list.ClientSize = new Size(720, 360);
 				list.Controls.Add(grid);
 				list.ShowDialog(this);
 			}
@@ -1192,23 +1192,10 @@ namespace MIS
 		/// <summary>The member's measurements, editable, written back through DAMeasurements.</summary>
 		private void lblMeasurements_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			using (Form list = new Form())
-			{
-				DevExpress.XtraGrid.GridControl grid = new DevExpress.XtraGrid.GridControl();
-				DevExpress.XtraGrid.Views.Grid.GridView view = new DevExpress.XtraGrid.Views.Grid.GridView();
-				grid.MainView = view;
-				view.GridControl = grid;
-				grid.Dock = DockStyle.Fill;
-				DataTable measurements = DSMembers.Tables["Measurements"];
-				measurements.Columns["MEM_ID"].DefaultValue = _memberId;
-				measurements.Columns["MeasureDate"].DefaultValue = DateTime.Today;
-				grid.DataSource = measurements;
-				list.Text = "Measurements - " + _FullName();
-				list.StartPosition = FormStartPosition.CenterParent;
-				list.ClientSize = new Size(720, 360);
-				list.Controls.Add(grid);
-				list.ShowDialog(this);
-			}
+			DataTable measurements = DSMembers.Tables["Measurements"];
+			measurements.Columns["MEM_ID"].DefaultValue = _memberId;
+			measurements.Columns["MeasureDate"].DefaultValue = DateTime.Today;
+			_ShowRows("Measurements", measurements, true);
 			try
 			{
 				DAMeasurements.Update(DSMembers, "Measurements");
