@@ -59,6 +59,50 @@ namespace MIS.Tests
             }
         }
 
+        [Fact]
+        public void StoredSessionGivenToAnotherMemberIsUpdated()
+        {
+            using (TestDatabase db = new TestDatabase())
+            using (AdsConnection conn = db.Open())
+            {
+                Execute(conn, "INSERT INTO Members (MEM_ID_USER, FirstName, LastName) VALUES (12, 'Ann', 'Lee')");
+                int firstMember = LastId(conn);
+                Execute(conn, "INSERT INTO Members (MEM_ID_USER, FirstName, LastName) VALUES (14, 'Bob', 'Stone')");
+                int secondMember = LastId(conn);
+                Execute(conn, "INSERT INTO Employees (Emp_ID, FirstName, LastName, Title, Status) VALUES ('7', 'Tom', 'Hart', 'TRAINER', 'ACTIVE')");
+                int trainerId = LastId(conn);
+                DateTime start = DateTime.Today.AddHours(10);
+                using (AdsCommand cmd = new AdsCommand("INSERT INTO EmployeeSchedule (Emp_Id, Mem_Id, Type, StartTime, EndTime, AllDay, Label, Status) VALUES (:emp, :mem, 0, :start, :end, false, 0, 0)", conn))
+                {
+                    cmd.Parameters.Add(new AdsParameter("emp", trainerId));
+                    cmd.Parameters.Add(new AdsParameter("mem", firstMember));
+                    cmd.Parameters.Add(new AdsParameter("start", start));
+                    cmd.Parameters.Add(new AdsParameter("end", start.AddHours(1)));
+                    cmd.ExecuteNonQuery();
+                }
+                DataSet ds = new DataSet();
+                ds.Tables.Add(CompanyTable());
+
+                // The stored session opened and only its member changed: the session's own time
+                // does not count as the trainer being busy, and the member change is saved.
+                using (FrmEmployeeSchedule form = new FrmEmployeeSchedule(conn, ds, -1, -1))
+                {
+                    form.Show();
+                    SchedulerStorage storage = Field<SchedulerStorage>(form, "schedulerStorage1");
+                    WhenShown(f => f is FrmCustomEdit, f =>
+                    {
+                        Field<DevExpress.XtraEditors.LookUpEdit>(f, "cmbMember").EditValue = secondMember;
+                        Field<Button>(f, "btnOK").PerformClick();
+                    });
+                    Field<SchedulerControl>(form, "Training").ShowEditAppointmentForm(storage.Appointments[0]);
+                    Assert.Equal("(14) Bob Stone", storage.Appointments[0].Subject);
+                }
+
+                Assert.Equal(1, Scalar(conn, "Select Count(*) From EmployeeSchedule"));
+                Assert.Equal(secondMember, Scalar(conn, "Select Mem_Id From EmployeeSchedule"));
+            }
+        }
+
         private static DataTable CompanyTable()
         {
             DataTable company = new DataTable("Company");
