@@ -42,7 +42,7 @@ namespace DevExpress.XtraEditors
             set
             {
                 object v = value;
-                if (v is DateTime d && properties.NullDate != DateTime.MinValue && d == properties.NullDate) v = null;
+                if (v is DateTime d && properties.NullDate is DateTime nd && nd != DateTime.MinValue && d == nd) v = null;
                 else if (v is string s) v = DateTime.TryParse(s, out DateTime p) ? (object)p : null;
                 Change(v);
             }

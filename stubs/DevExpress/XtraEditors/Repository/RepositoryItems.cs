@@ -157,7 +157,8 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemDateEdit : RepositoryItemPopupBase
     {
-        public DateTime NullDate { get; set; } = DateTime.MinValue;
+        /// <summary>A date that shows as empty (a DateTime; "" or null for none).</summary>
+        public object NullDate { get; set; } = DateTime.MinValue;
         public DateTime MinValue { get; set; } = DateTime.MinValue;
         public DateTime MaxValue { get; set; } = DateTime.MinValue;
         public RepositoryItemTimeEdit VistaTimeProperties { get; } = new RepositoryItemTimeEdit();
