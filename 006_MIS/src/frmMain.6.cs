@@ -24,7 +24,7 @@ namespace MIS
 		//*****************************************************************************************
 		//Add a New Employee
 		//*****************************************************************************************
-		private void T_AddEmployee_ItemClick(object sender, System.EventArgs e)
+		internal void T_AddEmployee_ItemClick(object sender, System.EventArgs e)
 		{
 			FrmNewEmployee NewEmployeeScreen = new FrmNewEmployee(this);
 			int RecordCount;
