@@ -457,12 +457,20 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (string.IsNullOrEmpty(field)) return null;
             PropertyDescriptorCollection props = null;
             if (cm != null) props = cm.GetItemProperties();
-            else if (gridControl?.DataSource != null)
-            {
-                try { props = ListBindingHelper.GetListItemProperties(gridControl.DataSource, gridControl.DataMember, null); }
-                catch (ArgumentException) { props = null; }
-            }
+            else if (gridControl?.DataSource != null) props = ItemProperties(gridControl.DataSource, gridControl.DataMember);
             return props?.Find(field, true);
+        }
+
+        /// <summary>The fields of a data source's rows before it is bound (a table of a DataSet, a DataView, a list).</summary>
+        static PropertyDescriptorCollection ItemProperties(object dataSource, string dataMember)
+        {
+            if (!string.IsNullOrEmpty(dataMember) && dataSource is DataSet set && set.Tables.Contains(dataMember))
+                dataSource = set.Tables[dataMember];
+            object list = dataSource is IListSource ls ? ls.GetList() : dataSource;
+            if (list is ITypedList typed) return typed.GetItemProperties(null);
+            if (list is IList items && items.Count > 0) return TypeDescriptor.GetProperties(items[0]);
+            Type listType = list?.GetType().GetInterfaces().FirstOrDefault(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IList<>));
+            return listType != null ? TypeDescriptor.GetProperties(listType.GetGenericArguments()[0]) : null;
         }
 
         /// <summary>Makes one DataGridView column for each visible GridColumn, in VisibleIndex order.</summary>
