@@ -4,27 +4,13 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using DevExpress.Utils;
 
 namespace DevExpress.XtraScheduler
 {
-    public class SchedulerAppearanceOptions
-    {
-        public bool UseBackColor { get; set; }
-        public bool UseForeColor { get; set; }
-        public bool UseFont { get; set; }
-        public bool UseBorderColor { get; set; }
-    }
-
     /// <summary>Colours and font of one scheduler element; GetStringFormat centres a caption.</summary>
-    public class SchedulerAppearanceObject
+    public class SchedulerAppearanceObject : AppearanceObject
     {
-        public Color BackColor { get; set; }
-        public Color BackColor2 { get; set; }
-        public Color ForeColor { get; set; }
-        public Color BorderColor { get; set; }
-        public Font Font { get; set; }
-        public SchedulerAppearanceOptions Options { get; } = new SchedulerAppearanceOptions();
-
         public SchedulerAppearanceObject(Color back, Color back2, Font font)
         {
             BackColor = back;

@@ -61,6 +61,17 @@ namespace DevExpress.XtraScheduler
     /// <summary>Reads and writes the fields of list items: DataRowView columns or object properties.</summary>
     internal static class ItemAccess
     {
+        /// <summary>The list of a data source, watched for changes instead of the old one.</summary>
+        public static IList Rebind(IList old, object dataSource, string dataMember, ListChangedEventHandler onChanged)
+        {
+            IBindingList oldBinding = old as IBindingList;
+            if (oldBinding != null) oldBinding.ListChanged -= onChanged;
+            IList list = dataSource == null ? null : ListBindingHelper.GetList(dataSource, dataMember) as IList;
+            IBindingList binding = list as IBindingList;
+            if (binding != null) binding.ListChanged += onChanged;
+            return list;
+        }
+
         public static PropertyDescriptorCollection Properties(IList list, object item)
         {
             if (list is ITypedList) return ((ITypedList)list).GetItemProperties(null);
@@ -240,11 +251,7 @@ namespace DevExpress.XtraScheduler
 
         void Bind()
         {
-            IBindingList old = list as IBindingList;
-            if (old != null) old.ListChanged -= OnListChanged;
-            list = dataSource == null ? null : ListBindingHelper.GetList(dataSource, dataMember) as IList;
-            IBindingList bl = list as IBindingList;
-            if (bl != null) bl.ListChanged += OnListChanged;
+            list = ItemAccess.Rebind(list, dataSource, dataMember, OnListChanged);
             Reload();
         }
 
@@ -370,11 +377,7 @@ namespace DevExpress.XtraScheduler
 
         void Bind()
         {
-            IBindingList old = list as IBindingList;
-            if (old != null) old.ListChanged -= OnListChanged;
-            list = dataSource == null ? null : ListBindingHelper.GetList(dataSource, dataMember) as IList;
-            IBindingList bl = list as IBindingList;
-            if (bl != null) bl.ListChanged += OnListChanged;
+            list = ItemAccess.Rebind(list, dataSource, dataMember, OnListChanged);
             Reload();
         }
 
