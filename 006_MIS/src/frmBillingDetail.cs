@@ -160,7 +160,7 @@ namespace MIS
             // rgStatus
             // 
             this.rgStatus.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.rgStatus.Location = new System.Drawing.Point(530, 24);
+            this.rgStatus.Location = new System.Drawing.Point(480, 24);
             this.rgStatus.Name = "rgStatus";
             this.rgStatus.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
             new DevExpress.XtraEditors.Controls.RadioGroupItem(0, "All"),
@@ -168,7 +168,7 @@ namespace MIS
             new DevExpress.XtraEditors.Controls.RadioGroupItem(2, "Pending"),
             new DevExpress.XtraEditors.Controls.RadioGroupItem(3, "Rejected"),
             new DevExpress.XtraEditors.Controls.RadioGroupItem(4, "Paid")});
-            this.rgStatus.Size = new System.Drawing.Size(400, 28);
+            this.rgStatus.Size = new System.Drawing.Size(450, 28);
             this.rgStatus.TabIndex = 3;
             this.rgStatus.SelectedIndexChanged += new System.EventHandler(this.rgStatus_SelectedIndexChanged);
             // 

@@ -58,6 +58,7 @@ namespace MIS
             // Required for Windows Form Designer support
             //
             InitializeComponent();
+            rgSearchBy.SelectedIndex = 0;
             _connection = connection;
             _ShowSettlements(settlements);
         }
