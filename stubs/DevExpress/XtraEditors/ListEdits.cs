@@ -23,11 +23,22 @@ namespace DevExpress.XtraEditors
         object editValue;
         bool syncing;
 
-        public ComboBoxEdit()
+        public ComboBoxEdit() : this(null) { }
+
+        internal ComboBoxEdit(RepositoryItemComboBox shared)
         {
-            properties = CreateProperties();
-            properties.Changed += (s, e) => OnPropertiesChanged();
+            properties = shared ?? CreateProperties();
+            properties.Changed += PropertiesChanged;
             DropDownStyle = ComboBoxStyle.DropDown;
+            if (shared != null) OnPropertiesChanged();
+        }
+
+        void PropertiesChanged(object sender, EventArgs e) => OnPropertiesChanged();
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) properties.Changed -= PropertiesChanged;
+            base.Dispose(disposing);
         }
 
         protected virtual RepositoryItemComboBox CreateProperties() => new RepositoryItemComboBox();
@@ -129,12 +140,17 @@ namespace DevExpress.XtraEditors
         bool syncing;
         IBindingList watched;
 
-        public LookUpEdit()
+        public LookUpEdit() : this(null) { }
+
+        internal LookUpEdit(RepositoryItemLookUpEdit shared)
         {
-            properties = new RepositoryItemLookUpEdit();
-            properties.Changed += (s, e) => Rebuild();
+            properties = shared ?? new RepositoryItemLookUpEdit();
+            properties.Changed += PropertiesChanged;
             DropDownStyle = ComboBoxStyle.DropDownList;
+            if (shared != null) Rebuild();
         }
+
+        void PropertiesChanged(object sender, EventArgs e) => Rebuild();
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public RepositoryItemLookUpEdit Properties => properties;
@@ -244,6 +260,7 @@ namespace DevExpress.XtraEditors
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing) properties.Changed -= PropertiesChanged;
             if (disposing && watched != null) { watched.ListChanged -= OnSourceChanged; watched = null; }
             base.Dispose(disposing);
         }

@@ -18,10 +18,22 @@ namespace DevExpress.XtraEditors
         object editValue;
         bool updatingText;
 
-        public TextEdit()
+        public TextEdit() : this(null) { }
+
+        /// <summary>An editor on a repository item's settings (a grid's in-place editor shares its column's item).</summary>
+        internal TextEdit(RepositoryItemTextEdit shared)
         {
-            properties = CreateProperties();
-            properties.Changed += (s, e) => OnPropertiesChanged();
+            properties = shared ?? CreateProperties();
+            properties.Changed += PropertiesChanged;
+            if (shared != null) OnPropertiesChanged();
+        }
+
+        void PropertiesChanged(object sender, EventArgs e) => OnPropertiesChanged();
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) properties.Changed -= PropertiesChanged;
+            base.Dispose(disposing);
         }
 
         protected virtual RepositoryItemTextEdit CreateProperties() => new RepositoryItemTextEdit();
@@ -135,7 +147,9 @@ namespace DevExpress.XtraEditors
 
     public class MemoEdit : TextEdit
     {
-        public MemoEdit()
+        public MemoEdit() : this(null) { }
+
+        internal MemoEdit(RepositoryItemMemoEdit shared) : base(shared)
         {
             Multiline = true;
             ScrollBars = ScrollBars.Vertical;
@@ -151,6 +165,9 @@ namespace DevExpress.XtraEditors
     public class ButtonEdit : TextEdit
     {
         readonly System.Collections.Generic.List<Button> buttons = new System.Collections.Generic.List<Button>();
+
+        public ButtonEdit() : this(null) { }
+        internal ButtonEdit(RepositoryItemButtonEdit shared) : base(shared) { }
 
         protected override RepositoryItemTextEdit CreateProperties() => new RepositoryItemButtonEdit();
         public new RepositoryItemButtonEdit Properties => (RepositoryItemButtonEdit)base.Properties;
@@ -216,7 +233,12 @@ namespace DevExpress.XtraEditors
     /// <summary>A small button that draws its own caption (Mono leaves the text of a short button out).</summary>
     internal class GlyphButton : Button
     {
-        public GlyphButton() { Padding = Padding.Empty; Margin = Padding.Empty; }
+        public GlyphButton()
+        {
+            Padding = Padding.Empty;
+            Margin = Padding.Empty;
+            SetStyle(ControlStyles.Selectable, false);
+        }
 
         protected override void OnPaint(PaintEventArgs pevent)
         {
@@ -229,7 +251,8 @@ namespace DevExpress.XtraEditors
     /// <summary>A numeric editor (the calculator drop-down is not drawn); Value is its decimal.</summary>
     public class CalcEdit : ButtonEdit
     {
-        public CalcEdit() { EditValue = 0m; }
+        public CalcEdit() : this(null) { }
+        internal CalcEdit(RepositoryItemCalcEdit shared) : base(shared) { if (shared == null) EditValue = 0m; }
         protected override RepositoryItemTextEdit CreateProperties() => new RepositoryItemCalcEdit();
         public new RepositoryItemCalcEdit Properties => (RepositoryItemCalcEdit)base.Properties;
 
@@ -250,6 +273,9 @@ namespace DevExpress.XtraEditors
     public class PopupContainerEdit : ButtonEdit
     {
         ToolStripDropDown dropDown;
+
+        public PopupContainerEdit() : this(null) { }
+        internal PopupContainerEdit(RepositoryItemPopupContainerEdit shared) : base(shared) { }
 
         protected override RepositoryItemTextEdit CreateProperties() => new RepositoryItemPopupContainerEdit();
         public new RepositoryItemPopupContainerEdit Properties => (RepositoryItemPopupContainerEdit)base.Properties;

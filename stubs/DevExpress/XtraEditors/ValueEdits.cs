@@ -16,12 +16,22 @@ namespace DevExpress.XtraEditors
         object editValue;
         bool syncing;
 
-        public DateEdit()
+        public DateEdit() : this(null) { }
+
+        internal DateEdit(RepositoryItemDateEdit shared)
         {
-            properties = CreateProperties();
-            properties.Changed += (s, e) => OnPropertiesChanged();
+            properties = shared ?? CreateProperties();
+            properties.Changed += PropertiesChanged;
             Format = DateTimePickerFormat.Short;
             ShowEmpty();
+        }
+
+        void PropertiesChanged(object sender, EventArgs e) => OnPropertiesChanged();
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) properties.Changed -= PropertiesChanged;
+            base.Dispose(disposing);
         }
 
         protected virtual RepositoryItemDateEdit CreateProperties() => new RepositoryItemDateEdit();
@@ -173,13 +183,24 @@ namespace DevExpress.XtraEditors
         object editValue = 0m;
         bool syncing;
 
-        public SpinEdit()
+        public SpinEdit() : this(null) { }
+
+        internal SpinEdit(RepositoryItemSpinEdit shared)
         {
-            properties = new RepositoryItemSpinEdit();
-            properties.Changed += (s, e) => OnPropertiesChanged();
+            properties = shared ?? new RepositoryItemSpinEdit();
+            properties.Changed += PropertiesChanged;
             Minimum = decimal.MinValue;
             Maximum = decimal.MaxValue;
             DecimalPlaces = 2;
+            if (shared != null) OnPropertiesChanged();
+        }
+
+        void PropertiesChanged(object sender, EventArgs e) => OnPropertiesChanged();
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) properties.Changed -= PropertiesChanged;
+            base.Dispose(disposing);
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]

@@ -309,6 +309,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.MouseDown += OnGridMouseDown;
             g.MouseUp += OnGridMouseUp;
             g.BindingContextChanged += OnGridBindingContextChanged;
+            g.CellBeginEdit += OnCellBeginEdit;
+            g.Scroll += OnGridScroll;
         }
 
         void Unhook(DataGridView g)
@@ -329,6 +331,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.MouseDown -= OnGridMouseDown;
             g.MouseUp -= OnGridMouseUp;
             g.BindingContextChanged -= OnGridBindingContextChanged;
+            g.CellBeginEdit -= OnCellBeginEdit;
+            g.Scroll -= OnGridScroll;
         }
 
         void OnGridClick(object s, EventArgs e) => Click?.Invoke(this, e);
@@ -504,24 +508,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             RepositoryItem edit = c.ColumnEdit;
             if (edit is RepositoryItemCheckEdit || edit == null && GetFieldType(c.FieldName) == typeof(bool))
                 return new DataGridViewCheckBoxColumn { ThreeState = false };
-            if (edit is RepositoryItemLookUpEdit lookup)
-            {
-                var entries = new List<LookUpEntryItem>();
-                var list = lookup.GetList();
-                if (list != null)
-                    foreach (object row in list)
-                    {
-                        object text = lookup.GetMemberValue(row, lookup.DisplayMember != "" ? lookup.DisplayMember : lookup.ValueMember);
-                        entries.Add(new LookUpEntryItem { Key = lookup.GetMemberValue(row, lookup.ValueMember), Text = Convert.ToString(text) });
-                    }
-                return new DataGridViewComboBoxColumn { DataSource = entries, ValueMember = "Key", DisplayMember = "Text", DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing, FlatStyle = FlatStyle.Flat };
-            }
-            if (edit is RepositoryItemComboBox combo)
-            {
-                var col = new DataGridViewComboBoxColumn { DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing, FlatStyle = FlatStyle.Flat };
-                foreach (object o in combo.Items) col.Items.Add(o);
-                return col;
-            }
             var tc = new DataGridViewTextBoxColumn();
             if (edit is RepositoryItemTextEdit te && te.MaxLength > 0) tc.MaxInputLength = te.MaxLength;
             return tc;
@@ -789,17 +775,107 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         // ---- editing ----------------------------------------------------------------------
 
-        public bool IsEditing => Grid?.IsCurrentCellInEditMode ?? false;
+        Control activeEditor;
+        GridColumn activeColumn;
+        int activeRow;
 
-        public void ShowEditor() { Grid?.BeginEdit(true); }
-        public void HideEditor() { Grid?.CancelEdit(); Grid?.EndEdit(); }
+        /// <summary>The in-place editor open in a cell (a stand-in editor sharing the column's repository item), or null.</summary>
+        public Control ActiveEditor => activeEditor;
+
+        public bool IsEditing => activeEditor != null || (Grid?.IsCurrentCellInEditMode ?? false);
+
+        public void ShowEditor()
+        {
+            var g = Grid;
+            if (g?.CurrentCell == null) return;
+            var column = g.Columns[g.CurrentCell.ColumnIndex].Tag as GridColumn;
+            if (column?.ColumnEdit != null && !(column.ColumnEdit is RepositoryItemCheckEdit)) ShowInplaceEditor(g.CurrentCell.RowIndex, column);
+            else g.BeginEdit(true);
+        }
+
+        public void HideEditor()
+        {
+            CloseInplaceEditor(false);
+            Grid?.CancelEdit();
+            Grid?.EndEdit();
+        }
+
+        void OnCellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
+        {
+            var column = e.ColumnIndex >= 0 ? Grid.Columns[e.ColumnIndex].Tag as GridColumn : null;
+            if (column?.ColumnEdit == null || column.ColumnEdit is RepositoryItemCheckEdit) return;
+            e.Cancel = true;
+            ShowInplaceEditor(e.RowIndex, column);
+        }
+
+        void OnGridScroll(object sender, ScrollEventArgs e) => CloseInplaceEditor(true);
+
+        /// <summary>Opens the column's editor over the cell, holding the cell's value.</summary>
+        void ShowInplaceEditor(int rowHandle, GridColumn column)
+        {
+            CloseInplaceEditor(true);
+            var g = Grid;
+            Control editor = DevExpress.XtraEditors.InplaceEditors.Create(column.ColumnEdit);
+            if (g == null || editor == null || column.DataGridViewColumn == null) return;
+            activeEditor = editor;
+            activeColumn = column;
+            activeRow = rowHandle;
+            DevExpress.XtraEditors.InplaceEditors.SetValue(editor, GetRowCellValue(rowHandle, column));
+            editor.Bounds = g.GetCellDisplayRectangle(column.DataGridViewColumn.Index, rowHandle, false);
+            editor.KeyDown += OnInplaceKeyDown;
+            editor.Leave += OnInplaceLeave;
+            g.Controls.Add(editor);
+            editor.Focus();
+        }
+
+        void OnInplaceKeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Tab) { CloseInplaceEditor(true); Grid?.Focus(); e.Handled = true; }
+            else if (e.KeyCode == Keys.Escape) { CloseInplaceEditor(false); Grid?.Focus(); e.Handled = true; }
+        }
+
+        void OnInplaceLeave(object sender, EventArgs e)
+        {
+            if (sender == activeEditor) CloseInplaceEditor(true);
+        }
+
+        /// <summary>Closes the in-place editor, writing its value into the cell when asked and changed.</summary>
+        bool CloseInplaceEditor(bool commit)
+        {
+            Control editor = activeEditor;
+            if (editor == null) return true;
+            activeEditor = null;
+            bool ok = true;
+            if (commit)
+            {
+                object value = DevExpress.XtraEditors.InplaceEditors.GetValue(editor);
+                object old = GetRowCellValue(activeRow, activeColumn);
+                bool same = Equals(value, old) || (value == null || value is string sv && sv.Length == 0) && (old == null || old is DBNull);
+                if (!same)
+                {
+                    try { SetRowCellValue(activeRow, activeColumn, value); }
+                    catch (Exception ex) when (ex is ArgumentException || ex is FormatException || ex is InvalidCastException || ex is DataException)
+                    {
+                        SetColumnError(activeColumn, ex.Message);
+                        ok = false;
+                    }
+                }
+            }
+            editor.KeyDown -= OnInplaceKeyDown;
+            editor.Leave -= OnInplaceLeave;
+            editor.Parent?.Controls.Remove(editor);
+            if (editor.IsHandleCreated && Grid != null && Grid.IsHandleCreated) Grid.BeginInvoke((Action)editor.Dispose);
+            else editor.Dispose();
+            return ok;
+        }
 
         /// <summary>Commits the value being typed into the focused cell.</summary>
         public bool CloseEditor()
         {
             var g = Grid;
             if (g == null) return true;
-            return g.EndEdit();
+            bool ok = CloseInplaceEditor(true);
+            return g.EndEdit() && ok;
         }
 
         public bool PostEditor() => CloseEditor();
@@ -1071,13 +1147,5 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public void SaveLayoutToXml(string path) { using (var fs = File.Create(path)) SaveLayoutToStream(fs); }
         public void RestoreLayoutFromXml(string path) { using (var fs = File.OpenRead(path)) RestoreLayoutFromStream(fs); }
-    }
-
-    /// <summary>An entry of an in-grid lookup column: the key stored in the cell and the text shown.</summary>
-    public class LookUpEntryItem
-    {
-        public object Key { get; set; }
-        public string Text { get; set; }
-        public override string ToString() => Text;
     }
 }
