@@ -390,6 +390,8 @@ namespace DevExpress.XtraEditors
                 Controls.Add(rb);
             }
             if (selectedIndex >= n) selectedIndex = -1;
+            // With no value chosen yet, the item whose Value is null (the designer's items all have one) is the chosen one.
+            if (selectedIndex < 0) selectedIndex = properties.Items.GetItemIndexByValue(null);
             LayoutButtons();
             ShowSelection();
             ResumeLayout();

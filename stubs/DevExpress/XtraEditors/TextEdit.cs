@@ -315,9 +315,11 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>The panel that a PopupContainerEdit drops down; hidden until then.</summary>
-    public class PopupContainerControl : Panel
+    public class PopupContainerControl : Panel, ISupportInitialize
     {
         public PopupContainerControl() { Visible = false; }
+        public void BeginInit() { }
+        public void EndInit() { }
         public PopupContainerEdit OwnerEdit { get; set; }
     }
 }
