@@ -562,6 +562,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
             var column = Grid.Columns[e.ColumnIndex].Tag as GridColumn;
             object value = Grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
+            dirtyRow = e.RowIndex;
             CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, column, value));
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, column, value));
             UpdateFooter();
@@ -580,8 +581,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (column != null && e.RowIndex >= 0) Grid.Rows[e.RowIndex].Cells[e.ColumnIndex].ErrorText = text;
         }
 
+        /// <summary>The row whose cells were changed through the view since it was last validated.</summary>
+        int dirtyRow = GridControl.InvalidRowHandle;
+
         bool IsRowModified(int handle)
         {
+            if (handle == dirtyRow) return true;
             var g = Grid;
             if (g != null && g.IsCurrentRowDirty && g.CurrentCell?.RowIndex == handle) return true;
             if (GetRow(handle) is DataRowView drv) return drv.IsNew || drv.IsEdit || drv.Row.RowState == DataRowState.Detached;
@@ -593,6 +598,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (validating || rebuilding || e.RowIndex < 0) return;
             if (!IsRowModified(e.RowIndex)) return;
             if (!ValidateRowCore(e.RowIndex)) e.Cancel = true;
+            else dirtyRow = GridControl.InvalidRowHandle;
         }
 
         /// <summary>Raises ValidateRow; when invalid, InvalidRowException decides. True when the row may be left.</summary>
@@ -744,6 +750,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             var pd = FindProperty(fieldName);
             if (row == null || pd == null) return;
             pd.SetValue(row, value ?? DBNull.Value);
+            dirtyRow = rowHandle;
             if (Grid != null && rowHandle < Grid.Rows.Count) Grid.InvalidateRow(rowHandle);
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, Columns[fieldName], value));
         }
@@ -769,6 +776,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             cm.AddNew();
             SyncRows();
             int handle = cm.Position;
+            dirtyRow = handle;
             InitNewRow?.Invoke(this, new InitNewRowEventArgs(handle));
             if (Grid != null && handle >= 0 && handle < Grid.Rows.Count) Grid.InvalidateRow(handle);
         }
@@ -887,7 +895,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             CloseEditor();
             int handle = FocusedRowHandle;
             if (IsRowModified(handle) && !ValidateRowCore(handle)) return false;
-            try { cm.EndCurrentEdit(); SyncRows(); }
+            try { cm.EndCurrentEdit(); SyncRows(); dirtyRow = GridControl.InvalidRowHandle; }
             catch (Exception ex) when (ex is DataException || ex is ArgumentException || ex is InvalidCastException || ex is FormatException)
             {
                 var args = new InvalidRowExceptionEventArgs(ex.Message, GetRow(handle)) { RowHandle = handle };
@@ -902,6 +910,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public void CancelUpdateCurrentRow()
         {
+            dirtyRow = GridControl.InvalidRowHandle;
             Grid?.CancelEdit();
             cm?.CancelCurrentEdit();
         }
