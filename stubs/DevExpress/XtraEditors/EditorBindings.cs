@@ -52,7 +52,9 @@ namespace DevExpress.XtraEditors
                 object stored = field.GetValue(current);
                 object shown = prop.GetValue(editor);
                 if (SameValue(stored, shown)) continue;
-                b.WriteValue();
+                // A value the field cannot hold (text typed into a number) stays in the editor, as it would until validation.
+                try { b.WriteValue(); }
+                catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is ArgumentException || ex is OverflowException) { }
             }
         }
 
