@@ -366,7 +366,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             finally { rebuilding = false; }
             AttachCurrencyManager();
-            ApplySort();
+            ApplySort(false);
             DataSourceChanged?.Invoke(this, EventArgs.Empty);
         }
 
@@ -1001,9 +1001,10 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         // ---- sorting, filter, summaries, layout ------------------------------------------
 
-        /// <summary>Sorts the bound list by the columns' SortOrder (in SortIndex order).</summary>
-        internal void ApplySort()
+        /// <summary>Sorts the bound list by the columns' SortOrder (in SortIndex order); a changed sort raises Layout.</summary>
+        internal void ApplySort(bool raiseLayout = true)
         {
+            string before = List is DataView current ? current.Sort : null;
             var sorted = Columns.Cast<GridColumn>().Where(c => c.SortOrder != ColumnSortOrder.None && c.FieldName != "").OrderBy(c => c.SortIndex).ToList();
             string sort = string.Join(", ", sorted.Select(c => "[" + c.FieldName + "]" + (c.SortOrder == ColumnSortOrder.Descending ? " DESC" : " ASC")));
             if (List is DataView dv)
@@ -1015,7 +1016,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                 var pd = FindProperty(sorted[0].FieldName);
                 if (pd != null) bl.ApplySort(pd, sorted[0].SortOrder == ColumnSortOrder.Descending ? ListSortDirection.Descending : ListSortDirection.Ascending);
             }
-            Layout?.Invoke(this, EventArgs.Empty);
+            string after = List is DataView changed ? changed.Sort : null;
+            if (raiseLayout && !IsInitializing && (List is DataView ? before != after : sorted.Count > 0)) Layout?.Invoke(this, EventArgs.Empty);
         }
 
         public void ClearSorting()
