@@ -9,7 +9,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using Advantage.Data.Provider;
 using MISLib;
-using MISLib.Core;
 using MISLib.Objects;
 using MLists;
 using System.ComponentModel;
