@@ -34,6 +34,7 @@ namespace MIS
 		private List<MemberCheckingAccount> _checkingAccounts = new List<MemberCheckingAccount>();
 		private List<MembershipRate> _rates = new List<MembershipRate>();
 		private List<MemberAccessGroup> _accessGroups = new List<MemberAccessGroup>();
+		private List<Control> _boundEditors = new List<Control>();
 
 		/// <summary>
 		/// bFamilyMember: the profile of a family member (it buys no memberships and has no family
@@ -240,7 +241,15 @@ namespace MIS
 				{ TxtBodyFatGoal, "BodyFatGoal" }, { TxtFitnessGoal, "FitnessGoal" }, { TxtOtherGoal, "OtherGoal" },
 				{ cmbBillingRate, "RateID" }, { txtBillingRateOverride, "BillingRateOverride" } };
 			for (int i = 0; i < bindings.GetLength(0); i++)
+			{
 				((Control)bindings[i, 0]).DataBindings.Add("EditValue", DSMembers, "Members." + (string)bindings[i, 1], true, DataSourceUpdateMode.OnPropertyChanged);
+				_boundEditors.Add((Control)bindings[i, 0]);
+			}
+			foreach (DevExpress.XtraEditors.TextEdit goal in new DevExpress.XtraEditors.TextEdit[] { TxtFitnessGoal, TxtOtherGoal })
+				goal.EditValueChanged += new EventHandler(TxtAddress_EditValueChanged);
+			foreach (DevExpress.XtraEditors.SpinEdit goal in new DevExpress.XtraEditors.SpinEdit[] { TxtWeightGoal, TxtBodyFatGoal })
+				goal.EditValueChanged += new EventHandler(TxtAddress_EditValueChanged);
+			_boundEditors.AddRange(new Control[] { cmbBillingType, cmbCreditCard, cmbChecking, dteContractStart, dteContractEnd, txtContractRemaining, txtContractBalance });
 
 			if (DSMembers.Tables["MemberPhoto"].Rows.Count == 0)
 			{
@@ -294,7 +303,7 @@ namespace MIS
 			string sValidate = "";
 			if (TxtMemberID.Text.Trim() == "")
 				sValidate = "Member ID Cannot Be Empty";
-			else if (MAINFORM.MemIDExists(TxtMemberID.Text.Trim(), _memberId, IParentID))
+			else if (_MemberNumberTaken(TxtMemberID.Text.Trim()))
 				sValidate = "Member ID Already Exists";
 			else if (TxtLastName.Text.Trim() == "")
 				sValidate = "Last Name Cannot Be Empty";
@@ -326,6 +335,7 @@ namespace MIS
 					MAINFORM.MemberLogAdd("Status Changed To " + Format.NCStr(MemberRow["Status"]).Trim(), _memberId);
 				}
 				RefreshMainMembers();
+				_NoteShownValues();
 				CmdSave.Enabled = false;
 				return true;
 			}
@@ -459,6 +469,7 @@ namespace MIS
 				name.TextAlign = ContentAlignment.MiddleCenter;
 				name.Tag = memId;
 				name.ContextMenu = CMFamilyMember;
+				name.MouseDown += new MouseEventHandler(_FamilyPicture_MouseDown);
 				PanelFamily.Controls.Add(picture);
 				PanelFamily.Controls.Add(name);
 				top += 134;
@@ -473,6 +484,16 @@ namespace MIS
 		{
 			MButton = e.Button;
 			_selectedFamilyMember = Convert.ToInt32(((Control)sender).Tag);
+		}
+
+		/// <summary>
+		/// Another member holds the number; the family (which may share the head's number) does
+		/// not count.
+		/// </summary>
+		private bool _MemberNumberTaken(string number)
+		{
+			int family = IParentID > -1 ? IParentID : (DSMembers.Tables["FamilyMembers"].Rows.Count > 0 ? _memberId : -1);
+			return MAINFORM.MemIDExists(number, _memberId, family);
 		}
 
 		private DataRow _FocusedMembership()
@@ -671,6 +692,9 @@ namespace MIS
 			lnkTrainingSchedule.Visible = Format.NCBool(MAINFORM.DSMain.Tables["Options"].Rows[0]["UseSchedule"]);
 			lblContractStatus.Text = _memberContract != null && _memberContract.EndDate.HasValue
 				? "Contract Ends " + _memberContract.EndDate.Value.ToShortDateString() : "";
+			// A profile opened by a scan at the desk can check the member in when it closes.
+			ChkSignIn.Checked = Format.NCBool(MAINFORM.DSMain.Tables["Options"].Rows[0]["MarkCheckWhenOpen"]);
+			_NoteShownValues();
 			_loading = false;
 			CmdSave.Enabled = false;
 		}
@@ -688,6 +712,8 @@ namespace MIS
 		private void FrmMemberProfile_FormClosed(object sender, FormClosedEventArgs e)
 		{
 			MAINFORM.Enrollment = null;
+			if (ChkSignIn.Checked)
+				_SignIn();
 			if (_parentProfile != null && !_parentProfile.IsDisposed)
 				_parentProfile.UpdateThumbnails();
 		}
@@ -708,11 +734,33 @@ namespace MIS
 			Close();
 		}
 
-		/// <summary>Any edit enables Save.</summary>
+		/// <summary>
+		/// Any edit enables Save. The fitness editors are wired to EnabledChanged too, which
+		/// fires when a dialog disables the form: only a value other than the one shown counts.
+		/// </summary>
 		private void TxtAddress_EditValueChanged(object sender, EventArgs e)
 		{
-			if (!_loading)
+			object value = _EditValue(sender);
+			object shown;
+			bool same = _shownValues.TryGetValue(sender, out shown) && Equals(shown, value);
+			_shownValues[sender] = value;
+			if (!_loading && !same)
 				CmdSave.Enabled = true;
+		}
+
+		private readonly Dictionary<object, object> _shownValues = new Dictionary<object, object>();
+
+		private static object _EditValue(object editor)
+		{
+			System.Reflection.PropertyInfo property = editor.GetType().GetProperty("EditValue");
+			return property == null ? null : property.GetValue(editor, null);
+		}
+
+		/// <summary>Takes the values the editors show as the unedited ones.</summary>
+		private void _NoteShownValues()
+		{
+			foreach (Control editor in _boundEditors)
+				_shownValues[editor] = _EditValue(editor);
 		}
 
 		private void TxtFirstName_EditValueChanged(object sender, EventArgs e)
@@ -734,7 +782,7 @@ namespace MIS
 			if (_loading || TxtMemberID.Text.Trim() == "")
 				return;
 			int number;
-			bool taken = !int.TryParse(TxtMemberID.Text.Trim(), out number) || MAINFORM.MemIDExists(TxtMemberID.Text.Trim(), _memberId, IParentID)
+			bool taken = !int.TryParse(TxtMemberID.Text.Trim(), out number) || _MemberNumberTaken(TxtMemberID.Text.Trim())
 				|| MAINFORM.EmpIDExists(TxtMemberID.Text.Trim(), -1);
 			TxtMemberID.ForeColor = taken ? Color.Red : SystemColors.WindowText;
 		}
@@ -850,8 +898,15 @@ namespace MIS
 			DataRow membership = _FocusedMembership();
 			if (membership == null || Format.NCDbl(membership["Credits"]) <= 0)
 				return;
+			if (membership["Membership_ID"] == DBNull.Value)
+				return;
+			MAINFORM.DeductCredit(membership["Membership_ID"].ToString());
+			bool wasUnchanged = membership.RowState == DataRowState.Unchanged;
 			membership["Credits"] = Format.NCDbl(membership["Credits"]) - 1;
-			_SaveMemberships("One Credit Of {0} Deducted", membership);
+			if (wasUnchanged)
+				membership.AcceptChanges();
+			MAINFORM.MemberLogAdd("One Credit Deducted From " + Format.NCStr(membership["CategoryDesc"]).Trim(), _memberId);
+			_RefreshStatus();
 		}
 
 		/// <summary>Assigns a free locker (of the member's gender) to a locker membership.</summary>
@@ -893,8 +948,7 @@ namespace MIS
 				return;
 			new DataLayer(MAINFORM.MainConnection.ConnectionString).ClearAssignedLocker(Convert.ToInt32(membership["Membership_ID"]));
 			membership["AssignedLocker"] = DBNull.Value;
-			membership.AcceptChanges();
-			MAINFORM.MemberLogAdd("Locker Cleared From " + Format.NCStr(membership["CategoryDesc"]).Trim(), _memberId);
+			_SaveMemberships("Locker Cleared From {0}", membership);
 		}
 
 		/// <summary>Moves the membership to another membership rate picked from the list.</summary>
@@ -947,11 +1001,16 @@ namespace MIS
 		private void _RefreshStatus()
 		{
 			MAINFORM.UpdateMemberStatus();
-			object status = new AdsCommand("Select Status From Members Where MEM_ID = " + _memberId, MAINFORM.MainConnection).ExecuteScalar();
+			object status = _Select("Select Status From Members Where MEM_ID = :MEM_ID", "MEM_ID", _memberId).Rows[0]["Status"];
 			bool wasUnchanged = MemberRow.RowState == DataRowState.Unchanged;
+			bool wasEdited = CmdSave.Enabled;
+			// The editors show the row again; that is no edit of the user's.
+			_loading = true;
 			MemberRow["Status"] = status;
 			if (wasUnchanged)
 				MemberRow.AcceptChanges();
+			_loading = false;
+			CmdSave.Enabled = wasEdited;
 			RefreshMainMembers();
 		}
 
@@ -1127,9 +1186,15 @@ namespace MIS
 		{
 			if (CmdSave.Enabled && !_Save())
 				return;
+			_SignIn();
+			ChkSignIn.Checked = false;
+		}
+
+		/// <summary>Checks the member in at the main window, by bar code or member number as the Options row says.</summary>
+		private void _SignIn()
+		{
 			MAINFORM.SignFromNetwork(Format.NCStr(Format.NCBool(MAINFORM.DSMain.Tables["Options"].Rows[0]["UseBarCodeField"])
 				? MemberRow["BarCode"] : MemberRow["MEM_ID_USER"]).Trim());
-			ChkSignIn.Checked = true;
 		}
 
 		private void linkAddEvent_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
