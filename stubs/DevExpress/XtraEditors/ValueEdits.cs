@@ -16,12 +16,22 @@ namespace DevExpress.XtraEditors
         object editValue;
         bool syncing;
 
-        public DateEdit()
+        public DateEdit() : this(null) { }
+
+        internal DateEdit(RepositoryItemDateEdit shared)
         {
-            properties = CreateProperties();
-            properties.Changed += (s, e) => OnPropertiesChanged();
+            properties = shared ?? CreateProperties();
+            properties.Changed += PropertiesChanged;
             Format = DateTimePickerFormat.Short;
             ShowEmpty();
+        }
+
+        void PropertiesChanged(object sender, EventArgs e) => OnPropertiesChanged();
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) properties.Changed -= PropertiesChanged;
+            base.Dispose(disposing);
         }
 
         protected virtual RepositoryItemDateEdit CreateProperties() => new RepositoryItemDateEdit();
@@ -42,7 +52,7 @@ namespace DevExpress.XtraEditors
             set
             {
                 object v = value;
-                if (v is DateTime d && properties.NullDate != DateTime.MinValue && d == properties.NullDate) v = null;
+                if (v is DateTime d && properties.NullDate is DateTime nd && nd != DateTime.MinValue && d == nd) v = null;
                 else if (v is string s) v = DateTime.TryParse(s, out DateTime p) ? (object)p : null;
                 Change(v);
             }
@@ -64,14 +74,7 @@ namespace DevExpress.XtraEditors
         void Change(object v)
         {
             if (TextEdit.IsNull(v)) v = TextEdit.IsNull(editValue) ? editValue : null;
-            if (Equals(v, editValue)) { Show(); return; }
-            var e = new ChangingEventArgs(editValue, v);
-            properties.RaiseEditValueChanging(this, e);
-            if (e.Cancel) { Show(); return; }
-            editValue = e.NewValue;
-            Show();
-            EditorBindings.WriteBack(this, "EditValue");
-            properties.RaiseEditValueChanged(this, EventArgs.Empty);
+            EditValueChange.Apply(this, properties, ref editValue, v, true, Show);
         }
 
         void Show()
@@ -180,13 +183,24 @@ namespace DevExpress.XtraEditors
         object editValue = 0m;
         bool syncing;
 
-        public SpinEdit()
+        public SpinEdit() : this(null) { }
+
+        internal SpinEdit(RepositoryItemSpinEdit shared)
         {
-            properties = new RepositoryItemSpinEdit();
-            properties.Changed += (s, e) => OnPropertiesChanged();
+            properties = shared ?? new RepositoryItemSpinEdit();
+            properties.Changed += PropertiesChanged;
             Minimum = decimal.MinValue;
             Maximum = decimal.MaxValue;
             DecimalPlaces = 2;
+            if (shared != null) OnPropertiesChanged();
+        }
+
+        void PropertiesChanged(object sender, EventArgs e) => OnPropertiesChanged();
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) properties.Changed -= PropertiesChanged;
+            base.Dispose(disposing);
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
@@ -227,17 +241,7 @@ namespace DevExpress.XtraEditors
             set => EditValue = value;
         }
 
-        void Change(object v)
-        {
-            if (Equals(v, editValue)) { Show(); return; }
-            var e = new ChangingEventArgs(editValue, v);
-            properties.RaiseEditValueChanging(this, e);
-            if (e.Cancel) { Show(); return; }
-            editValue = e.NewValue;
-            Show();
-            EditorBindings.WriteBack(this, "EditValue");
-            properties.RaiseEditValueChanged(this, EventArgs.Empty);
-        }
+        void Change(object v) => EditValueChange.Apply(this, properties, ref editValue, v, true, Show);
 
         void Show()
         {
@@ -317,17 +321,7 @@ namespace DevExpress.XtraEditors
             try { return Convert.ToBoolean(v); } catch (Exception) { return false; }
         }
 
-        void Change(object v, bool show)
-        {
-            if (Equals(v, editValue)) { if (show) Show(); return; }
-            var e = new ChangingEventArgs(editValue, v);
-            properties.RaiseEditValueChanging(this, e);
-            if (e.Cancel) { Show(); return; }
-            editValue = e.NewValue;
-            Show();
-            EditorBindings.WriteBack(this, "EditValue");
-            properties.RaiseEditValueChanged(this, EventArgs.Empty);
-        }
+        void Change(object v, bool show) => EditValueChange.Apply(this, properties, ref editValue, v, show, Show);
 
         void Show()
         {
