@@ -828,11 +828,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             activeEditor = editor;
             activeColumn = column;
             activeRow = rowHandle;
-            DevExpress.XtraEditors.InplaceEditors.SetValue(editor, GetRowCellValue(rowHandle, column));
             editor.Bounds = g.GetCellDisplayRectangle(column.DataGridViewColumn.Index, rowHandle, false);
+            g.Controls.Add(editor);
+            DevExpress.XtraEditors.InplaceEditors.SetValue(editor, GetRowCellValue(rowHandle, column));
             editor.KeyDown += OnInplaceKeyDown;
             editor.Leave += OnInplaceLeave;
-            g.Controls.Add(editor);
             editor.Focus();
         }
 
