@@ -12,8 +12,13 @@ namespace MIS.Tests
     /// <summary>
     /// The list screens of 008_MLists print their grid through the grid link of the DevExpress
     /// stand-in: the grid's visible columns and rows, with the page header and footer the screen
-    /// sets. The preview the screen opens is closed by the test.
+    /// sets. The preview the screen opens is closed by the test. Forms and their modal previews
+    /// run alone, not beside other tests' forms.
     /// </summary>
+    [CollectionDefinition("ReportList", DisableParallelization = true)]
+    public class ReportListCollection { }
+
+    [Collection("ReportList")]
     public class ReportListTests
     {
         static void Run(AdsConnection conn, string sql)
@@ -30,7 +35,7 @@ namespace MIS.Tests
             closer.Tick += (s, e) =>
             {
                 foreach (Form open in Application.OpenForms.Cast<Form>().ToArray())
-                    if (open is PrintPreviewDialog)
+                    if (open != form && open.Modal)
                         open.Close();
             };
             closer.Start();

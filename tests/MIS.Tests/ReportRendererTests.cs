@@ -222,5 +222,30 @@ namespace MIS.Tests
             Assert.Contains("G1001", Csv(labels.PrintingSystem));
             Assert.Contains("G1002", Csv(labels.PrintingSystem));
         }
+
+        [Fact]
+        public void InvoiceShowsTheCompanyTheLinesAndTheBalanceDue()
+        {
+            // The columns FrmInvoices selects for an invoice.
+            DataSet ds = new DataSet();
+            DataTable t = ds.Tables.Add("Invoice");
+            foreach (string c in new[] { "Purchase_ID", "UserInfo", "FullName", "Description" })
+                t.Columns.Add(c);
+            t.Columns.Add("PurchaseDate", typeof(DateTime));
+            foreach (string c in new[] { "Gross", "Tax", "Net", "Paid", "Balance", "Price", "Quantity", "Amount" })
+                t.Columns.Add(c, typeof(double));
+            t.Rows.Add("77", "clerk", "1001 - Doe John", "Protein Bar", new DateTime(2026, 3, 2), 45.5, 3.75, 49.25, 20, 29.25, 2.75, 2, 5.5);
+            t.Rows.Add("77", "clerk", "1001 - Doe John", "Monthly Dues", new DateTime(2026, 3, 2), 45.5, 3.75, 49.25, 20, 29.25, 40, 1, 40);
+
+            Reports.PurchaseReport invoice = new Reports.PurchaseReport(Company(), ds);
+            invoice.CreateDocument();
+            string[] lines = Csv(invoice.PrintingSystem);
+
+            Assert.Equal("Iron Club,INVOICE", lines[0]);
+            Assert.Contains("Protein Bar,2.75,2,5.50", lines);
+            Assert.Contains("Monthly Dues,40.00,1,40.00", lines);
+            Assert.Contains("Bill To:,1001 - Doe John,Sold By:,clerk", lines);
+            Assert.Contains("Balance Due,29.25", lines);
+        }
     }
 }

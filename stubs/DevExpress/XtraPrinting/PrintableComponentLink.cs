@@ -52,12 +52,12 @@ namespace DevExpress.XtraPrinting
 
         public void ShowPreview()
         {
-            PrintingSystem.ShowPreview(false);
+            PrintingSystem.ShowPreview(false, null);
         }
 
         public void ShowPreviewDialog()
         {
-            PrintingSystem.ShowPreview(true);
+            PrintingSystem.ShowPreview(true, null);
         }
 
         internal virtual List<DocumentPage> CreatePages()

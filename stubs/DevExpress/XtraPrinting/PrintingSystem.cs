@@ -174,10 +174,11 @@ namespace DevExpress.XtraPrinting
             return doc;
         }
 
-        internal void ShowPreview(bool modal)
+        /// <summary>Shows the pages; the preview's Print button sends them to the printer named.</summary>
+        internal void ShowPreview(bool modal, string printerName)
         {
             EnsureDocument();
-            Control.PreviewWindow.Show(CreatePrintDocument(null), modal);
+            Control.PreviewWindow.Show(this, printerName, modal);
         }
 
         /// <summary>Sends the pages to the printer named (the default printer when empty).</summary>

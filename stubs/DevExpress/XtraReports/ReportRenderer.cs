@@ -70,11 +70,11 @@ namespace DevExpress.XtraReports
             if (rows != null && fields.Count > 0)
                 rows = SortRows(rows, fields);
 
-            StartPage(0);
             int last = rows == null ? 0 : rows.Count - 1;
             groupStart = 0;
             groupEnd = last;
-            PrintBand(Find<ReportHeaderBand>(), 0);
+            // The report header opens the first page, above its page header.
+            StartPage(0, Find<ReportHeaderBand>());
 
             if (rows == null)
                 PrintDetail(detail, -1);
@@ -269,12 +269,21 @@ namespace DevExpress.XtraReports
             get { return content.Bottom - (pageFooter == null ? 0 : pageFooter.Height); }
         }
 
-        void StartPage(int rowIndex)
+        void StartPage(int rowIndex, ReportHeaderBand reportHeader = null)
         {
             page = new DocumentPage(pageSize, false);
             pages.Add(page);
             y = content.Top;
             pageRowStart = Math.Max(0, rowIndex);
+            if (reportHeader != null)
+            {
+                Rendered h = Render(reportHeader, rowIndex, content.Width, true);
+                if (h != null)
+                {
+                    Place(h, content.Left, y);
+                    y += h.Height;
+                }
+            }
             if (pageHeader != null)
             {
                 Rendered r = Render(pageHeader, rowIndex, content.Width, true);

@@ -119,6 +119,12 @@ namespace DevExpress.XtraPrinting.Drawing
         {
             g.PageUnit = GraphicsUnit.Inch;
             g.PageScale = 0.01F;
+            DrawBricks(g, page);
+        }
+
+        /// <summary>Draws a page's bricks in the graphics' current units and transform.</summary>
+        internal static void DrawBricks(Graphics g, DocumentPage page)
+        {
             g.SmoothingMode = SmoothingMode.None;
             using (StringFormat f = Format)
                 foreach (Brick b in page.Bricks)

@@ -82,13 +82,13 @@ namespace DevExpress.XtraReports.UI
         public void ShowPreviewDialog()
         {
             EnsureDocument();
-            PrintingSystem.ShowPreview(true);
+            PrintingSystem.ShowPreview(true, PrinterName);
         }
 
         public void ShowPreview()
         {
             EnsureDocument();
-            PrintingSystem.ShowPreview(false);
+            PrintingSystem.ShowPreview(false, PrinterName);
         }
 
         /// <summary>Prints the pages on PrinterName (the default printer when empty); StartPrint fires as the job starts.</summary>
