@@ -459,7 +459,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (cm != null) props = cm.GetItemProperties();
             else if (gridControl?.DataSource != null)
             {
-                try { props = ListBindingHelper.GetListItemProperties(gridControl.DataSource, gridControl.DataMember, null); }
+                try { props = ListBindingHelper.GetListItemProperties(ListBindingHelper.GetList(gridControl.DataSource, gridControl.DataMember)); } // Mono lacks the (source, member, accessors) form
                 catch (ArgumentException) { props = null; }
             }
             return props?.Find(field, true);

@@ -1,0 +1,206 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Advantage.Data.Provider;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using ItemLists;
+using Xunit;
+
+namespace MIS.Tests
+{
+    /// <summary>
+    /// The set-up lists of 007_ItemLists on a new database, handed DSMain and its adapters as
+    /// frmMain hands them, driven through their grids, editors and buttons.
+    /// </summary>
+    public class ItemListsTests
+    {
+        [Fact]
+        public void CategoryIsAddedEditedAndDeleted()
+        {
+            using (MainData main = new MainData())
+            {
+                AdsDataAdapter categories = main.Adapter("MembershipsHeader", "Membership_Header_ID");
+                AdsDataAdapter rates = main.Adapter("MembershipsDetail", "Memberships_Detail_ID");
+                using (FrmCategories form = new FrmCategories(main.DS, categories, main.Conn, rates))
+                {
+                    form.Show();
+                    GridView view = Field<GridView>(form, "ViewCategories");
+
+                    // A row without a type is refused; with one it is saved when the form closes.
+                    view.AddNewRow();
+                    view.SetFocusedRowCellValue("Membership_Description", "GOLD");
+                    Assert.False(view.UpdateCurrentRow());
+                    view.SetFocusedRowCellValue("MembershipType", "REGULAR");
+                    form.Close();
+                }
+                Assert.Equal("REGULAR", main.Scalar("Select MembershipType From MembershipsHeader Where Membership_Description = 'GOLD'"));
+                Assert.Equal(false, main.Scalar("Select Guest From MembershipsHeader Where Membership_Description = 'GOLD'"));
+                int id = Convert.ToInt32(main.Scalar("Select Membership_Header_ID From MembershipsHeader"));
+                main.Execute("Insert Into MembershipsDetail (Membershiips_Parent_ID, Description, Rate, Span, Quantity) Values (:p0, 'GOLD MONTH', 30, 'MONTHLY', 1)", id);
+                rates.Fill(main.DS);
+
+                using (FrmCategories form = new FrmCategories(main.DS, categories, main.Conn, rates))
+                {
+                    form.Show();
+                    GridView view = Field<GridView>(form, "ViewCategories");
+                    view.SetFocusedRowCellValue("Membership_Description", "PLATINUM");
+                    view.UpdateCurrentRow();
+                    form.Close();
+                }
+                Assert.Equal("PLATINUM", main.Scalar("Select Membership_Description From MembershipsHeader Where Membership_Header_ID = :p0", id));
+
+                // Deleting asks first, and takes the category's rates with it.
+                using (FrmCategories form = new FrmCategories(main.DS, categories, main.Conn, rates))
+                {
+                    form.Show();
+                    GridControl grid = Field<GridControl>(form, "GCategories");
+                    using (main.AnswerMessageBoxes("Yes"))
+                        grid.EmbeddedNavigator.PerformClick(grid.EmbeddedNavigator.Buttons.Remove);
+                    form.Close();
+                }
+                Assert.Contains("Delete Category And All Membership Rates Linked", main.Said);
+                Assert.Equal(0, Convert.ToInt32(main.Scalar("Select Count(*) From MembershipsHeader")));
+                Assert.Equal(0, Convert.ToInt32(main.Scalar("Select Count(*) From MembershipsDetail")));
+                Assert.Empty(main.DS.Tables["MembershipsHeader"].Rows);
+            }
+        }
+
+        [Fact]
+        public void MembershipRateIsAddedToItsCategory()
+        {
+            using (MainData main = new MainData())
+            {
+                main.Execute("Insert Into Options (MembershipTaxable) Values (true)");
+                main.Execute("Insert Into MembershipsHeader (MembershipType, Membership_Description, Package, Guest) Values ('REGULAR', 'GOLD', false, false)");
+                main.Adapter("Options", "");
+                main.Adapter("MembershipsHeader", "Membership_Header_ID");
+                AdsDataAdapter rates = main.Adapter("MembershipsDetail", "Memberships_Detail_ID");
+                int gold = Convert.ToInt32(main.DS.Tables["MembershipsHeader"].Rows[0]["Membership_Header_ID"]);
+
+                using (FrmMembershipRates form = new FrmMembershipRates(main.DS, rates, new Global.FunctionsMessages(), main.Conn))
+                {
+                    form.Show();
+                    GridView view = Field<GridView>(form, "ViewMembershipRates");
+                    view.AddNewRow();
+                    view.SetFocusedRowCellValue("Membershiips_Parent_ID", gold);
+                    view.SetFocusedRowCellValue("Description", "GOLD YEAR");
+                    view.SetFocusedRowCellValue("Rate", 300m);
+                    view.SetFocusedRowCellValue("Span", "YEARLY");
+                    view.SetFocusedRowCellValue("Quantity", 1);
+                    form.Close();
+                }
+
+                DataTable saved = main.Query("Select * From MembershipsDetail");
+                Assert.Single(saved.Rows);
+                Assert.Equal(gold, Convert.ToInt32(saved.Rows[0]["Membershiips_Parent_ID"]));
+                Assert.Equal("GOLD YEAR", saved.Rows[0]["Description"]);
+                Assert.Equal(300m, Convert.ToDecimal(saved.Rows[0]["Rate"]));
+                // A new rate is taxable as the Options say, not pro-rated.
+                Assert.Equal(true, saved.Rows[0]["Taxable"]);
+                Assert.Equal(false, saved.Rows[0]["ProRate"]);
+            }
+        }
+
+        [Fact]
+        public void UsersRightsAreSaved()
+        {
+            using (MainData main = new MainData())
+            {
+                AdsDataAdapter users = main.Adapter("Users", "UserID");
+                using (FrmUsers form = new FrmUsers(main.DS, users, main.Conn))
+                {
+                    form.Show();
+                    GridView view = Field<GridView>(form, "ViewUsers");
+                    view.AddNewRow();
+                    view.SetFocusedRowCellValue("UserName", "desk");
+                    view.SetFocusedRowCellValue("Password", "pw");
+                    view.UpdateCurrentRow();
+                    Field<DevExpress.XtraEditors.CheckEdit>(form, "ChkPayroll").Checked = true;
+                    Field<DevExpress.XtraEditors.CheckEdit>(form, "ChkInventory").Checked = true;
+                    form.Close();
+                }
+
+                DataTable desk = main.Query("Select * From Users Where UserName = 'desk'");
+                Assert.Single(desk.Rows);
+                Assert.Equal(true, desk.Rows[0]["M_Payroll"]);
+                Assert.Equal(true, desk.Rows[0]["M_Inventory"]);
+                Assert.Equal(false, desk.Rows[0]["M_Options"]);
+                Assert.Equal(false, desk.Rows[0]["Admin"]);
+                // The first user keeps every right.
+                Assert.Equal(true, main.Scalar("Select M_Payroll From Users Where UserName = 'admin'"));
+            }
+        }
+
+        [Fact]
+        public void PromotionIsAppliedToAnEligibleMember()
+        {
+            using (MainData main = new MainData())
+            {
+                main.Execute("Insert Into Members (MEM_ID_USER, FirstName, LastName) Values (100, 'Ann', 'Lee')");
+                int ann = Convert.ToInt32(main.Scalar("Select MEM_ID From Members Where MEM_ID_USER = 100"));
+                // Ann referred two members, Bob one: a promotion for two referrals fits Ann only.
+                main.Execute("Insert Into Members (MEM_ID_USER, FirstName, LastName) Values (200, 'Bob', 'Ray')");
+                int bob = Convert.ToInt32(main.Scalar("Select MEM_ID From Members Where MEM_ID_USER = 200"));
+                main.Execute("Insert Into Members (MEM_ID_USER, FirstName, LastName, ReferalID, StartDate) Values (101, 'Cy', 'One', :p0, :p1)", ann, DateTime.Today.AddDays(-2));
+                main.Execute("Insert Into Members (MEM_ID_USER, FirstName, LastName, ReferalID, StartDate) Values (102, 'Di', 'Two', :p0, :p1)", ann, DateTime.Today.AddDays(-1));
+                main.Execute("Insert Into Members (MEM_ID_USER, FirstName, LastName, ReferalID) Values (201, 'Ed', 'Three', :p0)", bob);
+                main.Execute("Insert Into Promotions (Description, PromotionType, ActionID, Quantity, RewardID) Values ('REFER TWO', 'REFERRAL', 0, 2, 7)");
+
+                using (FrmPromotionApplicator form = new FrmPromotionApplicator(main.Conn))
+                {
+                    form.Show();
+                    // The link has no PerformClick; its handler fetches through FrmProcessIndicator.
+                    // The link's handler shows FrmProcessIndicator, which fetches once it is activated;
+                    // Xvfb has no window manager to activate it, so the timer does what one would.
+                    using (WhenShown<FrmProcessIndicator>(f => typeof(Form).GetMethod("OnActivated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { EventArgs.Empty })))
+                        Call(form, "lblFetchPromotions_LinkClicked", new LinkLabelLinkClickedEventArgs(null));
+
+                    GridView view = Field<GridView>(form, "ViewPromotionEligible");
+                    Assert.Equal(1, view.RowCount);
+                    Assert.Equal("100 - Lee, Ann", view.GetRowCellValue(0, "Member"));
+                    view.SetRowCellValue(0, "Apply", true);
+                    Field<DevExpress.XtraEditors.SimpleButton>(form, "CmdApplyPromotions").PerformClick();
+                    Assert.Equal(0, view.RowCount);
+                    form.Close();
+                }
+
+                DataTable header = main.Query("Select * From PromotionHeader");
+                Assert.Single(header.Rows);
+                Assert.Equal(ann, Convert.ToInt32(header.Rows[0]["Mem_ID"]));
+                Assert.Equal(7, Convert.ToInt32(header.Rows[0]["RewardID"]));
+                Assert.Equal("REFERRAL", header.Rows[0]["PromotionType"].ToString().Trim());
+                Assert.Equal(2, Convert.ToInt32(main.Scalar("Select Count(*) From PromotionDetail Where PromotionHeaderID = :p0", header.Rows[0]["PromotionHeaderID"])));
+            }
+        }
+
+        internal static T Field<T>(object owner, string name) where T : class
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)?.GetValue(owner);
+        }
+
+        /// <summary>While the returned timer runs, each form of type T that is shown is handed once to act.</summary>
+        internal static IDisposable WhenShown<T>(Action<T> act) where T : Form
+        {
+            Timer timer = new Timer { Interval = 100 };
+            var done = new System.Collections.Generic.List<Form>();
+            timer.Tick += (s, e) =>
+            {
+                foreach (T form in Application.OpenForms.OfType<T>().Where(f => f.Visible && !done.Contains(f)).ToArray())
+                {
+                    done.Add(form);
+                    act(form);
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        internal static void Call(object owner, string handler, EventArgs e)
+        {
+            owner.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, new object[] { owner, e });
+        }
+    }
+}
