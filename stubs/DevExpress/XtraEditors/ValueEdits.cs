@@ -16,12 +16,22 @@ namespace DevExpress.XtraEditors
         object editValue;
         bool syncing;
 
-        public DateEdit()
+        public DateEdit() : this(null) { }
+
+        internal DateEdit(RepositoryItemDateEdit shared)
         {
-            properties = CreateProperties();
-            properties.Changed += (s, e) => OnPropertiesChanged();
+            properties = shared ?? CreateProperties();
+            properties.Changed += PropertiesChanged;
             Format = DateTimePickerFormat.Short;
             ShowEmpty();
+        }
+
+        void PropertiesChanged(object sender, EventArgs e) => OnPropertiesChanged();
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) properties.Changed -= PropertiesChanged;
+            base.Dispose(disposing);
         }
 
         protected virtual RepositoryItemDateEdit CreateProperties() => new RepositoryItemDateEdit();
@@ -42,7 +52,7 @@ namespace DevExpress.XtraEditors
             set
             {
                 object v = value;
-                if (v is DateTime d && properties.NullDate != DateTime.MinValue && d == properties.NullDate) v = null;
+                if (v is DateTime d && properties.NullDate is DateTime nd && nd != DateTime.MinValue && d == nd) v = null;
                 else if (v is string s) v = DateTime.TryParse(s, out DateTime p) ? (object)p : null;
                 Change(v);
             }
@@ -64,14 +74,7 @@ namespace DevExpress.XtraEditors
         void Change(object v)
         {
             if (TextEdit.IsNull(v)) v = TextEdit.IsNull(editValue) ? editValue : null;
-            if (Equals(v, editValue)) { Show(); return; }
-            var e = new ChangingEventArgs(editValue, v);
-            properties.RaiseEditValueChanging(this, e);
-            if (e.Cancel) { Show(); return; }
-            editValue = e.NewValue;
-            Show();
-            EditorBindings.WriteBack(this, "EditValue");
-            properties.RaiseEditValueChanged(this, EventArgs.Empty);
+            EditValueChange.Apply(this, properties, ref editValue, v, true, Show);
         }
 
         void Show()
@@ -89,22 +92,41 @@ namespace DevExpress.XtraEditors
                 else ShowEmpty();
             }
             finally { syncing = false; }
+            Invalidate();
         }
 
         void ShowEmpty()
         {
-            Format = DateTimePickerFormat.Custom;
             CustomFormat = " ";
+            Format = DateTimePickerFormat.Custom;
         }
 
         protected virtual void ApplyFormat()
         {
             string f = properties.DisplayFormat.NetFormat;
-            if (properties.Mask.UseMaskAsDisplayFormat && properties.Mask.EditMask.Length > 1) f = properties.Mask.EditMask;
-            if (f.Length > 1) { Format = DateTimePickerFormat.Custom; CustomFormat = f; }
-            else if (f == "t" || f == "T") Format = DateTimePickerFormat.Time;
-            else if (f == "D") Format = DateTimePickerFormat.Long;
-            else Format = DateTimePickerFormat.Short;
+            var mask = properties.Mask;
+            if (mask.UseMaskAsDisplayFormat && (mask.MaskType == Mask.MaskType.DateTime || mask.MaskType == Mask.MaskType.DateTimeAdvancingCaret)) f = mask.EditMask;
+            ShowFormat(f, DateTimePickerFormat.Short);
+        }
+
+        /// <summary>Shows a .NET date format: a standard one ("d", "g", "t") by its culture pattern, a custom one as written.</summary>
+        protected void ShowFormat(string f, DateTimePickerFormat fallback)
+        {
+            var dtf = System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat;
+            switch (f)
+            {
+                case "d": Format = DateTimePickerFormat.Short; return;
+                case "D": Format = DateTimePickerFormat.Long; return;
+                case "t": f = dtf.ShortTimePattern; break;
+                case "T": Format = DateTimePickerFormat.Time; return;
+                case "g": f = dtf.ShortDatePattern + " " + dtf.ShortTimePattern; break;
+                case "G": f = dtf.ShortDatePattern + " " + dtf.LongTimePattern; break;
+                case "f": f = dtf.LongDatePattern + " " + dtf.ShortTimePattern; break;
+                case "F": f = dtf.FullDateTimePattern; break;
+            }
+            bool custom = f != null && f.Length > 1 && f.IndexOfAny(new[] { 'd', 'M', 'y', 'h', 'H', 'm', 's' }) >= 0;
+            if (custom) { Format = DateTimePickerFormat.Custom; CustomFormat = f; }
+            else Format = fallback;
         }
 
         protected override void OnValueChanged(EventArgs eventargs)
@@ -150,9 +172,8 @@ namespace DevExpress.XtraEditors
         protected override void ApplyFormat()
         {
             string f = Properties.DisplayFormat.NetFormat;
-            if (Properties.Mask.EditMask.Length > 1) f = Properties.Mask.EditMask;
-            if (f.Length > 1) { Format = DateTimePickerFormat.Custom; CustomFormat = f; }
-            else Format = DateTimePickerFormat.Time;
+            if (Properties.Mask.EditMask != "") f = Properties.Mask.EditMask;
+            ShowFormat(f, DateTimePickerFormat.Time);
         }
     }
 
@@ -162,13 +183,24 @@ namespace DevExpress.XtraEditors
         object editValue = 0m;
         bool syncing;
 
-        public SpinEdit()
+        public SpinEdit() : this(null) { }
+
+        internal SpinEdit(RepositoryItemSpinEdit shared)
         {
-            properties = new RepositoryItemSpinEdit();
-            properties.Changed += (s, e) => OnPropertiesChanged();
+            properties = shared ?? new RepositoryItemSpinEdit();
+            properties.Changed += PropertiesChanged;
             Minimum = decimal.MinValue;
             Maximum = decimal.MaxValue;
             DecimalPlaces = 2;
+            if (shared != null) OnPropertiesChanged();
+        }
+
+        void PropertiesChanged(object sender, EventArgs e) => OnPropertiesChanged();
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) properties.Changed -= PropertiesChanged;
+            base.Dispose(disposing);
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
@@ -209,17 +241,7 @@ namespace DevExpress.XtraEditors
             set => EditValue = value;
         }
 
-        void Change(object v)
-        {
-            if (Equals(v, editValue)) { Show(); return; }
-            var e = new ChangingEventArgs(editValue, v);
-            properties.RaiseEditValueChanging(this, e);
-            if (e.Cancel) { Show(); return; }
-            editValue = e.NewValue;
-            Show();
-            EditorBindings.WriteBack(this, "EditValue");
-            properties.RaiseEditValueChanged(this, EventArgs.Empty);
-        }
+        void Change(object v) => EditValueChange.Apply(this, properties, ref editValue, v, true, Show);
 
         void Show()
         {
@@ -299,17 +321,7 @@ namespace DevExpress.XtraEditors
             try { return Convert.ToBoolean(v); } catch (Exception) { return false; }
         }
 
-        void Change(object v, bool show)
-        {
-            if (Equals(v, editValue)) { if (show) Show(); return; }
-            var e = new ChangingEventArgs(editValue, v);
-            properties.RaiseEditValueChanging(this, e);
-            if (e.Cancel) { Show(); return; }
-            editValue = e.NewValue;
-            Show();
-            EditorBindings.WriteBack(this, "EditValue");
-            properties.RaiseEditValueChanged(this, EventArgs.Empty);
-        }
+        void Change(object v, bool show) => EditValueChange.Apply(this, properties, ref editValue, v, show, Show);
 
         void Show()
         {
