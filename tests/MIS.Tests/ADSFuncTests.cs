@@ -17,15 +17,19 @@ namespace MIS.Tests
         [Fact]
         public void ConnectionDialogOpensTheDatabaseAndKeepsItsPathAndServerType()
         {
-            RegistryKey software = Registry.LocalMachine.OpenSubKey("SOFTWARE", true);
-            bool existed = software.OpenSubKey("MIS") != null;
-            RegistryKey mis = software.CreateSubKey("MIS");
-            object oldPath = mis.GetValue("DBPath");
-            object oldType = mis.GetValue("DBServerType");
-            try
+            // Mono shares one handle per key, and the dialog closes its own: each step opens the key anew.
+            bool existed;
+            object oldPath, oldType;
+            using (RegistryKey mis = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\MIS"))
             {
+                existed = mis.ValueCount > 0 || mis.SubKeyCount > 0;
+                oldPath = mis.GetValue("DBPath");
+                oldType = mis.GetValue("DBServerType");
                 mis.SetValue("DBPath", "/nowhere/MIS.add");
                 mis.DeleteValue("DBServerType", false);
+            }
+            try
+            {
                 using (TestDatabase db = new TestDatabase())
                 using (AdsConnection main = db.Open())
                 {
@@ -58,14 +62,13 @@ namespace MIS.Tests
             finally
             {
                 if (!existed)
-                    software.DeleteSubKeyTree("MIS", false);
+                    Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\MIS", false);
                 else
-                {
-                    Restore(mis, "DBPath", oldPath);
-                    Restore(mis, "DBServerType", oldType);
-                }
-                mis.Close();
-                software.Close();
+                    using (RegistryKey mis = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\MIS"))
+                    {
+                        Restore(mis, "DBPath", oldPath);
+                        Restore(mis, "DBServerType", oldType);
+                    }
             }
         }
 
