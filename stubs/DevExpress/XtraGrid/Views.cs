@@ -311,6 +311,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.BindingContextChanged += OnGridBindingContextChanged;
             g.CellBeginEdit += OnCellBeginEdit;
             g.Scroll += OnGridScroll;
+            g.CellParsing += OnCellParsing;
         }
 
         void Unhook(DataGridView g)
@@ -333,6 +334,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.BindingContextChanged -= OnGridBindingContextChanged;
             g.CellBeginEdit -= OnCellBeginEdit;
             g.Scroll -= OnGridScroll;
+            g.CellParsing -= OnCellParsing;
         }
 
         void OnGridClick(object s, EventArgs e) => Click?.Invoke(this, e);
@@ -550,6 +552,32 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
         }
 
+        /// <summary>Reads back a number or date typed in a cell, also when it is written the way the column shows it ("$10.50").</summary>
+        static bool TryParseCell(string text, Type desired, out object value)
+        {
+            value = null;
+            Type t = Nullable.GetUnderlyingType(desired) ?? desired;
+            var culture = System.Globalization.CultureInfo.CurrentCulture;
+            bool numeric = t.IsPrimitive && t != typeof(bool) && t != typeof(char) || t == typeof(decimal);
+            if (text.Trim() == "" && (numeric || t == typeof(DateTime))) { value = DBNull.Value; return true; }
+            if (numeric && decimal.TryParse(text, System.Globalization.NumberStyles.Any, culture, out decimal number))
+            {
+                try { value = Convert.ChangeType(number, t); return true; }
+                catch (OverflowException) { return false; }
+            }
+            if (t == typeof(DateTime) && DateTime.TryParse(text, culture, System.Globalization.DateTimeStyles.None, out DateTime date)) { value = date; return true; }
+            return false;
+        }
+
+        void OnCellParsing(object sender, DataGridViewCellParsingEventArgs e)
+        {
+            if (e.Value is string text && e.DesiredType != null && TryParseCell(text, e.DesiredType, out object value))
+            {
+                e.Value = value;
+                e.ParsingApplied = true;
+            }
+        }
+
         void OnCurrentCellDirtyStateChanged(object sender, EventArgs e)
         {
             var g = Grid;
@@ -577,6 +605,16 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             e.ThrowException = false;
             var column = e.ColumnIndex >= 0 ? Grid.Columns[e.ColumnIndex].Tag as GridColumn : null;
+            // Mono's grid parses the typed text without CellParsing: read it here the way the column shows it.
+            Type type = column != null ? GetFieldType(column.FieldName) : null;
+            if (column != null && type != null && e.RowIndex >= 0 && Grid.EditingControl != null && TryParseCell(Grid.EditingControl.Text, type, out object parsed))
+            {
+                Grid.CancelEdit();
+                Grid.EndEdit();
+                SetRowCellValue(e.RowIndex, column, parsed);
+                e.Cancel = false;
+                return;
+            }
             string text = e.Exception?.Message ?? "Invalid value";
             if (column != null && e.RowIndex >= 0) Grid.Rows[e.RowIndex].Cells[e.ColumnIndex].ErrorText = text;
         }
