@@ -76,6 +76,12 @@ namespace DevExpress.XtraEditors
         {
             if (IsNull(value)) return "";
             if (value is string s) return s;
+            var mask = properties.Mask;
+            bool formatMask = mask.MaskType == Mask.MaskType.Numeric || mask.MaskType == Mask.MaskType.DateTime || mask.MaskType == Mask.MaskType.DateTimeAdvancingCaret;
+            if (formatMask && mask.EditMask != "" && (editing || mask.UseMaskAsDisplayFormat) && value is IFormattable fm)
+            {
+                try { return fm.ToString(mask.EditMask, null); } catch (FormatException) { }
+            }
             var f = editing ? properties.EditFormat : properties.DisplayFormat;
             if (f.FormatString == "" && !editing) f = properties.EditFormat;
             return f.FormatString != "" ? f.Format(value) : Convert.ToString(value);
@@ -87,6 +93,8 @@ namespace DevExpress.XtraEditors
             Type t = IsNull(editValue) ? null : editValue.GetType();
             if (t == null && (properties.Mask.MaskType == Mask.MaskType.Numeric || properties.DisplayFormat.FormatType == Utils.FormatType.Numeric))
                 t = typeof(decimal);
+            if (t == null && (properties.Mask.MaskType == Mask.MaskType.DateTime || properties.Mask.MaskType == Mask.MaskType.DateTimeAdvancingCaret))
+                t = typeof(DateTime);
             if (t == null || t == typeof(string)) return text;
             if (text.Trim() == "") return null;
             if (t == typeof(DateTime))
