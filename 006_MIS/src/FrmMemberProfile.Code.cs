@@ -635,8 +635,8 @@ namespace MIS
 				Member member = frmNM.CurrentMember;
 				AdsCommand cmdInsert = new AdsCommand("INSERT INTO MemberPhoto (Member_ID, Photo, PhotoFinger) VALUES (:Member_ID, :Photo, :PhotoFinger)", MAINFORM.MainConnection);
 				cmdInsert.Parameters.Add(new AdsParameter("Member_ID", member.MemId));
-				cmdInsert.Parameters.Add(new AdsParameter("Photo", DSMembers.Tables["MemberPhoto"].Rows[0]["Photo"]));
-				cmdInsert.Parameters.Add(new AdsParameter("PhotoFinger", DBNull.Value));
+				cmdInsert.Parameters.Add(new AdsParameter("Photo", _Picture("MIS.nophoto.gif")));
+				cmdInsert.Parameters.Add(new AdsParameter("PhotoFinger", _Picture("MIS.fingerscan.gif")));
 				cmdInsert.ExecuteNonQuery();
 				cmdInsert.Dispose();
 
@@ -667,11 +667,25 @@ namespace MIS
 			}
 		}
 
-		private void _OpenPurchase()
+		/// <summary>A picture embedded in the program (the blank photo and fingerprint a new member starts with).</summary>
+		private static object _Picture(string name)
+		{
+			using (Stream stream = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(name))
+			{
+				if (stream == null)
+					return DBNull.Value;
+				byte[] bytes = new byte[stream.Length];
+				stream.Read(bytes, 0, bytes.Length);
+				return bytes;
+			}
+		}
+
+		/// <summary>The purchase screen; a contract given is the one the purchase pays on.</summary>
+		private void _OpenPurchase(MemberContract contract)
 		{
 			if (CmdSave.Enabled && !_Save())
 				return;
-			FrmPurchaseMember purchase = new FrmPurchaseMember(MAINFORM, _memberId, _familyMember, this, _memberContract, null);
+			FrmPurchaseMember purchase = new FrmPurchaseMember(MAINFORM, _memberId, _familyMember, this, contract, null);
 			purchase.ShowDialog(this);
 			purchase.Dispose();
 			_ShowCounts();
@@ -1042,7 +1056,7 @@ namespace MIS
 		/// <summary>File, New Membership: the purchase screen.</summary>
 		private void menuItem6_Click_1(object sender, EventArgs e)
 		{
-			_OpenPurchase();
+			_OpenPurchase(null);
 		}
 
 		private void DAMemberships_RowUpdated(object sender, AdsRowUpdatedEventArgs e)
@@ -1199,12 +1213,12 @@ namespace MIS
 
 		private void linkAddEvent_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			_OpenPurchase();
+			_OpenPurchase(null);
 		}
 
 		private void M_PurchaseItems_Click(object sender, EventArgs e)
 		{
-			_OpenPurchase();
+			_OpenPurchase(null);
 		}
 
 		/// <summary>A payment on the member's contract goes through the purchase screen with it.</summary>
@@ -1215,7 +1229,7 @@ namespace MIS
 				MessageBox.Show("This member has no contract", "Contract");
 				return;
 			}
-			_OpenPurchase();
+			_OpenPurchase(_memberContract);
 			_memberContract = new DataLayer(MAINFORM.MainConnection.ConnectionString).GetMemberContract(_memberId);
 			if (_memberContract != null)
 			{
@@ -1399,6 +1413,12 @@ namespace MIS
 				return;
 			string password = Guid.NewGuid().ToString("N").Substring(0, 8);
 			new DataLayer(MAINFORM.MainConnection.ConnectionString).UpdateWebPassword(Encryption.MD5(password), _memberId);
+			// The row holds what the database now holds, so a later Save keeps the new password.
+			bool wasUnchanged = MemberRow.RowState == DataRowState.Unchanged;
+			MemberRow["WebPassword"] = Encryption.MD5(password);
+			MemberRow["ChangePassword"] = true;
+			if (wasUnchanged)
+				MemberRow.AcceptChanges();
 			MAINFORM.MemberLogAdd("Web Password Reset", _memberId);
 			MessageBox.Show("The new web password is " + password, "Web Password");
 		}
