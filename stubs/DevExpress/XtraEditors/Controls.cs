@@ -169,10 +169,12 @@ namespace DevExpress.XtraEditors
     /// <summary>One button of a data navigator.</summary>
     public class NavigatorButton
     {
+        bool visible = true, enabled = true;
+        internal event EventHandler Changed;
         public NavigatorButton(NavigatorButtonType type) { ButtonType = type; }
         public NavigatorButtonType ButtonType { get; }
-        public bool Visible { get; set; } = true;
-        public bool Enabled { get; set; } = true;
+        public bool Visible { get => visible; set { visible = value; Changed?.Invoke(this, EventArgs.Empty); } }
+        public bool Enabled { get => enabled; set { enabled = value; Changed?.Invoke(this, EventArgs.Empty); } }
         public string Hint { get; set; } = "";
         public int ImageIndex { get; set; } = -1;
     }

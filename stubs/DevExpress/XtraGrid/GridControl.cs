@@ -187,6 +187,7 @@ namespace DevExpress.XtraGrid
             Height = 26;
             FlowDirection = FlowDirection.LeftToRight;
             WrapContents = false;
+            foreach (NavigatorButton b in Buttons.All) b.Changed += (s, e) => { if (Visible) UpdateButtons(); };
         }
 
         public NavigatorButtons Buttons { get; } = new NavigatorButtons();
