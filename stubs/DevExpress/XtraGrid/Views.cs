@@ -311,6 +311,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.BindingContextChanged += OnGridBindingContextChanged;
             g.CellBeginEdit += OnCellBeginEdit;
             g.Scroll += OnGridScroll;
+            g.CellParsing += OnCellParsing;
         }
 
         void Unhook(DataGridView g)
@@ -333,6 +334,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.BindingContextChanged -= OnGridBindingContextChanged;
             g.CellBeginEdit -= OnCellBeginEdit;
             g.Scroll -= OnGridScroll;
+            g.CellParsing -= OnCellParsing;
         }
 
         void OnGridClick(object s, EventArgs e) => Click?.Invoke(this, e);
@@ -366,7 +368,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             finally { rebuilding = false; }
             AttachCurrencyManager();
-            ApplySort();
+            ApplySort(false);
             DataSourceChanged?.Invoke(this, EventArgs.Empty);
         }
 
@@ -550,6 +552,32 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
         }
 
+        /// <summary>Reads back a number or date typed in a cell, also when it is written the way the column shows it ("$10.50").</summary>
+        static bool TryParseCell(string text, Type desired, out object value)
+        {
+            value = null;
+            Type t = Nullable.GetUnderlyingType(desired) ?? desired;
+            var culture = System.Globalization.CultureInfo.CurrentCulture;
+            bool numeric = t.IsPrimitive && t != typeof(bool) && t != typeof(char) || t == typeof(decimal);
+            if (text.Trim() == "" && (numeric || t == typeof(DateTime))) { value = DBNull.Value; return true; }
+            if (numeric && decimal.TryParse(text, System.Globalization.NumberStyles.Any, culture, out decimal number))
+            {
+                try { value = Convert.ChangeType(number, t); return true; }
+                catch (OverflowException) { return false; }
+            }
+            if (t == typeof(DateTime) && DateTime.TryParse(text, culture, System.Globalization.DateTimeStyles.None, out DateTime date)) { value = date; return true; }
+            return false;
+        }
+
+        void OnCellParsing(object sender, DataGridViewCellParsingEventArgs e)
+        {
+            if (e.Value is string text && e.DesiredType != null && TryParseCell(text, e.DesiredType, out object value))
+            {
+                e.Value = value;
+                e.ParsingApplied = true;
+            }
+        }
+
         void OnCurrentCellDirtyStateChanged(object sender, EventArgs e)
         {
             var g = Grid;
@@ -562,6 +590,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
             var column = Grid.Columns[e.ColumnIndex].Tag as GridColumn;
             object value = Grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
+            dirtyRow = e.RowIndex;
             CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, column, value));
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, column, value));
             UpdateFooter();
@@ -576,12 +605,26 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             e.ThrowException = false;
             var column = e.ColumnIndex >= 0 ? Grid.Columns[e.ColumnIndex].Tag as GridColumn : null;
+            // Mono's grid parses the typed text without CellParsing: read it here the way the column shows it.
+            Type type = column != null ? GetFieldType(column.FieldName) : null;
+            if (column != null && type != null && e.RowIndex >= 0 && Grid.EditingControl != null && TryParseCell(Grid.EditingControl.Text, type, out object parsed))
+            {
+                Grid.CancelEdit();
+                Grid.EndEdit();
+                SetRowCellValue(e.RowIndex, column, parsed);
+                e.Cancel = false;
+                return;
+            }
             string text = e.Exception?.Message ?? "Invalid value";
             if (column != null && e.RowIndex >= 0) Grid.Rows[e.RowIndex].Cells[e.ColumnIndex].ErrorText = text;
         }
 
+        /// <summary>The row whose cells were changed through the view since it was last validated.</summary>
+        int dirtyRow = GridControl.InvalidRowHandle;
+
         bool IsRowModified(int handle)
         {
+            if (handle == dirtyRow) return true;
             var g = Grid;
             if (g != null && g.IsCurrentRowDirty && g.CurrentCell?.RowIndex == handle) return true;
             if (GetRow(handle) is DataRowView drv) return drv.IsNew || drv.IsEdit || drv.Row.RowState == DataRowState.Detached;
@@ -593,6 +636,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (validating || rebuilding || e.RowIndex < 0) return;
             if (!IsRowModified(e.RowIndex)) return;
             if (!ValidateRowCore(e.RowIndex)) e.Cancel = true;
+            else dirtyRow = GridControl.InvalidRowHandle;
         }
 
         /// <summary>Raises ValidateRow; when invalid, InvalidRowException decides. True when the row may be left.</summary>
@@ -744,6 +788,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             var pd = FindProperty(fieldName);
             if (row == null || pd == null) return;
             pd.SetValue(row, value ?? DBNull.Value);
+            dirtyRow = rowHandle;
             if (Grid != null && rowHandle < Grid.Rows.Count) Grid.InvalidateRow(rowHandle);
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, Columns[fieldName], value));
         }
@@ -769,6 +814,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             cm.AddNew();
             SyncRows();
             int handle = cm.Position;
+            dirtyRow = handle;
             InitNewRow?.Invoke(this, new InitNewRowEventArgs(handle));
             if (Grid != null && handle >= 0 && handle < Grid.Rows.Count) Grid.InvalidateRow(handle);
         }
@@ -820,11 +866,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             activeEditor = editor;
             activeColumn = column;
             activeRow = rowHandle;
-            DevExpress.XtraEditors.InplaceEditors.SetValue(editor, GetRowCellValue(rowHandle, column));
             editor.Bounds = g.GetCellDisplayRectangle(column.DataGridViewColumn.Index, rowHandle, false);
+            g.Controls.Add(editor);
+            DevExpress.XtraEditors.InplaceEditors.SetValue(editor, GetRowCellValue(rowHandle, column));
             editor.KeyDown += OnInplaceKeyDown;
             editor.Leave += OnInplaceLeave;
-            g.Controls.Add(editor);
             editor.Focus();
         }
 
@@ -887,7 +933,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             CloseEditor();
             int handle = FocusedRowHandle;
             if (IsRowModified(handle) && !ValidateRowCore(handle)) return false;
-            try { cm.EndCurrentEdit(); SyncRows(); }
+            try { cm.EndCurrentEdit(); SyncRows(); dirtyRow = GridControl.InvalidRowHandle; }
             catch (Exception ex) when (ex is DataException || ex is ArgumentException || ex is InvalidCastException || ex is FormatException)
             {
                 var args = new InvalidRowExceptionEventArgs(ex.Message, GetRow(handle)) { RowHandle = handle };
@@ -902,6 +948,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public void CancelUpdateCurrentRow()
         {
+            dirtyRow = GridControl.InvalidRowHandle;
             Grid?.CancelEdit();
             cm?.CancelCurrentEdit();
         }
@@ -992,9 +1039,10 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         // ---- sorting, filter, summaries, layout ------------------------------------------
 
-        /// <summary>Sorts the bound list by the columns' SortOrder (in SortIndex order).</summary>
-        internal void ApplySort()
+        /// <summary>Sorts the bound list by the columns' SortOrder (in SortIndex order); a changed sort raises Layout.</summary>
+        internal void ApplySort(bool raiseLayout = true)
         {
+            string before = List is DataView current ? current.Sort : null;
             var sorted = Columns.Cast<GridColumn>().Where(c => c.SortOrder != ColumnSortOrder.None && c.FieldName != "").OrderBy(c => c.SortIndex).ToList();
             string sort = string.Join(", ", sorted.Select(c => "[" + c.FieldName + "]" + (c.SortOrder == ColumnSortOrder.Descending ? " DESC" : " ASC")));
             if (List is DataView dv)
@@ -1006,7 +1054,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                 var pd = FindProperty(sorted[0].FieldName);
                 if (pd != null) bl.ApplySort(pd, sorted[0].SortOrder == ColumnSortOrder.Descending ? ListSortDirection.Descending : ListSortDirection.Ascending);
             }
-            Layout?.Invoke(this, EventArgs.Empty);
+            string after = List is DataView changed ? changed.Sort : null;
+            if (raiseLayout && !IsInitializing && (List is DataView ? before != after : sorted.Count > 0)) Layout?.Invoke(this, EventArgs.Empty);
         }
 
         public void ClearSorting()
