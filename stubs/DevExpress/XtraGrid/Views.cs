@@ -500,6 +500,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 g.Columns.Add(dc);
                 dc.DisplayIndex = g.Columns.Count - 1;
                 dc.Width = Math.Max(5, c.Width);
+                dc.FillWeight = Math.Max(1, c.Width);
             }
             g.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
             UpdateFooter();
