@@ -4,6 +4,7 @@ using System.Data;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -147,6 +148,28 @@ namespace MIS.Tests
                 Assert.Equal(12.5, form.SelectedPrice);
                 form.TxtMoney.Text = "twelve";
                 Assert.Equal(0.0, form.SelectedPrice);
+            }
+        }
+
+        // Types each character into the control as the keyboard does (a WM_CHAR message).
+        static void Type(string text, Control control)
+        {
+            MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+            foreach (char c in text)
+                wndProc.Invoke(control, new object[] { Message.Create(control.Handle, 0x0102, (IntPtr)c, IntPtr.Zero) });
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void IntegerInputRefusesLettersTyped()
+        {
+            using (FrmIntegerInput form = new FrmIntegerInput("Enter Quantity Amount", "Quantity:", 3))
+            {
+                form.Show();
+                form.TxtInteger.SelectAll();
+                Type("x1y2", form.TxtInteger);
+                Assert.Equal("12", form.TxtInteger.Text);
+                Assert.Equal(12m, form.TxtInteger.Value);
             }
         }
     }

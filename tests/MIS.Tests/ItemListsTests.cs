@@ -176,6 +176,35 @@ namespace MIS.Tests
             }
         }
 
+        [Fact]
+        public void RosterPicksAClassThatTheMembershipAllows()
+        {
+            using (MainData main = new MainData())
+            {
+                DateTime monday = new DateTime(2026, 3, 2, 9, 0, 0);
+                main.Execute("Insert Into CategorySchedule (Subject, StartTime, EndTime, Memberships, RosterMax, RosterCurrent) Values ('YOGA', :p0, :p1, 'GOLD, SILVER', 10, 4)", monday, monday.AddHours(1));
+                main.Execute("Insert Into CategorySchedule (Subject, StartTime, EndTime, Memberships, RosterMax, RosterCurrent) Values ('BOXING', :p0, :p1, 'SILVER', 10, 0)", monday, monday.AddHours(1));
+                main.Execute("Insert Into CategorySchedule (Subject, StartTime, EndTime, Memberships, RosterMax, RosterCurrent) Values ('SPIN', :p0, :p1, 'GOLD', 10, 2)", monday.AddDays(1), monday.AddDays(1).AddHours(1));
+                int spin = Convert.ToInt32(main.Scalar("Select CategoryScheduleID From CategorySchedule Where Subject = 'SPIN'"));
+                // The membership is already on the spin class's roster.
+                main.Execute("Insert Into Roster (ScheduleID, Membership_ID) Values (:p0, 5)", spin);
+
+                using (FrmRosterSelect form = new FrmRosterSelect(5, "GOLD", main.Conn, true))
+                {
+                    form.Show();
+                    GridView view = Field<GridView>(form, "ViewClassSelect");
+                    Assert.Equal(1, view.RowCount);
+                    Assert.Equal("YOGA", view.GetRowCellValue(0, "Subject"));
+                    Assert.Equal(6, Convert.ToInt32(view.GetRowCellValue(0, "slots")));
+
+                    DataGridView rows = Field<GridControl>(form, "GClassSelect").Controls.OfType<DataGridView>().First();
+                    typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(rows, new object[] { EventArgs.Empty });
+                    Assert.Equal(DialogResult.OK, form.DialogResult);
+                    Assert.Equal("YOGA", form.DR["Subject"]);
+                }
+            }
+        }
+
         internal static T Field<T>(object owner, string name) where T : class
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)?.GetValue(owner);
