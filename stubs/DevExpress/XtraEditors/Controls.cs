@@ -24,7 +24,7 @@ namespace DevExpress.XtraEditors
         public BorderStyles ButtonStyle { get; set; }
         public string ToolTip { get; set; } = "";
 
-        /// <summary>Where the image sits (kept as the WinForms image alignment).</summary>
+        /// <summary>Where the image sits; kept and ignored.</summary>
         public new HorzAlignment ImageAlignment { get; set; }
     }
 
