@@ -23,8 +23,36 @@ namespace DevExpress.XtraTab
 
     public class XtraTabPage : TabPage
     {
+        bool pageVisible = true;
+        XtraTabControl owner;
+
         public TabPageAppearance Appearance { get; } = new TabPageAppearance();
-        public bool PageVisible { get => Parent != null; set { } }
+
+        /// <summary>Whether the page's tab is shown; a hidden page leaves its tab control and comes back in its place.</summary>
+        public bool PageVisible
+        {
+            get => pageVisible;
+            set
+            {
+                if (value == pageVisible) return;
+                pageVisible = value;
+                if (!value)
+                {
+                    owner = Parent as XtraTabControl;
+                    owner?.TabPages.Remove(this);
+                }
+                else if (owner != null)
+                {
+                    int position = 0;
+                    foreach (XtraTabPage page in owner.AllPages)
+                    {
+                        if (page == this) break;
+                        if (page.Parent == owner) position++;
+                    }
+                    owner.TabPages.Insert(Math.Min(position, owner.TabPages.Count), this);
+                }
+            }
+        }
         public string Tooltip { get; set; } = "";
     }
 
@@ -39,6 +67,15 @@ namespace DevExpress.XtraTab
     public class XtraTabControl : TabControl, ISupportInitialize
     {
         XtraTabPage lastPage;
+
+        /// <summary>Every page ever added, in order, hidden ones included.</summary>
+        internal System.Collections.Generic.List<XtraTabPage> AllPages { get; } = new System.Collections.Generic.List<XtraTabPage>();
+
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            if (e.Control is XtraTabPage page && !AllPages.Contains(page)) AllPages.Add(page);
+        }
 
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public TabPageAppearance AppearancePage { get; } = new TabPageAppearance();
