@@ -94,6 +94,7 @@ namespace DevExpress.XtraEditors
 
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
+            if (!syncing && properties.ReadOnly) { Show(); return; }
             if (!syncing && SelectedIndex >= 0) Change(Items[SelectedIndex], false);
             base.OnSelectedIndexChanged(e);
         }
@@ -232,13 +233,10 @@ namespace DevExpress.XtraEditors
                     }
                 }
                 EndUpdate();
-                ReadOnlyApply();
             }
             finally { syncing = false; }
             Show();
         }
-
-        void ReadOnlyApply() { if (properties.ReadOnly) Enabled = false; }
 
         void OnSourceChanged(object sender, ListChangedEventArgs e)
         {
@@ -248,13 +246,14 @@ namespace DevExpress.XtraEditors
 
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
+            if (!syncing && properties.ReadOnly) { Show(); return; }
             if (!syncing && SelectedIndex >= 0) Change(((LookUpEntry)Items[SelectedIndex]).Key, false);
             base.OnSelectedIndexChanged(e);
         }
 
         protected override void OnKeyDown(KeyEventArgs e)
         {
-            if ((e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back) && properties.NullAllowed) { Change(null, true); e.Handled = true; }
+            if ((e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back) && properties.NullAllowed && !properties.ReadOnly) { Change(null, true); e.Handled = true; }
             base.OnKeyDown(e);
         }
 

@@ -131,6 +131,7 @@ namespace DevExpress.XtraEditors
 
         protected override void OnValueChanged(EventArgs eventargs)
         {
+            if (!syncing && properties.ReadOnly) { Show(); return; }
             if (!syncing)
             {
                 DateTime v = Value;
@@ -143,7 +144,7 @@ namespace DevExpress.XtraEditors
 
         protected override void OnKeyDown(KeyEventArgs e)
         {
-            if ((e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back) && properties.NullAllowed) { Change(null); e.Handled = true; }
+            if ((e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back) && properties.NullAllowed && !properties.ReadOnly) { Change(null); e.Handled = true; }
             base.OnKeyDown(e);
         }
 
@@ -256,6 +257,7 @@ namespace DevExpress.XtraEditors
 
         protected override void OnValueChanged(EventArgs e)
         {
+            if (!syncing && properties.ReadOnly) { Show(); return; }
             if (!syncing) Change(base.Value);
             base.OnValueChanged(e);
         }
