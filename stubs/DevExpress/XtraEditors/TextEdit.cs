@@ -275,6 +275,15 @@ namespace DevExpress.XtraEditors
             if (text.Trim() == "") return Properties.NullAllowed ? null : (object)0m;
             return decimal.TryParse(text, NumberStyles.Any, CultureInfo.CurrentCulture, out decimal n) ? (object)n : text;
         }
+
+        /// <summary>Only what makes a number is typed in: digits, the sign and the decimal separator.</summary>
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar != '-'
+                && CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator.IndexOf(e.KeyChar) < 0)
+                e.Handled = true;
+            base.OnKeyPress(e);
+        }
     }
 
     /// <summary>An editor whose button drops down a PopupContainerControl; Closed is raised when it closes.</summary>
