@@ -152,7 +152,7 @@ namespace MIS.Tests
         }
 
         // Types each character into the control as the keyboard does (a WM_CHAR message).
-        static void Type(string text, Control control)
+        internal static void Type(string text, Control control)
         {
             MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
             foreach (char c in text)

@@ -177,6 +177,43 @@ namespace MIS.Tests
         }
 
         [Fact]
+        public void InventoryItemIsAddedWithItsScannedUpc()
+        {
+            using (MainData main = new MainData())
+            {
+                AdsDataAdapter inventory = main.Adapter("Inventory", "InventoryID");
+                using (FrmInventory form = new FrmInventory(main.DS, inventory))
+                {
+                    form.Show();
+                    GridView view = Field<GridView>(form, "ViewInventory");
+                    view.AddNewRow();
+                    view.SetFocusedRowCellValue("Description", "WATER");
+                    view.SetFocusedRowCellValue("Category", "DRINKS");
+                    view.SetFocusedRowCellValue("Price", 1.5m);
+
+                    // The UPC cell's button waits for the scanner, which types the code and Enter.
+                    view.FocusedColumn = view.Columns["UPCCode"];
+                    view.ShowEditor();
+                    DevExpress.XtraEditors.ButtonEdit upc = (DevExpress.XtraEditors.ButtonEdit)view.ActiveEditor;
+                    using (WhenShown<FrmScanWait>(scan => GlobalTests.Type("0123456789\r", scan.Controls.OfType<TextBox>().First())))
+                        upc.PerformClick(upc.Properties.Buttons[0]);
+                    view.CloseEditor();
+                    form.Close();
+                }
+
+                DataTable saved = main.Query("Select * From Inventory");
+                Assert.Single(saved.Rows);
+                Assert.Equal("WATER", saved.Rows[0]["Description"]);
+                Assert.Equal("0123456789", saved.Rows[0]["UPCCode"]);
+                Assert.Equal(1.5m, Convert.ToDecimal(saved.Rows[0]["Price"]));
+                // A new item starts with none in stock, sold one at a time, untaxed.
+                Assert.Equal(0, Convert.ToInt32(saved.Rows[0]["InStock"]));
+                Assert.Equal(1, Convert.ToInt32(saved.Rows[0]["Quantity"]));
+                Assert.Equal(false, saved.Rows[0]["Taxable"]);
+            }
+        }
+
+        [Fact]
         public void RosterPicksAClassThatTheMembershipAllows()
         {
             using (MainData main = new MainData())
