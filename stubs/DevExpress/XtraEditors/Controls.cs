@@ -24,7 +24,7 @@ namespace DevExpress.XtraEditors
         public BorderStyles ButtonStyle { get; set; }
         public string ToolTip { get; set; } = "";
 
-        /// <summary>Where the image sits (kept as the WinForms image alignment).</summary>
+        /// <summary>Where the image sits; kept and ignored.</summary>
         public new HorzAlignment ImageAlignment { get; set; }
     }
 
@@ -97,17 +97,7 @@ namespace DevExpress.XtraEditors
         public object EditValue
         {
             get => editValue;
-            set
-            {
-                if (ReferenceEquals(value, editValue)) return;
-                var e = new ChangingEventArgs(editValue, value);
-                properties.RaiseEditValueChanging(this, e);
-                if (e.Cancel) return;
-                editValue = e.NewValue;
-                base.Image = ToImage(editValue);
-                EditorBindings.WriteBack(this, "EditValue");
-                properties.RaiseEditValueChanged(this, EventArgs.Empty);
-            }
+            set => EditValueChange.Apply(this, properties, ref editValue, value, true, () => base.Image = ToImage(editValue));
         }
 
         /// <summary>The picture; setting it stores it in EditValue as bytes when the store mode asks for them.</summary>
@@ -179,10 +169,12 @@ namespace DevExpress.XtraEditors
     /// <summary>One button of a data navigator.</summary>
     public class NavigatorButton
     {
+        bool visible = true, enabled = true;
+        internal event EventHandler Changed;
         public NavigatorButton(NavigatorButtonType type) { ButtonType = type; }
         public NavigatorButtonType ButtonType { get; }
-        public bool Visible { get; set; } = true;
-        public bool Enabled { get; set; } = true;
+        public bool Visible { get => visible; set { visible = value; Changed?.Invoke(this, EventArgs.Empty); } }
+        public bool Enabled { get => enabled; set { enabled = value; Changed?.Invoke(this, EventArgs.Empty); } }
         public string Hint { get; set; } = "";
         public int ImageIndex { get; set; } = -1;
     }

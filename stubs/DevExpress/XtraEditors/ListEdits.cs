@@ -23,11 +23,22 @@ namespace DevExpress.XtraEditors
         object editValue;
         bool syncing;
 
-        public ComboBoxEdit()
+        public ComboBoxEdit() : this(null) { }
+
+        internal ComboBoxEdit(RepositoryItemComboBox shared)
         {
-            properties = CreateProperties();
-            properties.Changed += (s, e) => OnPropertiesChanged();
+            properties = shared ?? CreateProperties();
+            properties.Changed += PropertiesChanged;
             DropDownStyle = ComboBoxStyle.DropDown;
+            if (shared != null) OnPropertiesChanged();
+        }
+
+        void PropertiesChanged(object sender, EventArgs e) => OnPropertiesChanged();
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) properties.Changed -= PropertiesChanged;
+            base.Dispose(disposing);
         }
 
         protected virtual RepositoryItemComboBox CreateProperties() => new RepositoryItemComboBox();
@@ -67,17 +78,7 @@ namespace DevExpress.XtraEditors
             return -1;
         }
 
-        protected void Change(object v, bool show)
-        {
-            if (Equals(v, editValue)) { if (show) Show(); return; }
-            var e = new ChangingEventArgs(editValue, v);
-            properties.RaiseEditValueChanging(this, e);
-            if (e.Cancel) { Show(); return; }
-            editValue = e.NewValue;
-            if (show || !Equals(e.NewValue, v)) Show();
-            EditorBindings.WriteBack(this, "EditValue");
-            properties.RaiseEditValueChanged(this, EventArgs.Empty);
-        }
+        protected void Change(object v, bool show) => EditValueChange.Apply(this, properties, ref editValue, v, show, Show);
 
         void Show()
         {
@@ -93,6 +94,7 @@ namespace DevExpress.XtraEditors
 
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
+            if (!syncing && properties.ReadOnly) { Show(); return; }
             if (!syncing && SelectedIndex >= 0) Change(Items[SelectedIndex], false);
             base.OnSelectedIndexChanged(e);
         }
@@ -139,12 +141,17 @@ namespace DevExpress.XtraEditors
         bool syncing;
         IBindingList watched;
 
-        public LookUpEdit()
+        public LookUpEdit() : this(null) { }
+
+        internal LookUpEdit(RepositoryItemLookUpEdit shared)
         {
-            properties = new RepositoryItemLookUpEdit();
-            properties.Changed += (s, e) => Rebuild();
+            properties = shared ?? new RepositoryItemLookUpEdit();
+            properties.Changed += PropertiesChanged;
             DropDownStyle = ComboBoxStyle.DropDownList;
+            if (shared != null) Rebuild();
         }
+
+        void PropertiesChanged(object sender, EventArgs e) => Rebuild();
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public RepositoryItemLookUpEdit Properties => properties;
@@ -174,14 +181,8 @@ namespace DevExpress.XtraEditors
 
         void Change(object v, bool show)
         {
-            if (Equals(v, editValue) || TextEdit.IsNull(v) && TextEdit.IsNull(editValue)) { if (show) Show(); return; }
-            var e = new ChangingEventArgs(editValue, v);
-            properties.RaiseEditValueChanging(this, e);
-            if (e.Cancel) { Show(); return; }
-            editValue = e.NewValue;
-            Show();
-            EditorBindings.WriteBack(this, "EditValue");
-            properties.RaiseEditValueChanged(this, EventArgs.Empty);
+            if (TextEdit.IsNull(v) && TextEdit.IsNull(editValue)) v = editValue;
+            EditValueChange.Apply(this, properties, ref editValue, v, true, Show);
         }
 
         int FindKey(object key)
@@ -232,13 +233,10 @@ namespace DevExpress.XtraEditors
                     }
                 }
                 EndUpdate();
-                ReadOnlyApply();
             }
             finally { syncing = false; }
             Show();
         }
-
-        void ReadOnlyApply() { if (properties.ReadOnly) Enabled = false; }
 
         void OnSourceChanged(object sender, ListChangedEventArgs e)
         {
@@ -248,18 +246,20 @@ namespace DevExpress.XtraEditors
 
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
+            if (!syncing && properties.ReadOnly) { Show(); return; }
             if (!syncing && SelectedIndex >= 0) Change(((LookUpEntry)Items[SelectedIndex]).Key, false);
             base.OnSelectedIndexChanged(e);
         }
 
         protected override void OnKeyDown(KeyEventArgs e)
         {
-            if ((e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back) && properties.NullAllowed) { Change(null, true); e.Handled = true; }
+            if ((e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back) && properties.NullAllowed && !properties.ReadOnly) { Change(null, true); e.Handled = true; }
             base.OnKeyDown(e);
         }
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing) properties.Changed -= PropertiesChanged;
             if (disposing && watched != null) { watched.ListChanged -= OnSourceChanged; watched = null; }
             base.Dispose(disposing);
         }
@@ -389,6 +389,8 @@ namespace DevExpress.XtraEditors
                 Controls.Add(rb);
             }
             if (selectedIndex >= n) selectedIndex = -1;
+            // With no value chosen yet, the item whose Value is null (the designer's items all have one) is the chosen one.
+            if (selectedIndex < 0) selectedIndex = properties.Items.GetItemIndexByValue(null);
             LayoutButtons();
             ShowSelection();
             ResumeLayout();
