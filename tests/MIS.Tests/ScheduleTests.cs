@@ -17,6 +17,102 @@ namespace MIS.Tests
     public class ScheduleTests
     {
         [Fact]
+        public void ClassScheduledForACategoryIsStoredInCategorySchedule()
+        {
+            using (TestDatabase db = new TestDatabase())
+            using (AdsConnection conn = db.Open())
+            {
+                DataSet ds = new DataSet();
+                AdsDataAdapter daCategorySchedule = new AdsDataAdapter("Select * From CategorySchedule", conn);
+                daCategorySchedule.InsertCommand = new AdsCommand("INSERT INTO CategorySchedule (CategoryID, Subject, StartTime, EndTime, TimeDesc, \"Desc\", EmpId, EmployeeName, Memberships, WalkInRate, CreditDeduction) VALUES (:CategoryID, :Subject, :StartTime, :EndTime, :TimeDesc, :Desc, :EmpId, :EmployeeName, :Memberships, :WalkInRate, :CreditDeduction)", conn);
+                foreach (string column in new[] { "CategoryID", "Subject", "StartTime", "EndTime", "TimeDesc", "Desc", "EmpId", "EmployeeName", "Memberships", "WalkInRate", "CreditDeduction" })
+                    daCategorySchedule.InsertCommand.Parameters.Add(new AdsParameter(column, DbType.Object, 0, column));
+                daCategorySchedule.Fill(ds, "CategorySchedule");
+                AdsDataAdapter daMembershipsHeader = new AdsDataAdapter("Select * From MembershipsHeader", conn);
+                daMembershipsHeader.Fill(ds, "MembershipsHeader");
+                ds.Tables.Add(CompanyTable());
+
+                DateTime start = new DateTime(1978, 2, 15, 9, 0, 0);
+                using (FrmCategorySchedule form = new FrmCategorySchedule(conn, ds, daMembershipsHeader, daCategorySchedule))
+                {
+                    form.Show();
+                    // The slot's dialog: the class name typed, then OK.
+                    WhenShown(f => f is Global.FrmTimeSchedule, f =>
+                    {
+                        Field<Control>(f, "txtClass").Text = "Spinning";
+                        f.DialogResult = DialogResult.OK;
+                    });
+                    Field<SchedulerControl>(form, "ScheduleCategories").ShowEditAppointmentForm(new Appointment(start, start.AddHours(1)));
+                }
+
+                using (AdsCommand cmd = new AdsCommand("Select Subject, StartTime, EndTime, CategoryID, \"Desc\" From CategorySchedule", conn))
+                using (AdsDataReader r = cmd.ExecuteReader())
+                {
+                    Assert.True(r.Read());
+                    Assert.Equal("Spinning", Convert.ToString(r["Subject"]).Trim());
+                    Assert.Equal(start, Convert.ToDateTime(r["StartTime"]));
+                    Assert.Equal(start.AddHours(1), Convert.ToDateTime(r["EndTime"]));
+                    Assert.Equal(1, Convert.ToInt32(r["CategoryID"]));
+                    Assert.Contains(start.ToLongTimeString(), Convert.ToString(r["Desc"]));
+                    Assert.False(r.Read());
+                }
+            }
+        }
+
+        [Fact]
+        public void MemberAddedToAClassRosterAndRemoved()
+        {
+            using (TestDatabase db = new TestDatabase())
+            using (AdsConnection conn = db.Open())
+            {
+                Execute(conn, "INSERT INTO MembershipsHeader (MembershipType, Membership_Description, Package, Guest) VALUES ('GOLD', 'GOLD', false, false)");
+                int headerId = LastId(conn);
+                Execute(conn, "INSERT INTO Members (MEM_ID_USER, FirstName, LastName) VALUES (12, 'Ann', 'Lee')");
+                int memId = LastId(conn);
+                Execute(conn, "INSERT INTO Memberships (Mem_ID, CategoryDesc, Guest) VALUES (" + memId + ", 'GOLD', false)");
+                int membershipId = LastId(conn);
+                Execute(conn, "INSERT INTO CategorySchedule (CategoryID, Subject, StartTime, EndTime, TimeDesc, \"Desc\", RosterMax, RosterCurrent) VALUES (" + headerId + ", 'GOLD', '1978-02-15 09:00:00', '1978-02-15 10:00:00', 'Wednesday ', 'Wednesday', 20, 0)");
+                int scheduleId = LastId(conn);
+                DataTable classes = new DataTable();
+                new AdsDataAdapter("Select * From CategorySchedule", conn).Fill(classes);
+
+                DataSet ds = new DataSet();
+                new AdsDataAdapter("Select * From MembershipsHeader", conn).Fill(ds, "MembershipsHeader");
+                ds.Tables.Add(CompanyTable());
+
+                using (FrmMemberSchedule form = new FrmMemberSchedule(ds, "GOLD", memId, conn, "Ann Lee", membershipId))
+                {
+                    form.Show();
+                    SchedulerControl scheduler = Field<SchedulerControl>(form, "ScheduleCategories");
+                    SchedulerStorage storage = Field<SchedulerStorage>(form, "ScheduleStorage");
+
+                    // The class picked in the class list.
+                    WhenShown(f => f is ItemLists.FrmRosterSelect, f =>
+                    {
+                        ((ItemLists.FrmRosterSelect)f).DR = classes.Rows[0];
+                        f.DialogResult = DialogResult.OK;
+                    });
+                    Field<Button>(form, "CmdAddNew").PerformClick();
+
+                    Assert.True(form.bRefreshCatSchedules);
+                    Assert.Equal(1, Scalar(conn, "Select Count(*) From Roster Where Membership_ID = " + membershipId + " And ScheduleID = " + scheduleId));
+                    Assert.Equal(1, Scalar(conn, "Select RosterCurrent From CategorySchedule Where CategoryScheduleID = " + scheduleId));
+                    Assert.Equal(1, storage.Appointments.Count);
+                    Assert.Equal("GOLD", storage.Appointments[0].Subject.Trim());
+
+                    // The class selected in the schedule, removed, and the question answered Yes.
+                    scheduler.SelectedAppointments.Add(storage.Appointments[0]);
+                    WhenShown(f => f.GetType().FullName.Contains("MessageBox"), f => f.DialogResult = DialogResult.Yes);
+                    Field<Button>(form, "CmdRemoveClass").PerformClick();
+
+                    Assert.Equal(0, Scalar(conn, "Select Count(*) From Roster"));
+                    Assert.Equal(0, Scalar(conn, "Select RosterCurrent From CategorySchedule Where CategoryScheduleID = " + scheduleId));
+                    Assert.Equal(0, storage.Appointments.Count);
+                }
+            }
+        }
+
+        [Fact]
         public void TrainingSessionBetweenAnEmployeeAndAMemberIsSavedAndShown()
         {
             using (TestDatabase db = new TestDatabase())
