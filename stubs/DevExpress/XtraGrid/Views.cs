@@ -359,7 +359,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 g.DataSource = null;
                 RebuildColumns();
-                if (gridControl.DataSource != null)
+                if (gridControl.DataSource != null && HasMember(gridControl.DataSource, gridControl.DataMember))
                 {
                     g.DataSource = gridControl.DataSource;
                     g.DataMember = gridControl.DataMember;
@@ -370,6 +370,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             AttachCurrencyManager();
             ApplySort(false);
             DataSourceChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        // A member the source lacks (the designer's, before the code sets its own) binds nothing.
+        static bool HasMember(object source, string member)
+        {
+            try { ListBindingHelper.GetList(source, member); return true; }
+            catch (ArgumentException) { return false; }
         }
 
         void AttachCurrencyManager()
