@@ -247,5 +247,26 @@ namespace MIS.Tests
             Assert.Contains("Bill To:,1001 - Doe John,Sold By:,clerk", lines);
             Assert.Contains("Balance Due,29.25", lines);
         }
+
+        [Fact]
+        public void SignInStatisticsPrintTheirThreeChartsUnderTheTitle()
+        {
+            int[] hourly = new int[24];
+            hourly[8] = 5;
+            hourly[17] = 9;
+            Reports.StatOverall report = new Reports.StatOverall(hourly, new double[] { 5, 9, 8, 7, 12, 10, 4 },
+                new double[] { 30, 25, 40, 35, 20, 22, 28, 31, 27, 33, 29, 41 }, "01/01/2026 - 12/31/2026", "Sign-In Statistics", "Sign-Ins");
+            report.CreateDocument();
+            MemoryStream pdf = new MemoryStream();
+            report.PrintingSystem.ExportToPdf(pdf);
+
+            using (PdfDocument doc = PdfDocument.Open(pdf.ToArray()))
+            {
+                Assert.Equal(1, doc.NumberOfPages);
+                Assert.Contains("Sign-In Statistics", string.Join(" ", doc.GetPage(1).GetWords().Select(w => w.Text)));
+                // The hourly, daily and monthly charts, each a ZedGraph control drawn as a picture.
+                Assert.Equal(3, doc.GetPage(1).GetImages().Count());
+            }
+        }
     }
 }

@@ -153,7 +153,16 @@ namespace DevExpress.XtraPrinting.Drawing
                     }
                     ImageBrick img = b as ImageBrick;
                     if (img != null && img.Image != null)
-                        g.DrawImage(img.Image, img.Bounds);
+                    {
+                        // libgdiplus draws no picture in inch units, so pictures go in device pixels.
+                        GraphicsUnit unit = g.PageUnit;
+                        float scale = g.PageScale, kx = unit == GraphicsUnit.Inch ? scale * g.DpiX : 1F, ky = unit == GraphicsUnit.Inch ? scale * g.DpiY : 1F;
+                        g.PageUnit = GraphicsUnit.Pixel;
+                        g.PageScale = 1F;
+                        g.DrawImage(img.Image, new RectangleF(img.Bounds.X * kx, img.Bounds.Y * ky, img.Bounds.Width * kx, img.Bounds.Height * ky));
+                        g.PageUnit = unit;
+                        g.PageScale = scale;
+                    }
                 }
         }
 
