@@ -60,6 +60,34 @@ namespace MIS.Tests
         }
 
         [Fact]
+        public void SlotMovedInTheScheduleIsStoredWithItsNewTimes()
+        {
+            using (TestDatabase db = new TestDatabase())
+            using (AdsConnection conn = db.Open())
+            {
+                Execute(conn, "INSERT INTO CategorySchedule (CategoryID, Subject, StartTime, EndTime, TimeDesc, \"Desc\", EmployeeName, Memberships) VALUES (1, 'Yoga', '1978-02-13 09:00:00', '1978-02-13 10:00:00', '', '', 'Tom Hart', 'GOLD')");
+                int scheduleId = LastId(conn);
+                DataSet ds = new DataSet();
+                AdsDataAdapter daCategorySchedule = new AdsDataAdapter("Select * From CategorySchedule", conn);
+                daCategorySchedule.UpdateCommand = new AdsCommand("UPDATE CategorySchedule SET StartTime = :StartTime, EndTime = :EndTime, TimeDesc = :TimeDesc, \"Desc\" = :Desc WHERE CategoryScheduleID = :CategoryScheduleID", conn);
+                foreach (string column in new[] { "StartTime", "EndTime", "TimeDesc", "Desc", "CategoryScheduleID" })
+                    daCategorySchedule.UpdateCommand.Parameters.Add(new AdsParameter(column, DbType.Object, 0, column));
+                daCategorySchedule.Fill(ds, "CategorySchedule");
+                ds.Tables.Add(CompanyTable());
+
+                // Dragged an hour later: the times shown in the description follow, from the row's
+                // trainer and memberships.
+                DateTime moved = new DateTime(1978, 2, 13, 10, 0, 0);
+                using (FrmCategorySchedule form = new FrmCategorySchedule(conn, ds, null, daCategorySchedule))
+                    Field<SchedulerStorage>(form, "ScheduleStorage").Appointments[0].Start = moved;
+
+                Assert.Equal(moved, Convert.ToDateTime(ScalarObject(conn, "Select StartTime From CategorySchedule Where CategoryScheduleID = " + scheduleId)));
+                string desc = Convert.ToString(ScalarObject(conn, "Select \"Desc\" From CategorySchedule Where CategoryScheduleID = " + scheduleId));
+                Assert.Equal(String.Format("Tom Hart{0}{0}{1}{0}{2}{0}{0}GOLD", Environment.NewLine, moved.ToLongTimeString(), moved.AddHours(1).ToLongTimeString()), desc);
+            }
+        }
+
+        [Fact]
         public void MemberAddedToAClassRosterAndRemoved()
         {
             using (TestDatabase db = new TestDatabase())
@@ -218,6 +246,12 @@ namespace MIS.Tests
         {
             using (AdsCommand cmd = new AdsCommand(sql, conn))
                 return Convert.ToInt32(cmd.ExecuteScalar());
+        }
+
+        private static object ScalarObject(AdsConnection conn, string sql)
+        {
+            using (AdsCommand cmd = new AdsCommand(sql, conn))
+                return cmd.ExecuteScalar();
         }
 
         private static int LastId(AdsConnection conn)
