@@ -442,9 +442,11 @@ namespace MIS
 		{
 			_FillFamily();
 			PanelFamily.SuspendLayout();
-			foreach (Control c in PanelFamily.Controls)
-				c.Dispose();
+			Control[] old = new Control[PanelFamily.Controls.Count];
+			PanelFamily.Controls.CopyTo(old, 0);
 			PanelFamily.Controls.Clear();
+			foreach (Control c in old)
+				c.Dispose();
 			int top = 0, count = 0;
 			foreach (DataRow family in DSMembers.Tables["FamilyMembers"].Rows)
 			{
