@@ -139,6 +139,29 @@ namespace MIS.Tests
         }
 
         [Fact]
+        public void ReferrerIsFoundByLastNameAndIsNeverTheMemberHimself()
+        {
+            DataTable members = new DataTable("Members");
+            members.Columns.Add("MEM_ID", typeof(int));
+            members.Columns.Add("MEM_ID_USER", typeof(int));
+            members.Columns.Add("LastName", typeof(string));
+            members.Columns.Add("FirstName", typeof(string));
+            members.Rows.Add(1, 100, "O'Brien", "Ann");
+            members.Rows.Add(2, 101, "Oakes", "Bo");
+            members.Rows.Add(3, 102, "O'Brien", "Cy");
+
+            using (FrmReferrelSelect form = new FrmReferrelSelect(new DataView(members), 1, "Referred By"))
+            {
+                form.Show();
+                Assert.Equal(2, form.ViewMain.RowCount);
+                ItemListsTests.Field<DevExpress.XtraEditors.RadioGroup>(form, "GSearchBy").SelectedIndex = 1;
+                ItemListsTests.Field<DevExpress.XtraEditors.TextEdit>(form, "TxtSearch").Text = "O'B";
+                Assert.Equal(1, form.ViewMain.RowCount);
+                Assert.Equal(3, form.ViewMain.GetDataRow(form.ViewMain.FocusedRowHandle)["MEM_ID"]);
+            }
+        }
+
+        [Fact]
         public void MoneyInputTakesAnAmountAndRefusesText()
         {
             using (FrmMoneyInput form = new FrmMoneyInput("Enter Price", "Price", "0.00"))

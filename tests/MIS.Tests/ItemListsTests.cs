@@ -135,6 +135,40 @@ namespace MIS.Tests
         }
 
         [Fact]
+        public void PurchasePromotionIsSavedOnlyWithItsAction()
+        {
+            using (MainData main = new MainData())
+            {
+                main.Execute("Insert Into MembershipsDetail (Membershiips_Parent_ID, Description, Rate, Span, Quantity) Values (1, 'GOLD MONTH', 30, 'MONTHLY', 1)");
+                main.Adapter("MembershipsDetail", "Memberships_Detail_ID");
+                int month = Convert.ToInt32(main.DS.Tables["MembershipsDetail"].Rows[0]["Memberships_Detail_ID"]);
+
+                using (FrmPromotions form = new FrmPromotions(main.DS, main.Conn))
+                {
+                    form.Show();
+                    GridView view = Field<GridView>(form, "ViewPromotions");
+                    view.AddNewRow();
+                    view.SetFocusedRowCellValue("Description", "BUY 5 GET 1");
+                    view.SetFocusedRowCellValue("PromotionType", "PURCHASE");
+                    view.SetFocusedRowCellValue("Quantity", 5);
+                    view.SetFocusedRowCellValue("RewardID", month);
+                    // A purchase promotion names the rate bought.
+                    Assert.False(view.UpdateCurrentRow());
+                    view.SetFocusedRowCellValue("ActionID", month);
+                    Assert.True(view.UpdateCurrentRow());
+                    form.Close();
+                }
+
+                DataTable saved = main.Query("Select * From Promotions");
+                Assert.Single(saved.Rows);
+                Assert.Equal("BUY 5 GET 1", saved.Rows[0]["Description"]);
+                Assert.Equal("PURCHASE", saved.Rows[0]["PromotionType"].ToString().Trim());
+                Assert.Equal(month, Convert.ToInt32(saved.Rows[0]["ActionID"]));
+                Assert.Equal(5, Convert.ToInt32(saved.Rows[0]["Quantity"]));
+            }
+        }
+
+        [Fact]
         public void PromotionIsAppliedToAnEligibleMember()
         {
             using (MainData main = new MainData())
