@@ -4,7 +4,9 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
+using System.Data;
 using Advantage.Data.Provider;
+using UglyToad.PdfPig;
 using Xunit;
 
 namespace MIS.Tests
@@ -81,6 +83,52 @@ namespace MIS.Tests
                     Assert.Contains(lines, l => l.StartsWith("1001,Doe John,") && l.Contains(",Greta,Guest,") && l.Contains("Austin"));
                     Assert.Contains(lines, l => l.StartsWith("1001,Doe John,") && l.Contains(",Vic,Visitor,") && l.Contains("Dallas"));
                     Assert.Contains(lines, l => l.EndsWith(",Page 1 of 1"));
+                }
+            }
+        }
+
+        static void Sale(AdsConnection conn, DateTime when, double net, double paid, string payment)
+        {
+            using (AdsCommand cmd = new AdsCommand("INSERT INTO PurchaseHeader (Member_ID, PurchaseDate, PurchaseTime, Gross, Tax, Discount, Net, Paid, PrimaryPayment) VALUES (1, :date, :time, :net, 0, 0, :net, :paid, :payment)", conn))
+            {
+                cmd.Parameters.Add(new AdsParameter("date", when.Date));
+                cmd.Parameters.Add(new AdsParameter("time", when));
+                cmd.Parameters.Add(new AdsParameter("net", net));
+                cmd.Parameters.Add(new AdsParameter("paid", paid));
+                cmd.Parameters.Add(new AdsParameter("payment", payment));
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        [Fact]
+        public void EmailedReceivablesSummaryIsAPdfOfTheSalesOfTheRangeLessCreditTabs()
+        {
+            DateTime day = new DateTime(2026, 11, 3);
+            using (TestDatabase db = new TestDatabase())
+            using (AdsConnection conn = db.Open())
+            {
+                Run(conn, "INSERT INTO Members (MEM_ID_USER, LastName, FirstName, Balance) VALUES (8001, 'Moss', 'Kai', 0)");
+                Sale(conn, day.AddHours(10), 40, 10, "CASH");
+                Sale(conn, day.AddHours(11), 99, 0, "CREDIT TAB");
+                DataSet dsMain = new DataSet();
+                dsMain.Tables.Add("MembershipsHeader").Columns.Add("Membership_Description");
+                dsMain.Tables.Add("MembershipsDetail").Columns.Add("Description");
+
+                using (Reports.FrmARFilter filter = new Reports.FrmARFilter(conn, dsMain))
+                {
+                    MISLib.MailAttachment attachment = filter.GetPDFReport(Reports.FrmARFilter.ReportType.Summary, day, day.AddDays(1).AddMinutes(-1));
+
+                    Assert.StartsWith("Summary", attachment.Name);
+                    Assert.EndsWith(".pdf", attachment.Name);
+                    using (PdfDocument pdf = PdfDocument.Open(attachment.Data.ToArray()))
+                    {
+                        string text = string.Join(" ", pdf.GetPage(1).GetWords().Select(w => w.Text));
+                        Assert.Contains("Account Receivables - Summary", text);
+                        Assert.Contains("8001 - Moss Kai", text);
+                        Assert.Contains("40.00", text);
+                        Assert.Contains("30.00", text);
+                        Assert.DoesNotContain("99.00", text);
+                    }
                 }
             }
         }
