@@ -90,6 +90,8 @@ namespace MIS
 			base.StartPosition = global::System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "Membership Integrity System (MIS)";
 			base.Activated += new global::System.EventHandler(this.frmSplash_Activated);
+			// Shown as well: without a window manager (Xvfb) the splash is never activated.
+			base.Shown += new global::System.EventHandler(this.frmSplash_Activated);
 			((global::System.ComponentModel.ISupportInitialize)this.pictureBox1).EndInit();
 			((global::System.ComponentModel.ISupportInitialize)this.marqueeProgressBarControl1.Properties).EndInit();
 			base.ResumeLayout(false);
