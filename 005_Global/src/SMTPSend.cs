@@ -16,8 +16,9 @@ namespace Global
 	public class SMTPSend : System.Windows.Forms.Form
 	{
         /// <summary>
-        /// UI updates from EmailSend go through these delegates with BeginInvoke, so they run on
-        /// the thread that owns the form's controls.
+        /// UI updates from EmailSend go through these delegates, so they run on the thread that
+        /// owns the form's controls; the log's are waited for (Invoke), since each new line is put
+        /// before the text as it then stands.
         /// </summary>
         private delegate void dgtlblChange(string sDesc);
         private dgtlblChange ChangeTheLabel;
@@ -254,7 +255,7 @@ namespace Global
                         {
                             // For example, i = 2 with 10 recipients shows "Sending 3 Of 10".
                             this.BeginInvoke(ChangeTheLabel, new Object[]{"Sending " + (i+1) + " Of " + ALEmailSend.Count});
-                            this.BeginInvoke(ChangeTheText, new Object[]{"STATUS: Sending email to '" + ALEmailSend[i].ToString() + "' ...\r\n\r\n" + TxtSend.EditValue});
+                            this.Invoke(ChangeTheText, new Object[]{"STATUS: Sending email to '" + ALEmailSend[i].ToString() + "' ...\r\n\r\n" + TxtSend.EditValue});
 
                             // When running on the form's thread, this lets queued updates and any
                             // Abort click be handled before Send blocks.
@@ -272,26 +273,26 @@ namespace Global
                             if (!mailObj.Send())
                             {
                                 bError = true;
-                                this.BeginInvoke(ChangeTheText, new Object[]{"ERROR: Failed to send email to '" + ALEmailSend[i].ToString() + "' ...\r\n"});
+                                this.Invoke(ChangeTheText, new Object[]{"ERROR: Failed to send email to '" + ALEmailSend[i].ToString() + "' ...\r\n"});
                             }
                         }
                         catch (MailBee.MailBeeException e)
                         {
                             bError = true;
-                            this.BeginInvoke(ChangeTheText, new Object[]{"ERROR: Failed to send email to '" + ALEmailSend[i].ToString() + "' ...\r\n" + e.Message 
+                            this.Invoke(ChangeTheText, new Object[]{"ERROR: Failed to send email to '" + ALEmailSend[i].ToString() + "' ...\r\n" + e.Message 
                                              + "\r\n\r\n" + TxtSend.EditValue });
                         }
                         catch (Exception e)
                         {
                             bError = true;
-                            this.BeginInvoke(ChangeTheText, new Object[]{"ERROR: Failed to send email to '" + ALEmailSend[i].ToString() + "' ...\r\n" + e.Message 
+                            this.Invoke(ChangeTheText, new Object[]{"ERROR: Failed to send email to '" + ALEmailSend[i].ToString() + "' ...\r\n" + e.Message 
                                              + "\r\n\r\n" + TxtSend.EditValue });
                         }
                         finally
                         {
                             if (!bError)
                             {
-                                this.BeginInvoke(ChangeTheText, new Object[]{"SUCCESS: Sent email to '" + ALEmailSend[i].ToString() + "' ...\r\n\r\n" + TxtSend.EditValue});
+                                this.Invoke(ChangeTheText, new Object[]{"SUCCESS: Sent email to '" + ALEmailSend[i].ToString() + "' ...\r\n\r\n" + TxtSend.EditValue});
                             }
 
                             Application.DoEvents();
@@ -299,23 +300,23 @@ namespace Global
                     }
                     else
                     {
-                        this.BeginInvoke(ChangeTheText, new Object[]{"ABORTED...\r\n\r\n" + TxtSend.EditValue});
+                        this.Invoke(ChangeTheText, new Object[]{"ABORTED...\r\n\r\n" + TxtSend.EditValue});
                         break;
                     }
                 }
                 // The aborted branch has already written its own line.
                 if (!bAbort)
-                    this.BeginInvoke(ChangeTheText, new Object[]{"FINISHED...\r\n\r\n" + TxtSend.EditValue});
+                    this.Invoke(ChangeTheText, new Object[]{"FINISHED...\r\n\r\n" + TxtSend.EditValue});
             }
             catch (MailBee.MailBeeException e)
             {
                 // Errors outside the per-recipient handler, such as during server setup, end the
                 // whole run.
-                this.BeginInvoke(ChangeTheText, new Object[]{"ERROR: " + e.Message + "\r\n\r\n" + TxtSend.EditValue});									
+                this.Invoke(ChangeTheText, new Object[]{"ERROR: " + e.Message + "\r\n\r\n" + TxtSend.EditValue});									
             }
             catch (Exception e)
             {
-                this.BeginInvoke(ChangeTheText, new Object[]{"ERROR: " + e.Message + "\r\n\r\n" + TxtSend.EditValue});									
+                this.Invoke(ChangeTheText, new Object[]{"ERROR: " + e.Message + "\r\n\r\n" + TxtSend.EditValue});									
             }
             finally
             {

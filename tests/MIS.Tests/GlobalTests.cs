@@ -51,9 +51,7 @@ namespace MIS.Tests
                     Application.DoEvents();
 
                     string log = ItemListsTests.Field<DevExpress.XtraEditors.MemoEdit>(form, "TxtSend").Text;
-                    // Each status line is written over the text as the sending thread last read it,
-                    // so the log keeps the last lines only.
-                    Assert.StartsWith("FINISHED", log);
+                    Assert.StartsWith("FINISHED...\r\n\r\nSUCCESS: Sent email to 'ann@club.test'", log);
                     Assert.DoesNotContain("ERROR", log);
                 }
                 server.Join(10000);
