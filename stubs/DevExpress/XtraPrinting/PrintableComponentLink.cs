@@ -170,7 +170,8 @@ namespace DevExpress.XtraPrinting
             columns.Sort((a, b) => a.DisplayIndex.CompareTo(b.DisplayIndex));
             float total = 0;
             foreach (DataGridViewColumn c in columns) total += c.Width;
-            float scale = total > 0 ? Math.Min(100F / 96F, content.Width / total) : 1F;
+            // As the grid prints by default, the columns share the page width in the proportions of the screen.
+            float scale = total > 0 ? content.Width / total : 1F;
 
             Font font = grid.DefaultCellStyle.Font ?? grid.Font;
             Font bold = new Font(font, FontStyle.Bold);
