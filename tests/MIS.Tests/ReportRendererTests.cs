@@ -268,5 +268,26 @@ namespace MIS.Tests
                 Assert.Equal(3, doc.GetPage(1).GetImages().Count());
             }
         }
+
+        [Fact]
+        public void MailingLabelsFillEachColumnDownBeforeTheNext()
+        {
+            DataTable t = new DataTable("Labels");
+            foreach (string c in new[] { "LabelFullName", "Address", "CityStateZip" })
+                t.Columns.Add(c);
+            for (int i = 1; i <= 12; i++)
+                t.Rows.Add("Member " + i.ToString("00"), i + " Main St", "Austin TX 78701");
+
+            MLists.MailingLabelsAvery labels = new MLists.MailingLabelsAvery(t.DefaultView);
+            labels.CreateDocument();
+            string[] lines = Csv(labels.PrintingSystem);
+
+            // A sheet holds ten labels down each of its three columns: the eleventh label starts the
+            // second column, beside the first.
+            Assert.Contains("Member 01,Member 11", lines);
+            Assert.Contains("Member 02,Member 12", lines);
+            Assert.Contains("Member 10", lines);
+            Assert.Contains("1 Main St,11 Main St", lines);
+        }
     }
 }
