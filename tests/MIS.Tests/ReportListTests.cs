@@ -132,5 +132,47 @@ namespace MIS.Tests
                 }
             }
         }
+
+        [Fact]
+        public void GuestPassEditedInItsDialogIsWrittenToItsRowOnOk()
+        {
+            DataTable passes = new DataTable("GuestPasses");
+            passes.Columns.Add("GuestPassID", typeof(int));
+            foreach (string c in new[] { "FirstName", "LastName", "Address", "City", "State", "Zip", "Phone", "Email" })
+                passes.Columns.Add(c);
+            passes.Columns.Add("DateIssued", typeof(DateTime));
+            passes.Columns.Add("DateUsed", typeof(DateTime));
+            passes.Columns.Add("Voided", typeof(bool));
+            passes.Rows.Add(7, "Greta", "Guest", "1 Elm", "Austin", "TX", "78701", "555", "g@x.org", new DateTime(2026, 3, 2), DBNull.Value, false);
+            DataSet local = new DataSet();
+            DataTable states = local.Tables.Add("States");
+            states.Columns.Add("StateCode");
+            states.Columns.Add("StateName");
+            states.Rows.Add("TX", "Texas");
+            states.Rows.Add("OK", "Oklahoma");
+            DataView dvPass = new DataView(passes) { RowFilter = "GuestPassID = 7" };
+
+            using (MLists.FrmGuestPassInput dialog = new MLists.FrmGuestPassInput(dvPass, local))
+            {
+                Timer answer = new Timer { Interval = 200 };
+                answer.Tick += (s, e) =>
+                {
+                    answer.Stop();
+                    ((DevExpress.XtraEditors.TextEdit)Field(dialog, "TxtCity")).EditValue = "Tulsa";
+                    ((DevExpress.XtraEditors.LookUpEdit)Field(dialog, "CmbStates")).EditValue = "OK";
+                    ((DevExpress.XtraEditors.CheckEdit)Field(dialog, "ChkVoided")).EditValue = true;
+                    dialog.GetType().GetMethod("CmdOK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { dialog, EventArgs.Empty });
+                };
+                answer.Start();
+
+                Assert.Equal(DialogResult.OK, dialog.ShowDialog());
+            }
+            Assert.Equal(new object[] { "Tulsa", "OK", true, "Greta" }, new[] { dvPass[0]["City"], dvPass[0]["State"], dvPass[0]["Voided"], dvPass[0]["FirstName"] });
+        }
+
+        static object Field(object owner, string name)
+        {
+            return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
     }
 }

@@ -289,5 +289,25 @@ namespace MIS.Tests
             Assert.Contains("Member 10", lines);
             Assert.Contains("1 Main St,11 Main St", lines);
         }
+
+        [Fact]
+        public void ExpirationChangesReportListsEachLoggedChange()
+        {
+            // The columns FrmReportsAdmin selects from the member log.
+            DataSet ds = new DataSet();
+            DataTable t = ds.Tables.Add("Log");
+            foreach (string c in new[] { "MEM_ID_USER", "FullName", "Description" })
+                t.Columns.Add(c);
+            t.Columns.Add("LogDate", typeof(DateTime));
+            t.Rows.Add("1001", "Doe John", "Expiration Date Changed From 03/01/2026 To 04/01/2026", new DateTime(2026, 3, 2, 9, 30, 0));
+            t.Rows.Add("1002", "Roe Jane", "Expiration Date Changed From 05/01/2026 To 05/15/2026", new DateTime(2026, 3, 4, 14, 0, 0));
+
+            MLists.ExpirationDateChanged report = new MLists.ExpirationDateChanged(ds);
+            report.CreateDocument();
+            string[] lines = Csv(report.PrintingSystem);
+
+            Assert.Contains("1001,Doe John,Expiration Date Changed From 03/01/2026 To 04/01/2026,03/02/2026 9:30 AM", lines);
+            Assert.Contains("1002,Roe Jane,Expiration Date Changed From 05/01/2026 To 05/15/2026,03/04/2026 2:00 PM", lines);
+        }
     }
 }
