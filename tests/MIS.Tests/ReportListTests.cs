@@ -170,6 +170,45 @@ namespace MIS.Tests
             Assert.Equal(new object[] { "Tulsa", "OK", true, "Greta" }, new[] { dvPass[0]["City"], dvPass[0]["State"], dvPass[0]["Voided"], dvPass[0]["FirstName"] });
         }
 
+
+        [Fact]
+        public void EmailedSummaryWithDetailsGroupsEachSalesLinesUnderIt()
+        {
+            DateTime day = new DateTime(2026, 11, 3);
+            using (TestDatabase db = new TestDatabase())
+            using (AdsConnection conn = db.Open())
+            {
+                Run(conn, "INSERT INTO Members (MEM_ID_USER, LastName, FirstName, Balance) VALUES (8001, 'Moss', 'Kai', 0)");
+                Sale(conn, day.AddHours(10), 45, 45, "CASH");
+                Sale(conn, day.AddHours(12), 20, 0, "CASH");
+                MISLib.DataLayer dl = new MISLib.DataLayer(db.ConnectionString);
+                dl.InsertPurchaseDetail(new MISLib.Objects.PurchaseDetail { PurchaseId = 1, Description = "Towel", Price = 5, Quantity = 1, PurchaseDate = day });
+                dl.InsertPurchaseDetail(new MISLib.Objects.PurchaseDetail { PurchaseId = 1, Description = "Monthly Dues", Price = 40, Quantity = 1, PurchaseDate = day });
+                dl.InsertPurchaseDetail(new MISLib.Objects.PurchaseDetail { PurchaseId = 2, Description = "Water", Price = 20, Quantity = 1, PurchaseDate = day });
+                DataSet dsMain = new DataSet();
+                dsMain.Tables.Add("MembershipsHeader").Columns.Add("Membership_Description");
+                dsMain.Tables.Add("MembershipsDetail").Columns.Add("Description");
+
+                using (Reports.FrmARFilter filter = new Reports.FrmARFilter(conn, dsMain))
+                {
+                    MISLib.MailAttachment attachment = filter.GetPDFReport(Reports.FrmARFilter.ReportType.SummaryDetail, day, day.AddDays(1).AddMinutes(-1));
+
+                    using (PdfDocument pdf = PdfDocument.Open(attachment.Data.ToArray()))
+                    {
+                        string text = string.Join(" ", pdf.GetPage(1).GetWords().Select(w => w.Text));
+                        // Each sale's line with its totals, then its items under it.
+                        int first = text.IndexOf("Kai Moss"), towel = text.IndexOf("Towel"), second = text.IndexOf("Kai Moss", first + 1), water = text.IndexOf("Water");
+                        Assert.True(first >= 0 && first < towel && towel < second && second < water, text);
+                        Assert.Contains("Monthly Dues", text);
+                        // The range's totals count each sale once: net 65, paid 45, balance 20.
+                        string totals = text.Substring(text.IndexOf("Totals"));
+                        foreach (string total in new[] { "65.00", "45.00", "20.00" })
+                            Assert.Contains(total, totals);
+                    }
+                }
+            }
+        }
+
         static object Field(object owner, string name)
         {
             return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
