@@ -209,6 +209,43 @@ namespace MIS.Tests
             }
         }
 
+
+        [Fact]
+        public void EmailedReceivablesDetailListsTheSalesItemsAndPayments()
+        {
+            DateTime day = new DateTime(2026, 11, 3);
+            using (TestDatabase db = new TestDatabase())
+            using (AdsConnection conn = db.Open())
+            {
+                Run(conn, "INSERT INTO Members (MEM_ID_USER, LastName, FirstName, Balance) VALUES (8001, 'Moss', 'Kai', 0)");
+                Sale(conn, day.AddHours(10), 45, 25, "CASH");
+                MISLib.DataLayer dl = new MISLib.DataLayer(db.ConnectionString);
+                dl.InsertPurchaseDetail(new MISLib.Objects.PurchaseDetail { PurchaseId = 1, Description = "Monthly Dues", Price = 45, Quantity = 1, PurchaseDate = day });
+                Run(conn, "INSERT INTO Payments (PurchaseID, PaymentType, Amount, PaymentDate, UserInfo) VALUES (1, 'CASH', 25, '2026-11-03 10:05:00', 'clerk')");
+                DataSet dsMain = new DataSet();
+                dsMain.Tables.Add("MembershipsHeader").Columns.Add("Membership_Description");
+                dsMain.Tables.Add("MembershipsDetail").Columns.Add("Description");
+
+                using (Reports.FrmARFilter filter = new Reports.FrmARFilter(conn, dsMain))
+                {
+                    MISLib.MailAttachment attachment = filter.GetPDFReport(Reports.FrmARFilter.ReportType.Detail, day, day.AddDays(1).AddMinutes(-1));
+
+                    Assert.NotNull(attachment);
+                    using (PdfDocument pdf = PdfDocument.Open(attachment.Data.ToArray()))
+                    {
+                        string text = string.Join(" ", pdf.GetPage(1).GetWords().Select(w => w.Text));
+                        Assert.True(text.Contains("Monthly Dues"), text);
+                        Assert.True(text.Contains("Account Receivables - Detail"), text);
+                        Assert.True(text.Contains("Moss Kai"), text);
+                        Assert.True(text.Contains("Monthly Dues"), text);
+                        // The payment is a line of its sale, taken off: the lines add up to the balance.
+                        Assert.True(text.Contains("CASH clerk"), text);
+                        Assert.True(text.Substring(text.IndexOf("Line Total")).Contains("20.00"), text);
+                    }
+                }
+            }
+        }
+
         static object Field(object owner, string name)
         {
             return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);

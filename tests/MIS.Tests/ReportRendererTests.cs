@@ -309,5 +309,18 @@ namespace MIS.Tests
             Assert.Contains("1001,Doe John,Expiration Date Changed From 03/01/2026 To 04/01/2026,03/02/2026 9:30 AM", lines);
             Assert.Contains("1002,Roe Jane,Expiration Date Changed From 05/01/2026 To 05/15/2026,03/04/2026 2:00 PM", lines);
         }
+
+        [Fact]
+        public void SampleReceiptOfTheOptionsScreenPrintsTheLayoutOnce()
+        {
+            // FrmOptions prints this to try the receipt printer and its margins.
+            Reports.Receipt sample = new Reports.Receipt(true, null, null, "", "", "", "", "", Margins());
+            sample.CreateDocument();
+            string[] lines = Csv(sample.PrintingSystem);
+
+            Assert.Contains("Sample Company", lines);
+            Assert.Single(lines, l => l.StartsWith("Sample Item,1,"));
+            Assert.Contains("TOTAL,43.30", lines);
+        }
     }
 }
