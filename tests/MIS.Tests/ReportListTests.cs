@@ -87,6 +87,25 @@ namespace MIS.Tests
             }
         }
 
+        /// <summary>
+        /// The receivables filter screen as frmEmailReports opens it (no membership lists), on a
+        /// database holding member 8001 (MEM_ID 1), Kai Moss.
+        /// </summary>
+        static Reports.FrmARFilter ArFilter(AdsConnection conn)
+        {
+            Run(conn, "INSERT INTO Members (MEM_ID_USER, LastName, FirstName, Balance) VALUES (8001, 'Moss', 'Kai', 0)");
+            DataSet dsMain = new DataSet();
+            dsMain.Tables.Add("MembershipsHeader").Columns.Add("Membership_Description");
+            dsMain.Tables.Add("MembershipsDetail").Columns.Add("Description");
+            return new Reports.FrmARFilter(conn, dsMain);
+        }
+
+        static string PdfText(MISLib.MailAttachment attachment)
+        {
+            using (PdfDocument pdf = PdfDocument.Open(attachment.Data.ToArray()))
+                return string.Join(" ", pdf.GetPage(1).GetWords().Select(w => w.Text));
+        }
+
         static void Sale(AdsConnection conn, DateTime when, double net, double paid, string payment)
         {
             using (AdsCommand cmd = new AdsCommand("INSERT INTO PurchaseHeader (Member_ID, PurchaseDate, PurchaseTime, Gross, Tax, Discount, Net, Paid, PrimaryPayment) VALUES (1, :date, :time, :net, 0, 0, :net, :paid, :payment)", conn))
@@ -107,28 +126,21 @@ namespace MIS.Tests
             using (TestDatabase db = new TestDatabase())
             using (AdsConnection conn = db.Open())
             {
-                Run(conn, "INSERT INTO Members (MEM_ID_USER, LastName, FirstName, Balance) VALUES (8001, 'Moss', 'Kai', 0)");
                 Sale(conn, day.AddHours(10), 40, 10, "CASH");
                 Sale(conn, day.AddHours(11), 99, 0, "CREDIT TAB");
-                DataSet dsMain = new DataSet();
-                dsMain.Tables.Add("MembershipsHeader").Columns.Add("Membership_Description");
-                dsMain.Tables.Add("MembershipsDetail").Columns.Add("Description");
 
-                using (Reports.FrmARFilter filter = new Reports.FrmARFilter(conn, dsMain))
+                using (Reports.FrmARFilter filter = ArFilter(conn))
                 {
                     MISLib.MailAttachment attachment = filter.GetPDFReport(Reports.FrmARFilter.ReportType.Summary, day, day.AddDays(1).AddMinutes(-1));
 
                     Assert.StartsWith("Summary", attachment.Name);
                     Assert.EndsWith(".pdf", attachment.Name);
-                    using (PdfDocument pdf = PdfDocument.Open(attachment.Data.ToArray()))
-                    {
-                        string text = string.Join(" ", pdf.GetPage(1).GetWords().Select(w => w.Text));
-                        Assert.Contains("Account Receivables - Summary", text);
-                        Assert.Contains("8001 - Moss Kai", text);
-                        Assert.Contains("40.00", text);
-                        Assert.Contains("30.00", text);
-                        Assert.DoesNotContain("99.00", text);
-                    }
+                    string text = PdfText(attachment);
+                    Assert.Contains("Account Receivables - Summary", text);
+                    Assert.Contains("8001 - Moss Kai", text);
+                    Assert.Contains("40.00", text);
+                    Assert.Contains("30.00", text);
+                    Assert.DoesNotContain("99.00", text);
                 }
             }
         }
@@ -178,33 +190,26 @@ namespace MIS.Tests
             using (TestDatabase db = new TestDatabase())
             using (AdsConnection conn = db.Open())
             {
-                Run(conn, "INSERT INTO Members (MEM_ID_USER, LastName, FirstName, Balance) VALUES (8001, 'Moss', 'Kai', 0)");
                 Sale(conn, day.AddHours(10), 45, 45, "CASH");
                 Sale(conn, day.AddHours(12), 20, 0, "CASH");
                 MISLib.DataLayer dl = new MISLib.DataLayer(db.ConnectionString);
                 dl.InsertPurchaseDetail(new MISLib.Objects.PurchaseDetail { PurchaseId = 1, Description = "Towel", Price = 5, Quantity = 1, PurchaseDate = day });
                 dl.InsertPurchaseDetail(new MISLib.Objects.PurchaseDetail { PurchaseId = 1, Description = "Monthly Dues", Price = 40, Quantity = 1, PurchaseDate = day });
                 dl.InsertPurchaseDetail(new MISLib.Objects.PurchaseDetail { PurchaseId = 2, Description = "Water", Price = 20, Quantity = 1, PurchaseDate = day });
-                DataSet dsMain = new DataSet();
-                dsMain.Tables.Add("MembershipsHeader").Columns.Add("Membership_Description");
-                dsMain.Tables.Add("MembershipsDetail").Columns.Add("Description");
 
-                using (Reports.FrmARFilter filter = new Reports.FrmARFilter(conn, dsMain))
+                using (Reports.FrmARFilter filter = ArFilter(conn))
                 {
                     MISLib.MailAttachment attachment = filter.GetPDFReport(Reports.FrmARFilter.ReportType.SummaryDetail, day, day.AddDays(1).AddMinutes(-1));
 
-                    using (PdfDocument pdf = PdfDocument.Open(attachment.Data.ToArray()))
-                    {
-                        string text = string.Join(" ", pdf.GetPage(1).GetWords().Select(w => w.Text));
-                        // Each sale's line with its totals, then its items under it.
-                        int first = text.IndexOf("Kai Moss"), towel = text.IndexOf("Towel"), second = text.IndexOf("Kai Moss", first + 1), water = text.IndexOf("Water");
-                        Assert.True(first >= 0 && first < towel && towel < second && second < water, text);
-                        Assert.Contains("Monthly Dues", text);
-                        // The range's totals count each sale once: net 65, paid 45, balance 20.
-                        string totals = text.Substring(text.IndexOf("Totals"));
-                        foreach (string total in new[] { "65.00", "45.00", "20.00" })
-                            Assert.Contains(total, totals);
-                    }
+                    string text = PdfText(attachment);
+                    // Each sale's line with its totals, then its items under it.
+                    int first = text.IndexOf("Kai Moss"), towel = text.IndexOf("Towel"), second = text.IndexOf("Kai Moss", first + 1), water = text.IndexOf("Water");
+                    Assert.True(first >= 0 && first < towel && towel < second && second < water, text);
+                    Assert.Contains("Monthly Dues", text);
+                    // The range's totals count each sale once: net 65, paid 45, balance 20.
+                    string totals = text.Substring(text.IndexOf("Totals"));
+                    foreach (string total in new[] { "65.00", "45.00", "20.00" })
+                        Assert.Contains(total, totals);
                 }
             }
         }
@@ -217,31 +222,24 @@ namespace MIS.Tests
             using (TestDatabase db = new TestDatabase())
             using (AdsConnection conn = db.Open())
             {
-                Run(conn, "INSERT INTO Members (MEM_ID_USER, LastName, FirstName, Balance) VALUES (8001, 'Moss', 'Kai', 0)");
                 Sale(conn, day.AddHours(10), 45, 25, "CASH");
                 MISLib.DataLayer dl = new MISLib.DataLayer(db.ConnectionString);
                 dl.InsertPurchaseDetail(new MISLib.Objects.PurchaseDetail { PurchaseId = 1, Description = "Monthly Dues", Price = 45, Quantity = 1, PurchaseDate = day });
                 Run(conn, "INSERT INTO Payments (PurchaseID, PaymentType, Amount, PaymentDate, UserInfo) VALUES (1, 'CASH', 25, '2026-11-03 10:05:00', 'clerk')");
-                DataSet dsMain = new DataSet();
-                dsMain.Tables.Add("MembershipsHeader").Columns.Add("Membership_Description");
-                dsMain.Tables.Add("MembershipsDetail").Columns.Add("Description");
 
-                using (Reports.FrmARFilter filter = new Reports.FrmARFilter(conn, dsMain))
+                using (Reports.FrmARFilter filter = ArFilter(conn))
                 {
                     MISLib.MailAttachment attachment = filter.GetPDFReport(Reports.FrmARFilter.ReportType.Detail, day, day.AddDays(1).AddMinutes(-1));
 
                     Assert.NotNull(attachment);
-                    using (PdfDocument pdf = PdfDocument.Open(attachment.Data.ToArray()))
-                    {
-                        string text = string.Join(" ", pdf.GetPage(1).GetWords().Select(w => w.Text));
-                        Assert.True(text.Contains("Monthly Dues"), text);
-                        Assert.True(text.Contains("Account Receivables - Detail"), text);
-                        Assert.True(text.Contains("Moss Kai"), text);
-                        Assert.True(text.Contains("Monthly Dues"), text);
-                        // The payment is a line of its sale, taken off: the lines add up to the balance.
-                        Assert.True(text.Contains("CASH clerk"), text);
-                        Assert.True(text.Substring(text.IndexOf("Line Total")).Contains("20.00"), text);
-                    }
+                    string text = PdfText(attachment);
+                    Assert.True(text.Contains("Monthly Dues"), text);
+                    Assert.True(text.Contains("Account Receivables - Detail"), text);
+                    Assert.True(text.Contains("Moss Kai"), text);
+                    Assert.True(text.Contains("Monthly Dues"), text);
+                    // The payment is a line of its sale, taken off: the lines add up to the balance.
+                    Assert.True(text.Contains("CASH clerk"), text);
+                    Assert.True(text.Substring(text.IndexOf("Line Total")).Contains("20.00"), text);
                 }
             }
         }
