@@ -1,0 +1,136 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using System.Data;
+using Advantage.Data.Provider;
+using UglyToad.PdfPig;
+using Xunit;
+
+namespace MIS.Tests
+{
+    /// <summary>
+    /// The list screens of 008_MLists print their grid through the grid link of the DevExpress
+    /// stand-in: the grid's visible columns and rows, with the page header and footer the screen
+    /// sets. The preview the screen opens is closed by the test. Forms and their modal previews
+    /// run alone, not beside other tests' forms.
+    /// </summary>
+    [CollectionDefinition("ReportList", DisableParallelization = true)]
+    public class ReportListCollection { }
+
+    [Collection("ReportList")]
+    public class ReportListTests
+    {
+        static void Run(AdsConnection conn, string sql)
+        {
+            using (AdsCommand cmd = new AdsCommand(sql, conn))
+                cmd.ExecuteNonQuery();
+        }
+
+        /// <summary>Clicks a screen's print button and closes the preview it opens.</summary>
+        static void PrintAndClosePreview(Form form, string button)
+        {
+            Timer closer = new Timer();
+            closer.Interval = 200;
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToArray())
+                    if (open != form && open.Modal)
+                        open.Close();
+            };
+            closer.Start();
+            try
+            {
+                MethodInfo click = form.GetType().GetMethod(button + "_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+                click.Invoke(form, new object[] { form, EventArgs.Empty });
+            }
+            finally
+            {
+                closer.Stop();
+            }
+        }
+
+        static string[] PrintedLines(Form form, string link)
+        {
+            DevExpress.XtraPrinting.LinkBase l = (DevExpress.XtraPrinting.LinkBase)form.GetType()
+                .GetField(link, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            MemoryStream ms = new MemoryStream();
+            l.PrintingSystem.ExportToCsv(ms);
+            return Encoding.UTF8.GetString(ms.ToArray()).Replace("\r", "").Split('\n');
+        }
+
+        [Fact]
+        public void GuestPassListPrintsItsGridWithTitleAndPageFooter()
+        {
+            using (TestDatabase db = new TestDatabase())
+            using (AdsConnection conn = db.Open())
+            {
+                Run(conn, "INSERT INTO Members (MEM_ID_USER, LastName, FirstName, Balance) VALUES (1001, 'Doe', 'John', 0)");
+                Run(conn, "INSERT INTO GuestPasses (MemberID, Voided, DateIssued, LastName, FirstName, City) VALUES (1, false, '2026-03-02', 'Guest', 'Greta', 'Austin')");
+                Run(conn, "INSERT INTO GuestPasses (MemberID, Voided, DateIssued, LastName, FirstName, City) VALUES (1, false, '2026-03-05', 'Visitor', 'Vic', 'Dallas')");
+
+                using (MLists.FrmGPR form = new MLists.FrmGPR(conn))
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    PrintAndClosePreview(form, "CmdPrint");
+                    string[] lines = PrintedLines(form, "LinkGuestPasses");
+
+                    Assert.Contains("GUEST PASSES", lines);
+                    Assert.Contains(lines, l => l.StartsWith("Member ID,Member,Date Issued,Date Used,First Name,Last Name,"));
+                    Assert.Contains(lines, l => l.StartsWith("1001,Doe John,") && l.Contains(",Greta,Guest,") && l.Contains("Austin"));
+                    Assert.Contains(lines, l => l.StartsWith("1001,Doe John,") && l.Contains(",Vic,Visitor,") && l.Contains("Dallas"));
+                    Assert.Contains(lines, l => l.EndsWith(",Page 1 of 1"));
+                }
+            }
+        }
+
+        static void Sale(AdsConnection conn, DateTime when, double net, double paid, string payment)
+        {
+            using (AdsCommand cmd = new AdsCommand("INSERT INTO PurchaseHeader (Member_ID, PurchaseDate, PurchaseTime, Gross, Tax, Discount, Net, Paid, PrimaryPayment) VALUES (1, :date, :time, :net, 0, 0, :net, :paid, :payment)", conn))
+            {
+                cmd.Parameters.Add(new AdsParameter("date", when.Date));
+                cmd.Parameters.Add(new AdsParameter("time", when));
+                cmd.Parameters.Add(new AdsParameter("net", net));
+                cmd.Parameters.Add(new AdsParameter("paid", paid));
+                cmd.Parameters.Add(new AdsParameter("payment", payment));
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        [Fact]
+        public void EmailedReceivablesSummaryIsAPdfOfTheSalesOfTheRangeLessCreditTabs()
+        {
+            DateTime day = new DateTime(2026, 11, 3);
+            using (TestDatabase db = new TestDatabase())
+            using (AdsConnection conn = db.Open())
+            {
+                Run(conn, "INSERT INTO Members (MEM_ID_USER, LastName, FirstName, Balance) VALUES (8001, 'Moss', 'Kai', 0)");
+                Sale(conn, day.AddHours(10), 40, 10, "CASH");
+                Sale(conn, day.AddHours(11), 99, 0, "CREDIT TAB");
+                DataSet dsMain = new DataSet();
+                dsMain.Tables.Add("MembershipsHeader").Columns.Add("Membership_Description");
+                dsMain.Tables.Add("MembershipsDetail").Columns.Add("Description");
+
+                using (Reports.FrmARFilter filter = new Reports.FrmARFilter(conn, dsMain))
+                {
+                    MISLib.MailAttachment attachment = filter.GetPDFReport(Reports.FrmARFilter.ReportType.Summary, day, day.AddDays(1).AddMinutes(-1));
+
+                    Assert.StartsWith("Summary", attachment.Name);
+                    Assert.EndsWith(".pdf", attachment.Name);
+                    using (PdfDocument pdf = PdfDocument.Open(attachment.Data.ToArray()))
+                    {
+                        string text = string.Join(" ", pdf.GetPage(1).GetWords().Select(w => w.Text));
+                        Assert.Contains("Account Receivables - Summary", text);
+                        Assert.Contains("8001 - Moss Kai", text);
+                        Assert.Contains("40.00", text);
+                        Assert.Contains("30.00", text);
+                        Assert.DoesNotContain("99.00", text);
+                    }
+                }
+            }
+        }
+    }
+}
