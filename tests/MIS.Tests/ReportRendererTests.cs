@@ -222,5 +222,105 @@ namespace MIS.Tests
             Assert.Contains("G1001", Csv(labels.PrintingSystem));
             Assert.Contains("G1002", Csv(labels.PrintingSystem));
         }
+
+        [Fact]
+        public void InvoiceShowsTheCompanyTheLinesAndTheBalanceDue()
+        {
+            // The columns FrmInvoices selects for an invoice.
+            DataSet ds = new DataSet();
+            DataTable t = ds.Tables.Add("Invoice");
+            foreach (string c in new[] { "Purchase_ID", "UserInfo", "FullName", "Description" })
+                t.Columns.Add(c);
+            t.Columns.Add("PurchaseDate", typeof(DateTime));
+            foreach (string c in new[] { "Gross", "Tax", "Net", "Paid", "Balance", "Price", "Quantity", "Amount" })
+                t.Columns.Add(c, typeof(double));
+            t.Rows.Add("77", "clerk", "1001 - Doe John", "Protein Bar", new DateTime(2026, 3, 2), 45.5, 3.75, 49.25, 20, 29.25, 2.75, 2, 5.5);
+            t.Rows.Add("77", "clerk", "1001 - Doe John", "Monthly Dues", new DateTime(2026, 3, 2), 45.5, 3.75, 49.25, 20, 29.25, 40, 1, 40);
+
+            Reports.PurchaseReport invoice = new Reports.PurchaseReport(Company(), ds);
+            invoice.CreateDocument();
+            string[] lines = Csv(invoice.PrintingSystem);
+
+            Assert.Equal("Iron Club,INVOICE", lines[0]);
+            Assert.Contains("Protein Bar,2.75,2,5.50", lines);
+            Assert.Contains("Monthly Dues,40.00,1,40.00", lines);
+            Assert.Contains("Bill To:,1001 - Doe John,Sold By:,clerk", lines);
+            Assert.Contains("Balance Due,29.25", lines);
+        }
+
+        [Fact]
+        public void SignInStatisticsPrintTheirThreeChartsUnderTheTitle()
+        {
+            int[] hourly = new int[24];
+            hourly[8] = 5;
+            hourly[17] = 9;
+            Reports.StatOverall report = new Reports.StatOverall(hourly, new double[] { 5, 9, 8, 7, 12, 10, 4 },
+                new double[] { 30, 25, 40, 35, 20, 22, 28, 31, 27, 33, 29, 41 }, "01/01/2026 - 12/31/2026", "Sign-In Statistics", "Sign-Ins");
+            report.CreateDocument();
+            MemoryStream pdf = new MemoryStream();
+            report.PrintingSystem.ExportToPdf(pdf);
+
+            using (PdfDocument doc = PdfDocument.Open(pdf.ToArray()))
+            {
+                Assert.Equal(1, doc.NumberOfPages);
+                Assert.Contains("Sign-In Statistics", string.Join(" ", doc.GetPage(1).GetWords().Select(w => w.Text)));
+                // The hourly, daily and monthly charts, each a ZedGraph control drawn as a picture.
+                Assert.Equal(3, doc.GetPage(1).GetImages().Count());
+            }
+        }
+
+        [Fact]
+        public void MailingLabelsFillEachColumnDownBeforeTheNext()
+        {
+            DataTable t = new DataTable("Labels");
+            foreach (string c in new[] { "LabelFullName", "Address", "CityStateZip" })
+                t.Columns.Add(c);
+            for (int i = 1; i <= 12; i++)
+                t.Rows.Add("Member " + i.ToString("00"), i + " Main St", "Austin TX 78701");
+
+            MLists.MailingLabelsAvery labels = new MLists.MailingLabelsAvery(t.DefaultView);
+            labels.CreateDocument();
+            string[] lines = Csv(labels.PrintingSystem);
+
+            // A sheet holds ten labels down each of its three columns: the eleventh label starts the
+            // second column, beside the first.
+            Assert.Contains("Member 01,Member 11", lines);
+            Assert.Contains("Member 02,Member 12", lines);
+            Assert.Contains("Member 10", lines);
+            Assert.Contains("1 Main St,11 Main St", lines);
+        }
+
+        [Fact]
+        public void ExpirationChangesReportListsEachLoggedChange()
+        {
+            // The columns FrmReportsAdmin selects from the member log.
+            DataSet ds = new DataSet();
+            DataTable t = ds.Tables.Add("Log");
+            foreach (string c in new[] { "MEM_ID_USER", "FullName", "Description" })
+                t.Columns.Add(c);
+            t.Columns.Add("LogDate", typeof(DateTime));
+            t.Rows.Add("1001", "Doe John", "Expiration Date Changed From 03/01/2026 To 04/01/2026", new DateTime(2026, 3, 2, 9, 30, 0));
+            t.Rows.Add("1002", "Roe Jane", "Expiration Date Changed From 05/01/2026 To 05/15/2026", new DateTime(2026, 3, 4, 14, 0, 0));
+
+            MLists.ExpirationDateChanged report = new MLists.ExpirationDateChanged(ds);
+            report.CreateDocument();
+            string[] lines = Csv(report.PrintingSystem);
+
+            Assert.Contains("1001,Doe John,Expiration Date Changed From 03/01/2026 To 04/01/2026,03/02/2026 9:30 AM", lines);
+            Assert.Contains("1002,Roe Jane,Expiration Date Changed From 05/01/2026 To 05/15/2026,03/04/2026 2:00 PM", lines);
+        }
+
+        [Fact]
+        public void SampleReceiptOfTheOptionsScreenPrintsTheLayoutOnce()
+        {
+            // FrmOptions prints this to try the receipt printer and its margins.
+            Reports.Receipt sample = new Reports.Receipt(true, null, null, "", "", "", "", "", Margins());
+            sample.CreateDocument();
+            string[] lines = Csv(sample.PrintingSystem);
+
+            Assert.Contains("Sample Company", lines);
+            Assert.Single(lines, l => l.StartsWith("Sample Item,1,"));
+            Assert.Contains("TOTAL,43.30", lines);
+        }
     }
 }
