@@ -1,0 +1,239 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace MIS.Tests
+{
+    /// <summary>The profile's forms run alone: WinForms under Mono keeps one UI thread.</summary>
+    [CollectionDefinition("MemberProfile", DisableParallelization = true)]
+    public class MemberProfileCollection { }
+
+    /// <summary>
+    /// The member profile's jobs on a new database: the main window (frmMain) on it, the profile
+    /// opened on a member the way frmMain opens it, and the profile's own controls clicked.
+    /// Dialogs the profile opens are answered by a timer, as a user would.
+    /// </summary>
+    [Collection("MemberProfile")]
+    public class MemberProfileTests : IDisposable
+    {
+        readonly TestDatabase db = new TestDatabase();
+        readonly frmMain main;
+        readonly int memberId;
+
+        public MemberProfileTests()
+        {
+            main = new frmMain();
+            main.MainConnection.ConnectionString = db.ConnectionString;
+            main.MainConnection.Open();
+            Execute("INSERT INTO Company (Name, City, State, Zip) VALUES ('CLUB', 'TOWN', 'CA', '95814')");
+            Execute("INSERT INTO Options (PhotoCompress, DaysInactive, CreditsExpire, UseSchedule, UseBarCodeField, FamilyMemberID, FamilyToParent, MarkCheckWhenOpen) VALUES (50, 0, false, false, false, false, true, false)");
+            Execute("INSERT INTO Members (MEM_ID_USER, LastName, FirstName, Address, City, State, Zip, Status, Balance, Sex, LinkToParent) VALUES (100, 'DOE', 'JOHN', '1 OLD RD', 'TOWN', 'CA', '95814', 'ACTIVE', 0, 'M', false)");
+            memberId = Convert.ToInt32(Scalar("SELECT MAX(MEM_ID) FROM Members"));
+            foreach (var da in new[] { main.DACompany, main.DAOptions, main.DAMembers, main.DAMembershipsHeader, main.DAMembershipsDetail, main.DAEmployees, main.DAInterests })
+                da.Fill(main.DSMain);
+            Field<Advantage.Data.Provider.AdsDataAdapter>(main, "DATags").Fill(main.DSMain);
+            main.DSLocal.ReadXml(TestDatabase.SourcePath("006_MIS", "src", "States.xml"));
+            main.bAdmin = true;
+            main.sFullNameLoggedIn = "TESTER";
+        }
+
+        public void Dispose()
+        {
+            main.MainConnection.Close();
+            main.Dispose();
+            db.Dispose();
+        }
+
+        void Execute(string sql)
+        {
+            using (var conn = db.Open())
+            using (var cmd = new Advantage.Data.Provider.AdsCommand(sql, conn))
+                cmd.ExecuteNonQuery();
+        }
+
+        object Scalar(string sql)
+        {
+            using (var conn = db.Open())
+            using (var cmd = new Advantage.Data.Provider.AdsCommand(sql, conn))
+                return cmd.ExecuteScalar();
+        }
+
+        static T Field<T>(object form, string name)
+        {
+            for (Type t = form.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                if (f != null)
+                    return (T)f.GetValue(f.IsStatic ? null : form);
+            }
+            throw new MissingFieldException(form.GetType().Name, name);
+        }
+
+        static void Click(LinkLabel link)
+        {
+            link.GetType().GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links.Count > 0 ? link.Links[0] : null) });
+        }
+
+        /// <summary>
+        /// Answers each dialog that opens while action runs; answer returns true when done with
+        /// it. A click that opens another dialog goes through Later, so the timer keeps ticking.
+        /// </summary>
+        static void WithDialogs(Action action, Func<Form, bool> answer)
+        {
+            var timer = new Timer { Interval = 200 };
+            var answered = new System.Collections.Generic.HashSet<Form>();
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                    if (f.Modal && !answered.Contains(f) && answer(f))
+                        answered.Add(f);
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+        }
+
+        static void Later(Control control, Action action)
+        {
+            control.BeginInvoke(action);
+        }
+
+        FrmMemberProfile Open()
+        {
+            var profile = new FrmMemberProfile(main, memberId, false, "", -1, null);
+            Assert.Equal(1, profile.DSMembers.Tables["Members"].Rows.Count);
+            profile.Show();
+            Application.DoEvents();
+            return profile;
+        }
+
+        [Fact]
+        public void AddressChangedAndSaved()
+        {
+            var profile = Open();
+            Assert.Equal("1 OLD RD", profile.TxtAddress.Text);
+            Assert.False(Field<DevExpress.XtraEditors.SimpleButton>(profile, "CmdSave").Enabled);
+
+            profile.TxtAddress.EditValue = "22 NEW STREET";
+            var save = Field<DevExpress.XtraEditors.SimpleButton>(profile, "CmdSave");
+            Assert.True(save.Enabled);
+            save.PerformClick();
+
+            Assert.Equal("22 NEW STREET", Scalar("SELECT Address FROM Members WHERE MEM_ID = " + memberId));
+            Assert.Equal("22 NEW STREET", main.DSMain.Tables["Members"].Select("MEM_ID = " + memberId)[0]["Address"]);
+            Assert.True(profile.IsDisposed || !profile.Visible);
+        }
+
+        [Fact]
+        public void MemberNumberOfAnotherMemberRefused()
+        {
+            Execute("INSERT INTO Members (MEM_ID_USER, LastName, FirstName, Status) VALUES (200, 'ROE', 'RICHARD', 'ACTIVE')");
+            main.DSMain.Tables["Members"].Clear();
+            main.DAMembers.Fill(main.DSMain);
+            var profile = Open();
+            string message = null;
+
+            profile.TxtMemberID.EditValue = "200";
+            WithDialogs(Field<DevExpress.XtraEditors.SimpleButton>(profile, "CmdSave").PerformClick, dialog =>
+            {
+                message = string.Join(" ", dialog.Controls.Cast<Control>().Select(c => c.Text)) + Field<string>(dialog, "msgbox_text");
+                dialog.DialogResult = DialogResult.OK;
+                return true;
+            });
+
+            Assert.Contains("Member ID Already Exists", message);
+            Assert.Equal(100, Convert.ToInt32(Scalar("SELECT MEM_ID_USER FROM Members WHERE MEM_ID = " + memberId)));
+            Assert.True(profile.Visible);
+            WithDialogs(profile.Close, dialog =>
+            {
+                dialog.DialogResult = DialogResult.No;
+                return true;
+            });
+        }
+
+        [Fact]
+        public void MembershipExpirationChanged()
+        {
+            Execute("INSERT INTO Memberships (Mem_ID, CategoryDesc, Expires, Credits, Guest, SignInRate, Description, IsLocker) VALUES (" + memberId + ", 'GOLD', '2030-01-01 00:00:00', 0, false, 0, 'GOLD MONTHLY', false)");
+            Execute("INSERT INTO MembershipsHistory (MEM_ID, CategoryDesc, Expires, DateSet) VALUES (" + memberId + ", 'GOLD', '2030-01-01 00:00:00', '2029-01-01 00:00:00')");
+            var profile = Open();
+            var menu = Field<MenuItem>(profile, "M_ChangeExpirationDate");
+
+            WithDialogs(menu.PerformClick, dialog =>
+            {
+                var date = dialog.Controls.OfType<DevExpress.XtraEditors.DateEdit>().Single();
+                date.EditValue = new DateTime(2031, 5, 6);
+                dialog.DialogResult = DialogResult.OK;
+                return true;
+            });
+
+            Assert.Equal(new DateTime(2031, 5, 6), Convert.ToDateTime(Scalar("SELECT Expires FROM Memberships WHERE Mem_ID = " + memberId)));
+            Assert.Equal(new DateTime(2031, 5, 6), Convert.ToDateTime(Scalar("SELECT Expires FROM MembershipsHistory WHERE MEM_ID = " + memberId)));
+            Assert.Contains("GOLD", Scalar("SELECT Description FROM MemberLog WHERE MEM_ID = " + memberId).ToString());
+            profile.Close();
+        }
+
+        [Fact]
+        public void FamilyMemberAdded()
+        {
+            var profile = Open();
+
+            WithDialogs(() => Click(Field<LinkLabel>(profile, "CmdFamilyPlan")), dialog =>
+            {
+                if (!(dialog is FrmNewMember))
+                    return false;
+                Field<DevExpress.XtraEditors.TextEdit>(dialog, "TxtFirstName").EditValue = "JANE";
+                Field<DevExpress.XtraEditors.TextEdit>(dialog, "TxtLastName").EditValue = "DOE";
+                Field<DevExpress.XtraEditors.SimpleButton>(dialog, "CmdOK").PerformClick();
+                return true;
+            });
+
+            Assert.Equal(memberId, Convert.ToInt32(Scalar("SELECT FAMILY_ID FROM Members WHERE FirstName = 'JANE'")));
+            Assert.Equal(1, profile.DSMembers.Tables["FamilyMembers"].Rows.Count);
+            Assert.Equal(1, main.DSMain.Tables["Members"].Select("FirstName = 'JANE'").Length);
+            Assert.Contains(Field<Panel>(profile, "PanelFamily").Controls.OfType<Label>(), l => l.Text == "JANE DOE");
+            profile.Close();
+        }
+
+        [Fact]
+        public void CardAccountAdded()
+        {
+            var profile = Open();
+            bool newClicked = false, added = false;
+
+            WithDialogs(() => Click(Field<LinkLabel>(profile, "lnkNewCreditCard")), dialog =>
+            {
+                if (dialog is frmCreditCardTypeInsert)
+                {
+                    Field<DevExpress.XtraEditors.TextEdit>(dialog, "txtPaymentToken").EditValue = "PM-4711";
+                    Field<DevExpress.XtraEditors.SimpleButton>(dialog, "btnOK").PerformClick();
+                    added = true;
+                    return true;
+                }
+                if (dialog is frmCreditCardTypes && !newClicked)
+                {
+                    newClicked = true;
+                    Later(dialog, Field<DevExpress.XtraEditors.SimpleButton>(dialog, "btnNew").PerformClick);
+                }
+                else if (dialog is frmCreditCardTypes && added && !Application.OpenForms.OfType<frmCreditCardTypeInsert>().Any())
+                {
+                    dialog.Close();
+                    return true;
+                }
+                return false;
+            });
+
+            var cards = new MISLib.DataLayer(db.ConnectionString).GetMemberCreditCards(memberId);
+            Assert.Single(cards);
+            Assert.Equal("PM-4711", cards[0].PaymentToken);
+            Assert.Equal("JOHN", cards[0].FirstName);
+            var choices = (System.Collections.IList)Field<DevExpress.XtraEditors.LookUpEdit>(profile, "cmbCreditCard").Properties.DataSource;
+            Assert.Equal(1, choices.Count);
+            profile.Close();
+        }
+    }
+}
