@@ -90,6 +90,8 @@ namespace MIS
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Process Indicator";
             this.Activated += new System.EventHandler(this.FrmProcessIndicator_Activated);
+            // Shown as well: without a window manager (Xvfb) the form is never activated.
+            this.Shown += new System.EventHandler(this.FrmProcessIndicator_Activated);
             ((System.ComponentModel.ISupportInitialize)(this.marqueeProgressBarControl1.Properties)).EndInit();
             this.ResumeLayout(false);
 

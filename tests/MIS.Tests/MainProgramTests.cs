@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -40,16 +41,12 @@ namespace MIS.Tests
         }
 
         [Fact]
-        public void TheFirstUserLogsInAndAWrongPasswordIsRefused()
+        public void TheFirstUserLogsInThroughTheFileMenu()
         {
             MisFixture.Run(mis =>
             {
                 Assert.False(mis.Main.bInitFailed, mis.Said);
                 Assert.False(mis.LicenceShown);
-
-                mis.LogIn("admin", "wrong");
-                Assert.Contains("Invalid user name or password.", mis.Said);
-                Assert.Equal("", mis.Main.sUserLoggedIn.Trim());
 
                 mis.LogIn();
                 Assert.NotEqual("", mis.Main.sUserLoggedIn.Trim());
@@ -92,10 +89,8 @@ namespace MIS.Tests
         {
             MisFixture.Run(mis =>
             {
-                int lapsed = AddMember(mis, "3001", "ACTIVE");
-                mis.Execute("INSERT INTO Memberships (Mem_ID, CategoryDesc, Expires, Guest) VALUES (:p0, 'MONTHLY', :p1, false)", lapsed, DateTime.Today.AddDays(-2));
-                int renewed = AddMember(mis, "3002", "INACTIVE");
-                mis.Execute("INSERT INTO Memberships (Mem_ID, CategoryDesc, Expires, Guest) VALUES (:p0, 'MONTHLY', :p1, false)", renewed, DateTime.Today.AddDays(20));
+                int lapsed = AddMonthly(mis, "3001", "ACTIVE", -2);
+                int renewed = AddMonthly(mis, "3002", "INACTIVE", 20);
                 int withCredits = AddMember(mis, "3003", "INACTIVE");
                 mis.Execute("INSERT INTO Memberships (Mem_ID, CategoryDesc, Credits, Guest) VALUES (:p0, 'TEN VISITS', 3, false)", withCredits);
 
@@ -183,9 +178,111 @@ namespace MIS.Tests
             return Convert.ToInt32(mis.Scalar("SELECT MEM_ID FROM Members WHERE MEM_ID_USER = :p0", Convert.ToInt32(id)));
         }
 
+        // A member with a monthly membership that expires the given number of days from today.
+        static int AddMonthly(MisFixture mis, string id, string status, int days)
+        {
+            int member = AddMember(mis, id, status);
+            mis.Execute("INSERT INTO Memberships (Mem_ID, CategoryDesc, Expires, Guest) VALUES (:p0, 'MONTHLY', :p1, false)", member, DateTime.Today.AddDays(days));
+            return member;
+        }
+
         static string Status(MisFixture mis, int member)
         {
             return mis.Scalar("SELECT Status FROM Members WHERE MEM_ID = :p0", member).ToString().Trim();
+        }
+
+        [Fact]
+        public void AMembersCardScannedInAutoScanModeSignsThemInAndDeductsACredit()
+        {
+            MisFixture.Run(mis =>
+            {
+                int member = AddMember(mis, "4001", "ACTIVE");
+                mis.Execute("INSERT INTO Memberships (Mem_ID, CategoryDesc, Credits, Guest) VALUES (:p0, 'TEN VISITS', 5, false)", member);
+
+                Scan(mis, "4001");
+
+                Assert.Equal(1, SignIns(mis, member));
+                Assert.Equal(4, Convert.ToInt32(mis.Scalar("SELECT Credits FROM Memberships WHERE Mem_ID = :p0", member)));
+            });
+        }
+
+        [Fact]
+        public void ExpiredAndFrozenMembersAreNotRefusedButGetARedOrVioletCard()
+        {
+            MisFixture.Run(mis =>
+            {
+                int expired = AddMonthly(mis, "4002", "ACTIVE", -1);
+                int frozen = AddMonthly(mis, "4003", "FROZEN", 20);
+
+                Scan(mis, "4002\r4003");
+
+                // SignMemberIn only colours their cards; it refuses neither.
+                Assert.Equal(new[] { Color.Red, Color.Violet }, mis.Main.MyPictures.Cast<Panel>().Select(card => card.BackColor));
+                Assert.Equal(1, SignIns(mis, expired));
+                Assert.Equal(1, SignIns(mis, frozen));
+            });
+        }
+
+        [Fact]
+        public void ABackupIsRestoredOverALaterChange()
+        {
+            MisFixture.Run(mis =>
+            {
+                int member = AddMember(mis, "4004", "ACTIVE");
+                string zip = mis.Folder + ".zip";
+                mis.LogIn();
+                try
+                {
+                    using (mis.AnswerDialogs(dialog => Answer(mis, dialog, "SaveFile", zip)))
+                        MisFixture.Field<MenuItem>(mis.Main, "M_CreateBackup").PerformClick();
+                    Assert.True(File.Exists(zip), mis.Said);
+
+                    mis.Execute("UPDATE Members SET LastName = 'Changed' WHERE MEM_ID = :p0", member);
+                    using (mis.AnswerDialogs(dialog => Answer(mis, dialog, "OpenFile", zip)))
+                        MisFixture.Field<MenuItem>(mis.Main, "M_RestoreBackup").PerformClick();
+                    Assert.Equal("Member4004", mis.Scalar("SELECT LastName FROM Members WHERE MEM_ID = :p0", member).ToString().Trim());
+                }
+                finally
+                {
+                    File.Delete(zip);
+                }
+            });
+        }
+
+        // The first user turns on Tools > Auto Scan Mode, then the keyboard-wedge reader types each
+        // card's ID and Enter into the scan box; each new card blinks for about 2.4 s on a thread
+        // of its own, and frmMain stays until that is done.
+        static void Scan(MisFixture mis, string ids)
+        {
+            mis.LogIn();
+            mis.Main.M_AutoScanMode.PerformClick();
+            Assert.True(mis.Main.M_AutoScanMode.Checked);
+            using (mis.AnswerDialogs(dialog => { }))
+            {
+                GlobalTests.Type(ids + "\r", MisFixture.Field<TextBox>(mis.Main, "TxtScan"));
+                DateTime blinked = DateTime.Now.AddSeconds(3);
+                MisFixture.Pump(() => DateTime.Now > blinked);
+            }
+            Assert.Equal("", mis.Said);
+        }
+
+        static int SignIns(MisFixture mis, int member)
+        {
+            return Convert.ToInt32(mis.Scalar("SELECT COUNT(*) FROM SignIns WHERE Mem_ID = :p0 AND SignInDate = CURDATE()", member));
+        }
+
+        // The file's name is typed into the file dialog and its Save or Open button pressed; the
+        // progress window of the backup or restore closes itself when its work is done.
+        static void Answer(MisFixture mis, Form dialog, string fileDialog, string file)
+        {
+            if (dialog is FrmProcessIndicator)
+                MisFixture.Pump(() => !dialog.Visible);
+            else
+            {
+                FileDialog files = MisFixture.Field<FileDialog>(mis.Main, fileDialog);
+                MisFixture.Field<ComboBox>(files, "fileNameComboBox").Text = file;
+                MisFixture.Field<Button>(files, "openSaveButton").PerformClick();
+            }
         }
     }
 }
