@@ -1232,9 +1232,9 @@ namespace MIS
                 DRInvoice["Tax"] = Convert.ToDouble(sTax);
                 DRInvoice["Net"] = Convert.ToDouble(sNet);
                 DRInvoice["Paid"] = cPaid;
-                // Balance is Paid minus Net, so it goes negative while the customer still owes
-                // money. For example, Paid 0.00 with Net 10.70 gives -10.70.
-                DRInvoice["Balance"] = cPaid - Convert.ToDouble(sNet);
+                // Balance is Net minus Paid, as the invoice list computes it. For example, Paid
+                // 0.00 with Net 10.70 gives 10.70.
+                DRInvoice["Balance"] = Convert.ToDouble(sNet) - cPaid;
                 DRInvoice.EndEdit();
 
                 // A Member_ID of -1 or lower skips the member balance update.

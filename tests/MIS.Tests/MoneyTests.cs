@@ -41,9 +41,9 @@ namespace MIS.Tests
                         MisFixture.Field<MenuItem>(dialog, "M_PurchaseItems").PerformClick();
                     else if (dialog is FrmPurchaseMember)
                         foreach (string button in new[] { "CmdAddMembership", "CmdStoreItemAdd", "CmdCheckOut", "CmdPrintSummary" })
-                            MisFixture.Field<DevExpress.XtraEditors.SimpleButton>(dialog, button).PerformClick();
+                            Click(dialog, button);
                     else if (dialog is ItemLists.FrmMembershipSelect || dialog is ItemLists.FrmStoreItemSelect)
-                        MisFixture.Field<DevExpress.XtraEditors.SimpleButton>(dialog, "CmdSelect").PerformClick();
+                        Click(dialog, "CmdSelect");
                     else if (dialog.Text == "Print Preview")
                     {
                         summary = Text(MisFixture.Field<DevExpress.XtraPrinting.PrintingSystemBase>(dialog, "printingSystem"));
@@ -61,6 +61,72 @@ namespace MIS.Tests
                 Assert.Equal(9, Convert.ToInt32(mis.Scalar("SELECT InStock FROM Inventory")));
                 Assert.Contains("Silver month", summary);
                 Assert.Contains("Towel", summary);
+            });
+        }
+
+        [Fact]
+        public void APaymentByCheckOnAnInvoiceClearsItsBalanceAndTheMembers()
+        {
+            MisFixture.Run(mis =>
+            {
+                int member = Invoice(mis);
+                double balanceShown = OnInvoice(mis, "CmdPayment", dialog =>
+                {
+                    if (dialog is FrmPayment)
+                    {
+                        MisFixture.Field<DevExpress.XtraEditors.ComboBoxEdit>(dialog, "CmbPayType").EditValue = "CHECK";
+                        Click(dialog, "CmdCheckOut");
+                    }
+                });
+
+                Assert.Equal(0.0, balanceShown);
+                Owed(mis, member, 50, 50);
+                Assert.Equal(30.0, Convert.ToDouble(mis.Scalar("SELECT Amount FROM Payments WHERE PaymentType = 'CHECK'")));
+            });
+        }
+
+        [Fact]
+        public void ARefundOfAnItemLowersTheInvoiceAndWhatTheMemberOwes()
+        {
+            MisFixture.Run(mis =>
+            {
+                int member = Invoice(mis);
+                double balanceShown = OnInvoice(mis, "CmdRefund", dialog =>
+                {
+                    if (dialog is Global.FrmPasswordInput)
+                    {
+                        ((Global.FrmPasswordInput)dialog).TxtPassword.Text = "admin";
+                        dialog.DialogResult = DialogResult.OK;
+                    }
+                    else if (dialog is FrmInvoiceRefund)
+                    {
+                        MisFixture.Field<ListView>(dialog, "LstShoppingCart").Items.Cast<ListViewItem>().Single(i => i.Text.Trim() == "Towel").Checked = true;
+                        Click(dialog, "CmdCheckOut");
+                    }
+                });
+
+                Assert.Equal(20.0, balanceShown);
+                Owed(mis, member, 40, 20);
+                Assert.Equal(-2, Convert.ToInt32(mis.Scalar("SELECT Quantity FROM PurchaseDetail WHERE Description = 'Refund Towel'")));
+                Assert.True(Convert.ToBoolean(mis.Scalar("SELECT Refunded FROM PurchaseDetail WHERE Description = 'Towel'")));
+            });
+        }
+
+        [Fact]
+        public void ACreditOnAnInvoiceIsANegativePaymentThatRaisesTheBalance()
+        {
+            MisFixture.Run(mis =>
+            {
+                int member = Invoice(mis);
+                double balanceShown = OnInvoice(mis, "btnCredit", dialog =>
+                {
+                    if (dialog is FrmApplyCredit)
+                        Click(dialog, "CmdCheckOut");
+                });
+
+                Assert.Equal(50.0, balanceShown);
+                Owed(mis, member, 50, 0);
+                Assert.Equal(-20.0, Convert.ToDouble(mis.Scalar("SELECT Amount FROM Payments WHERE PaymentType = 'CASH' AND Amount < 0")));
             });
         }
 
@@ -105,6 +171,61 @@ namespace MIS.Tests
                         Convert.ToInt32(mis.Scalar("SELECT MAX(Membership_Header_ID) FROM MembershipsHeader")));
             mis.Execute("INSERT INTO Inventory (Description, Price, Quantity, InStock, Guest, Taxable) VALUES ('Towel', 5, 1, 10, false, false)");
             return Convert.ToInt32(mis.Scalar("SELECT MEM_ID FROM Members WHERE MEM_ID_USER = 5001"));
+        }
+
+        /// <summary>
+        /// Member 5001's invoice of 50.00 (a 40.00 membership and two 5.00 towels) with 20.00 paid
+        /// in cash, and the first user logged in.
+        /// </summary>
+        private static int Invoice(MisFixture mis)
+        {
+            int member = SaleStock(mis);
+            mis.Execute("UPDATE Members SET Balance = 30 WHERE MEM_ID = :p0", member);
+            mis.Execute("INSERT INTO PurchaseHeader (Member_ID, PurchaseDate, PurchaseTime, UserInfo, Gross, Discount, Tax, Net, Paid, PrimaryPayment) VALUES (:p0, :p1, :p1, 'admin', 50, 0, 0, 50, 20, 'CASH')", member, DateTime.Now);
+            int purchase = Convert.ToInt32(mis.Scalar("SELECT MAX(Purchase_ID) FROM PurchaseHeader"));
+            mis.Execute("INSERT INTO PurchaseDetail (Purchase_ID, Description, Price, Quantity, QuantityActual, Taxable, Refunded) VALUES (:p0, 'Silver month', 40, 1, 1, false, false)", purchase);
+            mis.Execute("INSERT INTO PurchaseDetail (Purchase_ID, Description, Price, Quantity, QuantityActual, Taxable, Refunded) VALUES (:p0, 'Towel', 5, 2, 2, false, false)", purchase);
+            mis.Execute("INSERT INTO Payments (PurchaseID, PaymentType, Amount, PaymentDate, UserInfo, Status) VALUES (:p0, 'CASH', 20, :p1, 'admin', '')", purchase, DateTime.Now);
+            mis.LogIn();
+            return member;
+        }
+
+        /// <summary>
+        /// View > Invoices, the button given clicked on the invoice and the forms it opens
+        /// answered; returns the balance that the invoice list then shows. Nothing may be said.
+        /// </summary>
+        private static double OnInvoice(MisFixture mis, string button, Action<Form> answer)
+        {
+            object balance = null;
+            using (mis.AnswerDialogs(dialog =>
+            {
+                if (dialog is FrmInvoices)
+                {
+                    Click(dialog, button);
+                    balance = ((FrmInvoices)dialog).ViewInvoices.GetRowCellValue(0, "Balance");
+                }
+                else
+                    answer(dialog);
+            }))
+                mis.Call("M_Invoices_Click");
+            Assert.Equal("", mis.Said);
+            return Convert.ToDouble(balance);
+        }
+
+        /// <summary>The invoice's net and paid, and the member's balance, which is what the invoice still asks.</summary>
+        private static void Owed(MisFixture mis, int member, double net, double paid)
+        {
+            Assert.Equal(new[] { net, paid, net - paid }, new[]
+            {
+                Convert.ToDouble(mis.Scalar("SELECT Net FROM PurchaseHeader")),
+                Convert.ToDouble(mis.Scalar("SELECT Paid FROM PurchaseHeader")),
+                Convert.ToDouble(mis.Scalar("SELECT Balance FROM Members WHERE MEM_ID = :p0", member))
+            });
+        }
+
+        private static void Click(Form form, string button)
+        {
+            MisFixture.Field<DevExpress.XtraEditors.SimpleButton>(form, button).PerformClick();
         }
 
         /// <summary>The printed texts of a document, as its CSV export has them.</summary>
