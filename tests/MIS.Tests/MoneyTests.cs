@@ -87,5 +87,55 @@ namespace MIS.Tests
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
         }
+
+        [Fact]
+        public void ABillingBatchIsMadeFromTheMembersDue()
+        {
+            MisFixture.Run(mis =>
+            {
+                MISLib.DataLayer dl = new MISLib.DataLayer(mis.Main.MainConnection.ConnectionString);
+                mis.Execute("INSERT INTO MembershipsHeader (MembershipType, Membership_Description) VALUES ('MONTHLY', 'GOLD')");
+                mis.Execute("INSERT INTO MembershipsDetail (Membershiips_Parent_ID, Description, Rate, Span, Quantity, Taxable) VALUES (:p0, 'Gold monthly', 39.95, 'MONTHLY', 1, false)",
+                            mis.Scalar("SELECT MAX(Membership_Header_ID) FROM MembershipsHeader"));
+                MembershipRate rate = dl.GetMembershipRates().Single(r => r.Description == "Gold monthly");
+                foreach (Member member in new[] { NewMember(dl, 2101, "Bea", "Ito"), NewMember(dl, 2102, "Cal", "Ng") })
+                {
+                    // Bea is due within the week, Cal next month.
+                    dl.InsertMemberMembership(new MemberMembership { MemberId = member.MemId, Membership = "GOLD", Expires = DateTime.Today.AddDays(member.MemberNumber == 2101 ? 3 : 40) });
+                    BillByCard(dl, member, rate);
+                }
+                mis.LogIn();
+
+                object[] detail = null;
+                using (mis.AnswerDialogs(f =>
+                {
+                    if (f is FrmBilling)
+                    {
+                        Field<DevExpress.XtraEditors.SimpleButton>(f, "btnNew").PerformClick();
+                        // The new batch is opened with a double click on its row.
+                        typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                            .Invoke(Field<DevExpress.XtraGrid.GridControl>(f, "grBillingBatches").DataGridView, new object[] { EventArgs.Empty });
+                        f.Close();
+                    }
+                    else if (f is frmNewBillingBatch)
+                    {
+                        Field<DevExpress.XtraEditors.DateEdit>(f, "dteEndDate").DateTime = DateTime.Today.AddDays(7);
+                        Field<DevExpress.XtraEditors.SimpleButton>(f, "btnRefresh").PerformClick();
+                        Field<DevExpress.XtraEditors.SimpleButton>(f, "btnCreateBatch").PerformClick();
+                    }
+                    else if (f is frmBillingDetail)
+                    {
+                        var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gvBillingDetails");
+                        detail = new object[] { view.RowCount, view.GetRowCellValue(0, "MemberName") };
+                        f.Close();
+                    }
+                }))
+                    mis.Call("M_EFTACH_Click");
+
+                Assert.Equal(new object[] { 1, "Bea Ito" }, detail);
+                Assert.Equal(39.95, Convert.ToDouble(mis.Scalar("SELECT TotalAmount FROM BillingHeader")), 2);
+                Assert.Equal(1L, Convert.ToInt64(mis.Scalar("SELECT COUNT(*) FROM BillingDetail")));
+            });
+        }
     }
 }
