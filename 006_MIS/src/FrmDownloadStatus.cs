@@ -413,6 +413,8 @@ namespace MIS {
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Download Status";
             this.Activated += new System.EventHandler(this.frmDownloadStatus_Activated);
+            // Shown as well: without a window manager (Xvfb) the form is never activated.
+            this.Shown += new System.EventHandler(this.frmDownloadStatus_Activated);
             ((System.ComponentModel.ISupportInitialize)(this.pgStatus.Properties)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

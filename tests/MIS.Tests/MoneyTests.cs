@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -135,6 +136,65 @@ namespace MIS.Tests
                 Assert.Equal(new object[] { 1, "Bea Ito" }, detail);
                 Assert.Equal(39.95, Convert.ToDouble(mis.Scalar("SELECT TotalAmount FROM BillingHeader")), 2);
                 Assert.Equal(1L, Convert.ToInt64(mis.Scalar("SELECT COUNT(*) FROM BillingDetail")));
+            });
+        }
+
+        [Fact]
+        public void SettlementsAreDownloadedFromTheLocalSftpServerAndStored()
+        {
+            // .ci/run makes the local user uachdirect (password achdirect-pw) with its dl folder and
+            // starts sshd on 127.0.0.1:22; ACHDirect.FTP logs in as "u" + the Options user name.
+            string folder = "/home/uachdirect/dl";
+            foreach (string old in Directory.GetFiles(folder))
+                File.Delete(old);
+            MisFixture.Run(mis =>
+            {
+                MISLib.DataLayer dl = new MISLib.DataLayer(mis.Main.MainConnection.ConnectionString);
+                Member paid = NewMember(dl, 2201, "Bea", "Ito"), refused = NewMember(dl, 2202, "Cal", "Ng");
+                DateTime expires = DateTime.Today.AddDays(2);
+                dl.InsertMemberMembership(new MemberMembership { MemberId = paid.MemId, Membership = "GOLD", Expires = expires });
+                // The processor's zipped settlement file: an ACH debit funded, which adds a month to
+                // the GOLD membership, and a card charge rejected.
+                string day = DateTime.Today.ToString("yyyyMMdd");
+                string lines = string.Join(",", "E", "F", "S01", "TR1", "AU1", day, "D", "C", "Bea Ito", "123456789", "000111", "39.95", "N", "DUES", paid.MemId, "REC1", "2|2|1|GOLD|0") + new string(',', 11) + "\r\n"
+                             + string.Join(",", "C", "R", "U02", "TR2", "", day, "Cal Ng", "VISA", "1111", "12", "30", "25.00", "N", refused.MemId, "REC2", "") + new string(',', 11) + "\r\n";
+                using (Ionic.Zip.ZipFile zip = new Ionic.Zip.ZipFile { Password = "achdirect-pw" })
+                {
+                    zip.AddEntry("settle.csv", System.Text.Encoding.ASCII.GetBytes(lines));
+                    zip.Save(Path.Combine(folder, "S" + day + ".zip"));
+                }
+                mis.LogIn();
+
+                int shown = 0;
+                using (mis.AnswerDialogs(f =>
+                {
+                    if (f is FrmOptions)
+                    {
+                        TabPage page = Field<TabPage>(f, "tabACHDirect");
+                        ((TabControl)page.Parent).SelectedTab = page;
+                        Field<Control>(f, "txtFTPAddress").Text = "127.0.0.1";
+                        Field<Control>(f, "txtUserName").Text = "achdirect";
+                        Field<Control>(f, "txtPassword").Text = "achdirect-pw";
+                        Field<DevExpress.XtraEditors.SimpleButton>(f, "CmdOK").PerformClick();
+                    }
+                    else if (f is frmDownloadStatus)
+                        MisFixture.Pump(() => f.DialogResult != DialogResult.None);
+                    else if (f is frmSettlements)
+                    {
+                        shown = Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gvSettlements").RowCount;
+                        f.Close();
+                    }
+                }))
+                {
+                    mis.Call("M_Options_ItemClick");
+                    mis.Call("M_Settlement_Files_Click");
+                }
+
+                Assert.Equal(2, shown);
+                Assert.Equal("F R", string.Join(" ", new[] { paid.MemId, refused.MemId }.Select(id => mis.Scalar("SELECT ResponseType FROM Settlements WHERE MemId = :p0", id).ToString().Trim())));
+                Assert.Equal(expires.AddMonths(1), Convert.ToDateTime(mis.Scalar("SELECT Expires FROM Memberships WHERE Mem_ID = :p0", paid.MemId)));
+                Assert.Equal(39.95, Convert.ToDouble(mis.Scalar("SELECT SUM(Amount) FROM Payments")), 2);
+                Assert.Equal(new[] { "PROCESSED_S" + day + ".zip" }, Directory.GetFiles(folder).Select(Path.GetFileName));
             });
         }
     }
