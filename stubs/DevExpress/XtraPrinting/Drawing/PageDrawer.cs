@@ -148,22 +148,28 @@ namespace DevExpress.XtraPrinting.Drawing
                     if (box != null)
                     {
                         using (Brush brush = new SolidBrush(box.Color))
-                            g.FillRectangle(brush, box.Bounds);
+                            InPixels(g, box.Bounds, r => g.FillRectangle(brush, r));
                         continue;
                     }
                     ImageBrick img = b as ImageBrick;
                     if (img != null && img.Image != null)
-                    {
-                        // libgdiplus draws no picture in inch units, so pictures go in device pixels.
-                        GraphicsUnit unit = g.PageUnit;
-                        float scale = g.PageScale, kx = unit == GraphicsUnit.Inch ? scale * g.DpiX : 1F, ky = unit == GraphicsUnit.Inch ? scale * g.DpiY : 1F;
-                        g.PageUnit = GraphicsUnit.Pixel;
-                        g.PageScale = 1F;
-                        g.DrawImage(img.Image, new RectangleF(img.Bounds.X * kx, img.Bounds.Y * ky, img.Bounds.Width * kx, img.Bounds.Height * ky));
-                        g.PageUnit = unit;
-                        g.PageScale = scale;
-                    }
+                        InPixels(g, img.Bounds, r => g.DrawImage(img.Image, r));
                 }
+        }
+
+        /// <summary>
+        /// libgdiplus draws no picture and fills no rectangle in inch units, so pictures and bar
+        /// code bars go in device pixels.
+        /// </summary>
+        static void InPixels(Graphics g, RectangleF bounds, Action<RectangleF> draw)
+        {
+            GraphicsUnit unit = g.PageUnit;
+            float scale = g.PageScale, kx = unit == GraphicsUnit.Inch ? scale * g.DpiX : 1F, ky = unit == GraphicsUnit.Inch ? scale * g.DpiY : 1F;
+            g.PageUnit = GraphicsUnit.Pixel;
+            g.PageScale = 1F;
+            draw(new RectangleF(bounds.X * kx, bounds.Y * ky, bounds.Width * kx, bounds.Height * ky));
+            g.PageUnit = unit;
+            g.PageScale = scale;
         }
 
         /// <summary>A line brick is drawn through the middle of its box, along its longer side.</summary>
