@@ -491,6 +491,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             var g = Grid;
             if (g == null) return;
+            // Columns go in unfilled: Mono's fill gives a column added alone the whole width and keeps it.
+            g.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
             g.Columns.Clear();
             foreach (GridColumn c in Columns) c.DataGridViewColumn = null;
             var visible = Columns.Cast<GridColumn>().Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
