@@ -366,8 +366,6 @@ namespace MIS.Tests
                         Field<Control>(f, "txtPassword").Text = "achdirect-pw";
                         Field<DevExpress.XtraEditors.SimpleButton>(f, "CmdOK").PerformClick();
                     }
-                    else if (f is frmDownloadStatus)
-                        MisFixture.Pump(() => f.DialogResult != DialogResult.None);
                     else if (f is frmSettlements)
                     {
                         shown = Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gvSettlements").RowCount;
