@@ -187,18 +187,6 @@ namespace MIS.Tests
             }
         }
 
-        private static int Execute(TestDatabase db, string sql, params object[] nameValues)
-        {
-            using (AdsConnection conn = db.Open())
-            using (AdsCommand cmd = new AdsCommand(sql, conn))
-            {
-                for (int i = 0; i < nameValues.Length; i += 2)
-                    cmd.Parameters.Add(new AdsParameter((string)nameValues[i], nameValues[i + 1]));
-                cmd.ExecuteNonQuery();
-                return cmd.LastAutoinc;
-            }
-        }
-
         [Fact]
         public void A_member_is_offered_the_classes_of_the_day_that_a_live_membership_allows()
         {
@@ -207,8 +195,8 @@ namespace MIS.Tests
             {
                 DataLayer dl = new DataLayer(db.ConnectionString);
                 string insertClass = "INSERT INTO CategorySchedule (Subject, StartTime, EndTime, CreditDeduction) VALUES (:subject, :start, :end, 1)";
-                int spin = Execute(db, insertClass, "subject", "Spin", "start", classDay.AddHours(18), "end", classDay.AddHours(19));
-                int yoga = Execute(db, insertClass, "subject", "Yoga", "start", classDay.AddDays(1).AddHours(9), "end", classDay.AddDays(1).AddHours(10));
+                int spin = db.Execute(insertClass, "subject", "Spin", "start", classDay.AddHours(18), "end", classDay.AddHours(19));
+                int yoga = db.Execute(insertClass, "subject", "Yoga", "start", classDay.AddDays(1).AddHours(9), "end", classDay.AddDays(1).AddHours(10));
                 foreach (string membership in new[] { "GOLD", "PUNCH" })
                     foreach (int schedule in new[] { spin, yoga })
                         dl.InsertMembershipSchedule(new MembershipSchedule { ScheduleId = schedule, Membership = membership });
@@ -261,9 +249,9 @@ namespace MIS.Tests
                 DataLayer dl = new DataLayer(db.ConnectionString);
                 Member member = NewMember(dl, 8001, "Kai", "Moss");
                 string insertSale = "INSERT INTO PurchaseHeader (Member_ID, PurchaseDate, PurchaseTime, Gross, Net, Paid, PrimaryPayment) VALUES (:member, :date, :time, 20, 20, 0, :payment)";
-                int morning = Execute(db, insertSale, "member", member.MemId, "date", day, "time", day.AddHours(10), "payment", "CASH");
-                int evening = Execute(db, insertSale, "member", member.MemId, "date", day, "time", day.AddHours(20), "payment", "CASH");
-                int tab = Execute(db, insertSale, "member", member.MemId, "date", day, "time", day.AddHours(11), "payment", "CREDIT TAB");
+                int morning = db.Execute(insertSale, "member", member.MemId, "date", day, "time", day.AddHours(10), "payment", "CASH");
+                int evening = db.Execute(insertSale, "member", member.MemId, "date", day, "time", day.AddHours(20), "payment", "CASH");
+                int tab = db.Execute(insertSale, "member", member.MemId, "date", day, "time", day.AddHours(11), "payment", "CREDIT TAB");
                 foreach (int id in new[] { morning, evening, tab })
                     dl.InsertPurchaseDetail(new PurchaseDetail { PurchaseId = id, Description = "Towel", Price = 20, Quantity = 1, PurchaseDate = day });
 

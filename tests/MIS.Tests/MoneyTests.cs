@@ -248,8 +248,8 @@ namespace MIS.Tests
 
         private static MembershipRate NewRate(TestDatabase db, MISLib.DataLayer dl, string membership, string description, double amount, bool taxable)
         {
-            int header = Execute(db, "INSERT INTO MembershipsHeader (MembershipType, Membership_Description) VALUES ('MONTHLY', :name)", "name", membership);
-            Execute(db, "INSERT INTO MembershipsDetail (Membershiips_Parent_ID, Description, Rate, Span, Quantity, Taxable) VALUES (:parent, :desc, :rate, 'MONTHLY', 1, :taxable)",
+            int header = db.Execute("INSERT INTO MembershipsHeader (MembershipType, Membership_Description) VALUES ('MONTHLY', :name)", "name", membership);
+            db.Execute("INSERT INTO MembershipsDetail (Membershiips_Parent_ID, Description, Rate, Span, Quantity, Taxable) VALUES (:parent, :desc, :rate, 'MONTHLY', 1, :taxable)",
                     "parent", header, "desc", description, "rate", amount, "taxable", taxable);
             return dl.GetMembershipRates().Single(r => r.Description == description);
         }
@@ -259,18 +259,6 @@ namespace MIS.Tests
             MemberCreditCardAccount card = new MemberCreditCardAccount(member.MemId) { PaymentToken = "TOKEN-" + member.MemberNumber, FirstName = member.FirstName, LastName = member.LastName };
             dl.InsertMemberCreditCardType(card);
             dl.InsertMemberBilling(new MemberBilling { MemberId = member.MemId, BillType = 1, CreditCardAccount = card, Rate = rate });
-        }
-
-        private static int Execute(TestDatabase db, string sql, params object[] nameValues)
-        {
-            using (AdsConnection conn = db.Open())
-            using (AdsCommand cmd = new AdsCommand(sql, conn))
-            {
-                for (int i = 0; i < nameValues.Length; i += 2)
-                    cmd.Parameters.Add(new AdsParameter((string)nameValues[i], nameValues[i + 1]));
-                cmd.ExecuteNonQuery();
-                return cmd.LastAutoinc;
-            }
         }
 
         private static T Field<T>(object owner, string name) where T : class

@@ -64,6 +64,19 @@ namespace MIS.Tests
             return conn;
         }
 
+        /// <summary>Runs SQL with its values given as name, value pairs; returns the new autoinc key.</summary>
+        public int Execute(string sql, params object[] nameValues)
+        {
+            using (AdsConnection conn = Open())
+            using (AdsCommand cmd = new AdsCommand(sql, conn))
+            {
+                for (int i = 0; i < nameValues.Length; i += 2)
+                    cmd.Parameters.Add(new AdsParameter((string)nameValues[i], nameValues[i + 1]));
+                cmd.ExecuteNonQuery();
+                return cmd.LastAutoinc;
+            }
+        }
+
         /// <summary>A file of the source tree, found by walking up from the test assembly's folder.</summary>
         public static string SourcePath(params string[] parts)
         {
