@@ -73,6 +73,8 @@ namespace ItemLists
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "FrmProcessIndicator";
             this.Activated += new System.EventHandler(this.FrmProcessIndicator_Activated);
+            // Shown as well: without a window manager (Xvfb) the form is never activated.
+            this.Shown += new System.EventHandler(this.FrmProcessIndicator_Activated);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FrmProcessIndicator_FormClosed);
             ((System.ComponentModel.ISupportInitialize)(this.marqueeProgressBarControl1.Properties)).EndInit();
             this.ResumeLayout(false);
@@ -94,10 +96,11 @@ namespace ItemLists
 
 		private void PromotionsFill()
 		{
-			Applicator.FillPromotions();
-			// The window closes only after FillPromotions returns; if it throws, Close is not
-			// reached.
-			Close();
+			// The fill changes the grid's rows and Close the window, which belong to the window's
+			// thread: both run there. The window closes only after FillPromotions returns; if it
+			// throws, Close is not reached.
+			Invoke(new MethodInvoker(Applicator.FillPromotions));
+			Invoke(new MethodInvoker(Close));
 		}
 
 		private void FrmProcessIndicator_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e) {

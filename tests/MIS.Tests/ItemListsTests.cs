@@ -187,10 +187,7 @@ namespace MIS.Tests
                 {
                     form.Show();
                     // The link has no PerformClick; its handler fetches through FrmProcessIndicator.
-                    // The link's handler shows FrmProcessIndicator, which fetches once it is activated;
-                    // Xvfb has no window manager to activate it, so the timer does what one would.
-                    using (WhenShown<ItemLists.FrmProcessIndicator>(f => typeof(Form).GetMethod("OnActivated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { EventArgs.Empty })))
-                        Call(form, "lblFetchPromotions_LinkClicked", new LinkLabelLinkClickedEventArgs(null));
+                    Call(form, "lblFetchPromotions_LinkClicked", new LinkLabelLinkClickedEventArgs(null));
 
                     GridView view = Field<GridView>(form, "ViewPromotionEligible");
                     Assert.Equal(1, view.RowCount);
