@@ -230,10 +230,6 @@ namespace MIS.Tests
             {
                 int member = AddMember(mis, "4004", "ACTIVE");
                 string zip = mis.Folder + ".zip";
-                // Mono's file dialogs keep their last folder in ~/.mono/mwf_config; these leave the
-                // virtual Desktop folder there, where a later test's save dialog hangs.
-                string config = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".mono", "mwf_config");
-                byte[] kept = File.Exists(config) ? File.ReadAllBytes(config) : null;
                 mis.LogIn();
                 try
                 {
@@ -249,10 +245,6 @@ namespace MIS.Tests
                 finally
                 {
                     File.Delete(zip);
-                    if (kept == null)
-                        File.Delete(config);
-                    else
-                        File.WriteAllBytes(config, kept);
                 }
             });
         }
