@@ -36,15 +36,15 @@ namespace MIS.Tests
                     using (FrmAdsConnect form = new FrmAdsConnect(main, "", true))
                     {
                         form.Show();
-                        DevExpress.XtraEditors.ButtonEdit path = ItemListsTests.Field<DevExpress.XtraEditors.ButtonEdit>(form, "TxtDictionaryPath");
-                        DevExpress.XtraEditors.ComboBoxEdit type = ItemListsTests.Field<DevExpress.XtraEditors.ComboBoxEdit>(form, "CmbServerType");
+                        DevExpress.XtraEditors.ButtonEdit path = MisFixture.Field<DevExpress.XtraEditors.ButtonEdit>(form, "TxtDictionaryPath");
+                        DevExpress.XtraEditors.ComboBoxEdit type = MisFixture.Field<DevExpress.XtraEditors.ComboBoxEdit>(form, "CmbServerType");
                         // What the registry held, and LOCAL where it names no server type.
                         Assert.Equal("/nowhere/MIS.add", path.Text);
                         Assert.Equal("LOCAL", type.Text);
 
                         path.Text = db.FilePath;
                         type.SelectedIndex = 0;
-                        ItemListsTests.Field<DevExpress.XtraEditors.SimpleButton>(form, "CmdUse").PerformClick();
+                        MisFixture.Field<DevExpress.XtraEditors.SimpleButton>(form, "CmdUse").PerformClick();
                         Assert.True(form.IsDisposed || !form.Visible);
                     }
                     Assert.Equal(ConnectionState.Open, main.State);

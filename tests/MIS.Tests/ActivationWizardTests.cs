@@ -132,7 +132,7 @@ namespace MIS.Tests
                 GenerateId(form);
                 Call(form, "btnSupport_Click");
 
-                RichTextBox report = Field<RichTextBox>(form, "rtbCompInf");
+                RichTextBox report = MisFixture.Field<RichTextBox>(form, "rtbCompInf");
                 Pump(() => report.Text.Contains("ActivationWizard Log File:"));
 
                 Assert.Contains("General info:", report.Text);
@@ -196,9 +196,9 @@ namespace MIS.Tests
 
         static string GenerateId(MainForm form)
         {
-            Field<TextBox>(form, "tbSerialNo").Text = Serial;
+            MisFixture.Field<TextBox>(form, "tbSerialNo").Text = Serial;
             Call(form, "btnGenerate_Click");
-            return Field<RichTextBox>(form, "rtbID").Text;
+            return MisFixture.Field<RichTextBox>(form, "rtbID").Text;
         }
 
         static ApplicationSettingsBase Settings()
@@ -263,11 +263,6 @@ namespace MIS.Tests
             int port = ((IPEndPoint)l.LocalEndpoint).Port;
             l.Stop();
             return port;
-        }
-
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
         }
 
         static void Call(object o, string handler)

@@ -29,9 +29,9 @@ namespace MIS.Tests
                 using (FrmLogin form = new FrmLogin(new DataSet(), conn))
                 {
                     form.Show();
-                    Field<DevExpress.XtraEditors.ComboBoxEdit>(form, "TxtUserName").Text = "Admin";
-                    Field<DevExpress.XtraEditors.TextEdit>(form, "TxtPassword").Text = "ADMIN";
-                    Field<Button>(form, "CmdOK").PerformClick();
+                    MisFixture.Field<DevExpress.XtraEditors.ComboBoxEdit>(form, "TxtUserName").Text = "Admin";
+                    MisFixture.Field<DevExpress.XtraEditors.TextEdit>(form, "TxtPassword").Text = "ADMIN";
+                    MisFixture.Field<Button>(form, "CmdOK").PerformClick();
                     Assert.Equal(DialogResult.OK, form.DialogResult);
                     Assert.Equal("admin", form.SRUserInfo["UserName"].ToString().Trim());
                     Assert.True(Convert.ToBoolean(form.SRUserInfo["M_Employees"]));
@@ -40,11 +40,11 @@ namespace MIS.Tests
                 using (FrmLogin form = new FrmLogin(new DataSet(), conn))
                 {
                     form.Show();
-                    Field<DevExpress.XtraEditors.ComboBoxEdit>(form, "TxtUserName").Text = "admin";
-                    Field<DevExpress.XtraEditors.TextEdit>(form, "TxtPassword").Text = "wrong";
+                    MisFixture.Field<DevExpress.XtraEditors.ComboBoxEdit>(form, "TxtUserName").Text = "admin";
+                    MisFixture.Field<DevExpress.XtraEditors.TextEdit>(form, "TxtPassword").Text = "wrong";
                     bool refused = false;
-                    WhenShown(f => f != form && f.Modal, f => { refused = true; f.Close(); });
-                    Field<Button>(form, "CmdOK").PerformClick();
+                    MisFixture.WhenShown(f => f != form && f.Modal, f => { refused = true; f.Close(); });
+                    MisFixture.Field<Button>(form, "CmdOK").PerformClick();
                     Assert.True(refused);
                     Assert.NotEqual(DialogResult.OK, form.DialogResult);
                     Assert.Null(form.SRUserInfo);
@@ -60,14 +60,14 @@ namespace MIS.Tests
             using (FrmEmployees list = new FrmEmployees(main))
             {
                 list.Show();
-                WhenShown(f => f is FrmNewEmployee, f =>
+                MisFixture.WhenShown(f => f is FrmNewEmployee, f =>
                 {
-                    Field<DevExpress.XtraEditors.TextEdit>(f, "TxtFirstName").Text = "Tom";
-                    Field<DevExpress.XtraEditors.TextEdit>(f, "TxtLastName").Text = "Hart";
-                    WhenShown(p => p is FrmEmployeeProfile, p => p.Close());
-                    Field<Button>(f, "CmdOK").PerformClick();
+                    MisFixture.Field<DevExpress.XtraEditors.TextEdit>(f, "TxtFirstName").Text = "Tom";
+                    MisFixture.Field<DevExpress.XtraEditors.TextEdit>(f, "TxtLastName").Text = "Hart";
+                    MisFixture.WhenShown(p => p is FrmEmployeeProfile, p => p.Close());
+                    MisFixture.Field<Button>(f, "CmdOK").PerformClick();
                 });
-                Field<Button>(list, "CmdAdd").PerformClick();
+                MisFixture.Field<Button>(list, "CmdAdd").PerformClick();
 
                 DataRow employee = main.DSMain.Tables["Employees"].Rows[0];
                 Assert.Equal("Hart", employee["LastName"].ToString().Trim());
@@ -94,7 +94,7 @@ namespace MIS.Tests
                 {
                     Assert.Equal(memId, form.Member.MemId);
                     form.Show();
-                    Field<Button>(form, "btnSignIn").PerformClick();
+                    MisFixture.Field<Button>(form, "btnSignIn").PerformClick();
                     Assert.Equal(DialogResult.OK, form.DialogResult);
                 }
                 Assert.Equal("Yoga", ScalarText(conn, "Select Class From SignIns Where Mem_ID = " + memId + " And SignInDate = CURDATE()"));
@@ -112,7 +112,7 @@ namespace MIS.Tests
                 main.ResetData(false);
 
                 // The walk-in ID scanned at the front desk starts its time clock.
-                Field<TextBox>(main, "TxtScan").Text = "W7";
+                MisFixture.Field<TextBox>(main, "TxtScan").Text = "W7";
                 main.GetType().GetMethod("TxtScan_KeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { null, new KeyPressEventArgs('\r') });
                 List<MISLib.Objects.WalkInTimeClock> signedIn = dl.GetOpenWalkInTimeClocks();
                 Assert.Equal("W7", Assert.Single(signedIn).WalkInId.Trim());
@@ -120,8 +120,8 @@ namespace MIS.Tests
                 using (frmSignInWalkIns form = new frmSignInWalkIns(signedIn, db.ConnectionString))
                 {
                     form.Show();
-                    WhenShown(f => f != form && f.Modal, f => f.DialogResult = DialogResult.OK);
-                    Field<Button>(form, "btnSignOut").PerformClick();
+                    MisFixture.WhenShown(f => f != form && f.Modal, f => f.DialogResult = DialogResult.OK);
+                    MisFixture.Field<Button>(form, "btnSignOut").PerformClick();
                 }
                 Assert.Empty(dl.GetOpenWalkInTimeClocks());
                 Assert.Equal(1, Count(main.MainConnection, "WalkInTimeClock Where WalkInId = 'W7' And EndTime Is Not Null"));
@@ -139,18 +139,18 @@ namespace MIS.Tests
                 using (frmAccessControlSettings form = new frmAccessControlSettings(db.ConnectionString))
                 {
                     form.Show();
-                    Field<DevExpress.XtraEditors.TextEdit>(form, "TxtDoorName").Text = "Front";
-                    Field<DevExpress.XtraEditors.SpinEdit>(form, "TxtDoorPort").Value = 2;
-                    Field<CheckedListBox>(form, "LstDoorMemberships").SetItemChecked(0, true);
-                    Field<Button>(form, "CmdDoorSave").PerformClick();
+                    MisFixture.Field<DevExpress.XtraEditors.TextEdit>(form, "TxtDoorName").Text = "Front";
+                    MisFixture.Field<DevExpress.XtraEditors.SpinEdit>(form, "TxtDoorPort").Value = 2;
+                    MisFixture.Field<CheckedListBox>(form, "LstDoorMemberships").SetItemChecked(0, true);
+                    MisFixture.Field<Button>(form, "CmdDoorSave").PerformClick();
 
-                    Field<DevExpress.XtraTab.XtraTabControl>(form, "TabSettings").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(form, "PageGroups");
-                    Field<DevExpress.XtraEditors.TextEdit>(form, "TxtGroupName").Text = "Weekdays";
-                    Field<CheckBox>(form, "ChkDay2").Checked = true;
-                    Field<CheckBox>(form, "ChkAllDay2").Checked = false;
-                    Field<DevExpress.XtraEditors.TimeEdit>(form, "TimeStart2").EditValue = DateTime.Today.AddHours(6);
-                    Field<DevExpress.XtraEditors.TimeEdit>(form, "TimeEnd2").EditValue = DateTime.Today.AddHours(22);
-                    Field<Button>(form, "CmdGroupSave").PerformClick();
+                    MisFixture.Field<DevExpress.XtraTab.XtraTabControl>(form, "TabSettings").SelectedTabPage = MisFixture.Field<DevExpress.XtraTab.XtraTabPage>(form, "PageGroups");
+                    MisFixture.Field<DevExpress.XtraEditors.TextEdit>(form, "TxtGroupName").Text = "Weekdays";
+                    MisFixture.Field<CheckBox>(form, "ChkDay2").Checked = true;
+                    MisFixture.Field<CheckBox>(form, "ChkAllDay2").Checked = false;
+                    MisFixture.Field<DevExpress.XtraEditors.TimeEdit>(form, "TimeStart2").EditValue = DateTime.Today.AddHours(6);
+                    MisFixture.Field<DevExpress.XtraEditors.TimeEdit>(form, "TimeEnd2").EditValue = DateTime.Today.AddHours(22);
+                    MisFixture.Field<Button>(form, "CmdGroupSave").PerformClick();
                 }
 
                 Assert.Equal(1, Count(conn, "Doors Where Name = 'Front' And Port = 2"));
@@ -261,40 +261,6 @@ namespace MIS.Tests
         {
             using (AdsCommand cmd = new AdsCommand(sql, conn))
                 return Convert.ToString(cmd.ExecuteScalar()).Trim();
-        }
-
-        private static T Field<T>(object owner, string name) where T : class
-        {
-            for (Type type = owner.GetType(); ; type = type.BaseType)
-            {
-                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (field != null)
-                    return (T)field.GetValue(owner);
-            }
-        }
-
-        /// <summary>
-        /// Runs the answer on the first shown form that matches, from a timer of this thread, which
-        /// ticks inside the modal loop of the dialog; gives up after ten seconds.
-        /// </summary>
-        private static void WhenShown(Func<Form, bool> match, Action<Form> answer)
-        {
-            Timer timer = new Timer { Interval = 50 };
-            DateTime until = DateTime.Now.AddSeconds(10);
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms)
-                {
-                    if (f.Visible && match(f))
-                    {
-                        timer.Stop();
-                        answer(f);
-                        return;
-                    }
-                }
-                if (DateTime.Now > until) timer.Stop();
-            };
-            timer.Start();
         }
     }
 }

@@ -40,7 +40,7 @@ namespace MIS.Tests
                     Thread send = new Thread(form.EmailSend);
                     send.SetApartmentState(ApartmentState.STA);
                     send.Start();
-                    DevExpress.XtraEditors.SimpleButton abort = ItemListsTests.Field<DevExpress.XtraEditors.SimpleButton>(form, "CmdAbort");
+                    DevExpress.XtraEditors.SimpleButton abort = MisFixture.Field<DevExpress.XtraEditors.SimpleButton>(form, "CmdAbort");
                     DateTime until = DateTime.Now.AddSeconds(30);
                     while (abort.Text != "&Close" && DateTime.Now < until)
                     {
@@ -50,7 +50,7 @@ namespace MIS.Tests
                     send.Join();
                     Application.DoEvents();
 
-                    string log = ItemListsTests.Field<DevExpress.XtraEditors.MemoEdit>(form, "TxtSend").Text;
+                    string log = MisFixture.Field<DevExpress.XtraEditors.MemoEdit>(form, "TxtSend").Text;
                     Assert.StartsWith("FINISHED...\r\n\r\nSUCCESS: Sent email to 'ann@club.test'", log);
                     Assert.DoesNotContain("ERROR", log);
                 }
@@ -152,8 +152,8 @@ namespace MIS.Tests
             {
                 form.Show();
                 Assert.Equal(2, form.ViewMain.RowCount);
-                ItemListsTests.Field<DevExpress.XtraEditors.RadioGroup>(form, "GSearchBy").SelectedIndex = 1;
-                ItemListsTests.Field<DevExpress.XtraEditors.TextEdit>(form, "TxtSearch").Text = "O'B";
+                MisFixture.Field<DevExpress.XtraEditors.RadioGroup>(form, "GSearchBy").SelectedIndex = 1;
+                MisFixture.Field<DevExpress.XtraEditors.TextEdit>(form, "TxtSearch").Text = "O'B";
                 Assert.Equal(1, form.ViewMain.RowCount);
                 Assert.Equal(3, form.ViewMain.GetDataRow(form.ViewMain.FocusedRowHandle)["MEM_ID"]);
             }

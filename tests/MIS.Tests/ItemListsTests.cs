@@ -27,7 +27,7 @@ namespace MIS.Tests
                 using (FrmCategories form = new FrmCategories(main.DS, categories, main.Conn, rates))
                 {
                     form.Show();
-                    GridView view = Field<GridView>(form, "ViewCategories");
+                    GridView view = MisFixture.Field<GridView>(form, "ViewCategories");
 
                     // A row without a type is refused; with one it is saved when the form closes.
                     view.AddNewRow();
@@ -45,7 +45,7 @@ namespace MIS.Tests
                 using (FrmCategories form = new FrmCategories(main.DS, categories, main.Conn, rates))
                 {
                     form.Show();
-                    GridView view = Field<GridView>(form, "ViewCategories");
+                    GridView view = MisFixture.Field<GridView>(form, "ViewCategories");
                     view.SetFocusedRowCellValue("Membership_Description", "PLATINUM");
                     view.UpdateCurrentRow();
                     form.Close();
@@ -56,7 +56,7 @@ namespace MIS.Tests
                 using (FrmCategories form = new FrmCategories(main.DS, categories, main.Conn, rates))
                 {
                     form.Show();
-                    GridControl grid = Field<GridControl>(form, "GCategories");
+                    GridControl grid = MisFixture.Field<GridControl>(form, "GCategories");
                     using (main.AnswerMessageBoxes("Yes"))
                         grid.EmbeddedNavigator.PerformClick(grid.EmbeddedNavigator.Buttons.Remove);
                     form.Close();
@@ -83,7 +83,7 @@ namespace MIS.Tests
                 using (FrmMembershipRates form = new FrmMembershipRates(main.DS, rates, new Global.FunctionsMessages(), main.Conn))
                 {
                     form.Show();
-                    GridView view = Field<GridView>(form, "ViewMembershipRates");
+                    GridView view = MisFixture.Field<GridView>(form, "ViewMembershipRates");
                     view.AddNewRow();
                     view.SetFocusedRowCellValue("Membershiips_Parent_ID", gold);
                     view.SetFocusedRowCellValue("Description", "GOLD YEAR");
@@ -113,13 +113,13 @@ namespace MIS.Tests
                 using (FrmUsers form = new FrmUsers(main.DS, users, main.Conn))
                 {
                     form.Show();
-                    GridView view = Field<GridView>(form, "ViewUsers");
+                    GridView view = MisFixture.Field<GridView>(form, "ViewUsers");
                     view.AddNewRow();
                     view.SetFocusedRowCellValue("UserName", "desk");
                     view.SetFocusedRowCellValue("Password", "pw");
                     view.UpdateCurrentRow();
-                    Field<DevExpress.XtraEditors.CheckEdit>(form, "ChkPayroll").Checked = true;
-                    Field<DevExpress.XtraEditors.CheckEdit>(form, "ChkInventory").Checked = true;
+                    MisFixture.Field<DevExpress.XtraEditors.CheckEdit>(form, "ChkPayroll").Checked = true;
+                    MisFixture.Field<DevExpress.XtraEditors.CheckEdit>(form, "ChkInventory").Checked = true;
                     form.Close();
                 }
 
@@ -146,7 +146,7 @@ namespace MIS.Tests
                 using (FrmPromotions form = new FrmPromotions(main.DS, main.Conn))
                 {
                     form.Show();
-                    GridView view = Field<GridView>(form, "ViewPromotions");
+                    GridView view = MisFixture.Field<GridView>(form, "ViewPromotions");
                     view.AddNewRow();
                     view.SetFocusedRowCellValue("Description", "BUY 5 GET 1");
                     view.SetFocusedRowCellValue("PromotionType", "PURCHASE");
@@ -189,11 +189,11 @@ namespace MIS.Tests
                     // The link has no PerformClick; its handler fetches through FrmProcessIndicator.
                     Call(form, "lblFetchPromotions_LinkClicked", new LinkLabelLinkClickedEventArgs(null));
 
-                    GridView view = Field<GridView>(form, "ViewPromotionEligible");
+                    GridView view = MisFixture.Field<GridView>(form, "ViewPromotionEligible");
                     Assert.Equal(1, view.RowCount);
                     Assert.Equal("100 - Lee, Ann", view.GetRowCellValue(0, "Member"));
                     view.SetRowCellValue(0, "Apply", true);
-                    Field<DevExpress.XtraEditors.SimpleButton>(form, "CmdApplyPromotions").PerformClick();
+                    MisFixture.Field<DevExpress.XtraEditors.SimpleButton>(form, "CmdApplyPromotions").PerformClick();
                     Assert.Equal(0, view.RowCount);
                     form.Close();
                 }
@@ -216,7 +216,7 @@ namespace MIS.Tests
                 using (FrmInventory form = new FrmInventory(main.DS, inventory))
                 {
                     form.Show();
-                    GridView view = Field<GridView>(form, "ViewInventory");
+                    GridView view = MisFixture.Field<GridView>(form, "ViewInventory");
                     view.AddNewRow();
                     view.SetFocusedRowCellValue("Description", "WATER");
                     view.SetFocusedRowCellValue("Category", "DRINKS");
@@ -260,22 +260,17 @@ namespace MIS.Tests
                 using (FrmRosterSelect form = new FrmRosterSelect(5, "GOLD", main.Conn, true))
                 {
                     form.Show();
-                    GridView view = Field<GridView>(form, "ViewClassSelect");
+                    GridView view = MisFixture.Field<GridView>(form, "ViewClassSelect");
                     Assert.Equal(1, view.RowCount);
                     Assert.Equal("YOGA", view.GetRowCellValue(0, "Subject"));
                     Assert.Equal(6, Convert.ToInt32(view.GetRowCellValue(0, "slots")));
 
-                    DataGridView rows = Field<GridControl>(form, "GClassSelect").Controls.OfType<DataGridView>().First();
+                    DataGridView rows = MisFixture.Field<GridControl>(form, "GClassSelect").Controls.OfType<DataGridView>().First();
                     typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(rows, new object[] { EventArgs.Empty });
                     Assert.Equal(DialogResult.OK, form.DialogResult);
                     Assert.Equal("YOGA", form.DR["Subject"]);
                 }
             }
-        }
-
-        internal static T Field<T>(object owner, string name) where T : class
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)?.GetValue(owner);
         }
 
         /// <summary>While the returned timer runs, each form of type T that is shown is handed once to act.</summary>

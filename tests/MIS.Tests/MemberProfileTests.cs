@@ -34,7 +34,7 @@ namespace MIS.Tests
             memberId = Convert.ToInt32(Scalar("SELECT MAX(MEM_ID) FROM Members"));
             foreach (var da in new[] { main.DACompany, main.DAOptions, main.DAMembers, main.DAMembershipsHeader, main.DAMembershipsDetail, main.DAEmployees, main.DAInterests })
                 da.Fill(main.DSMain);
-            Field<Advantage.Data.Provider.AdsDataAdapter>(main, "DATags").Fill(main.DSMain);
+            MisFixture.Field<Advantage.Data.Provider.AdsDataAdapter>(main, "DATags").Fill(main.DSMain);
             main.DSLocal.ReadXml(TestDatabase.SourcePath("006_MIS", "src", "States.xml"));
             main.bAdmin = true;
             main.sFullNameLoggedIn = "TESTER";
@@ -59,17 +59,6 @@ namespace MIS.Tests
             using (var conn = db.Open())
             using (var cmd = new Advantage.Data.Provider.AdsCommand(sql, conn))
                 return cmd.ExecuteScalar();
-        }
-
-        static T Field<T>(object form, string name)
-        {
-            for (Type t = form.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-                if (f != null)
-                    return (T)f.GetValue(f.IsStatic ? null : form);
-            }
-            throw new MissingFieldException(form.GetType().Name, name);
         }
 
         static void Click(LinkLabel link)
@@ -116,10 +105,10 @@ namespace MIS.Tests
         {
             var profile = Open();
             Assert.Equal("1 OLD RD", profile.TxtAddress.Text);
-            Assert.False(Field<DevExpress.XtraEditors.SimpleButton>(profile, "CmdSave").Enabled);
+            Assert.False(MisFixture.Field<DevExpress.XtraEditors.SimpleButton>(profile, "CmdSave").Enabled);
 
             profile.TxtAddress.EditValue = "22 NEW STREET";
-            var save = Field<DevExpress.XtraEditors.SimpleButton>(profile, "CmdSave");
+            var save = MisFixture.Field<DevExpress.XtraEditors.SimpleButton>(profile, "CmdSave");
             Assert.True(save.Enabled);
             save.PerformClick();
 
@@ -138,9 +127,9 @@ namespace MIS.Tests
             string message = null;
 
             profile.TxtMemberID.EditValue = "200";
-            WithDialogs(Field<DevExpress.XtraEditors.SimpleButton>(profile, "CmdSave").PerformClick, dialog =>
+            WithDialogs(MisFixture.Field<DevExpress.XtraEditors.SimpleButton>(profile, "CmdSave").PerformClick, dialog =>
             {
-                message = string.Join(" ", dialog.Controls.Cast<Control>().Select(c => c.Text)) + Field<string>(dialog, "msgbox_text");
+                message = string.Join(" ", dialog.Controls.Cast<Control>().Select(c => c.Text)) + MisFixture.Field<string>(dialog, "msgbox_text");
                 dialog.DialogResult = DialogResult.OK;
                 return true;
             });
@@ -161,7 +150,7 @@ namespace MIS.Tests
             Execute("INSERT INTO Memberships (Mem_ID, CategoryDesc, Expires, Credits, Guest, SignInRate, Description, IsLocker) VALUES (" + memberId + ", 'GOLD', '2030-01-01 00:00:00', 0, false, 0, 'GOLD MONTHLY', false)");
             Execute("INSERT INTO MembershipsHistory (MEM_ID, CategoryDesc, Expires, DateSet) VALUES (" + memberId + ", 'GOLD', '2030-01-01 00:00:00', '2029-01-01 00:00:00')");
             var profile = Open();
-            var menu = Field<MenuItem>(profile, "M_ChangeExpirationDate");
+            var menu = MisFixture.Field<MenuItem>(profile, "M_ChangeExpirationDate");
 
             WithDialogs(menu.PerformClick, dialog =>
             {
@@ -182,20 +171,20 @@ namespace MIS.Tests
         {
             var profile = Open();
 
-            WithDialogs(() => Click(Field<LinkLabel>(profile, "CmdFamilyPlan")), dialog =>
+            WithDialogs(() => Click(MisFixture.Field<LinkLabel>(profile, "CmdFamilyPlan")), dialog =>
             {
                 if (!(dialog is FrmNewMember))
                     return false;
-                Field<DevExpress.XtraEditors.TextEdit>(dialog, "TxtFirstName").EditValue = "JANE";
-                Field<DevExpress.XtraEditors.TextEdit>(dialog, "TxtLastName").EditValue = "DOE";
-                Field<DevExpress.XtraEditors.SimpleButton>(dialog, "CmdOK").PerformClick();
+                MisFixture.Field<DevExpress.XtraEditors.TextEdit>(dialog, "TxtFirstName").EditValue = "JANE";
+                MisFixture.Field<DevExpress.XtraEditors.TextEdit>(dialog, "TxtLastName").EditValue = "DOE";
+                MisFixture.Field<DevExpress.XtraEditors.SimpleButton>(dialog, "CmdOK").PerformClick();
                 return true;
             });
 
             Assert.Equal(memberId, Convert.ToInt32(Scalar("SELECT FAMILY_ID FROM Members WHERE FirstName = 'JANE'")));
             Assert.Equal(1, profile.DSMembers.Tables["FamilyMembers"].Rows.Count);
             Assert.Equal(1, main.DSMain.Tables["Members"].Select("FirstName = 'JANE'").Length);
-            Assert.Contains(Field<Panel>(profile, "PanelFamily").Controls.OfType<Label>(), l => l.Text == "JANE DOE");
+            Assert.Contains(MisFixture.Field<Panel>(profile, "PanelFamily").Controls.OfType<Label>(), l => l.Text == "JANE DOE");
             profile.Close();
         }
 
@@ -205,19 +194,19 @@ namespace MIS.Tests
             var profile = Open();
             bool newClicked = false, added = false;
 
-            WithDialogs(() => Click(Field<LinkLabel>(profile, "lnkNewCreditCard")), dialog =>
+            WithDialogs(() => Click(MisFixture.Field<LinkLabel>(profile, "lnkNewCreditCard")), dialog =>
             {
                 if (dialog is frmCreditCardTypeInsert)
                 {
-                    Field<DevExpress.XtraEditors.TextEdit>(dialog, "txtPaymentToken").EditValue = "PM-4711";
-                    Field<DevExpress.XtraEditors.SimpleButton>(dialog, "btnOK").PerformClick();
+                    MisFixture.Field<DevExpress.XtraEditors.TextEdit>(dialog, "txtPaymentToken").EditValue = "PM-4711";
+                    MisFixture.Field<DevExpress.XtraEditors.SimpleButton>(dialog, "btnOK").PerformClick();
                     added = true;
                     return true;
                 }
                 if (dialog is frmCreditCardTypes && !newClicked)
                 {
                     newClicked = true;
-                    Later(dialog, Field<DevExpress.XtraEditors.SimpleButton>(dialog, "btnNew").PerformClick);
+                    Later(dialog, MisFixture.Field<DevExpress.XtraEditors.SimpleButton>(dialog, "btnNew").PerformClick);
                 }
                 else if (dialog is frmCreditCardTypes && added && !Application.OpenForms.OfType<frmCreditCardTypeInsert>().Any())
                 {
@@ -231,7 +220,7 @@ namespace MIS.Tests
             Assert.Single(cards);
             Assert.Equal("PM-4711", cards[0].PaymentToken);
             Assert.Equal("JOHN", cards[0].FirstName);
-            var choices = (System.Collections.IList)Field<DevExpress.XtraEditors.LookUpEdit>(profile, "cmbCreditCard").Properties.DataSource;
+            var choices = (System.Collections.IList)MisFixture.Field<DevExpress.XtraEditors.LookUpEdit>(profile, "cmbCreditCard").Properties.DataSource;
             Assert.Equal(1, choices.Count);
             profile.Close();
         }

@@ -220,7 +220,7 @@ namespace MIS.Tests
                         {
                             answer(dialog);
                             // A form the answer left open (e.g. its input refused) is cancelled.
-                            if (!dialog.IsDisposed && dialog.Visible && dialog.DialogResult == DialogResult.None && !dialog.GetType().Name.Contains("FileDialog"))
+                            if (!dialog.IsDisposed && dialog.Visible && dialog.DialogResult == DialogResult.None)
                                 dialog.DialogResult = DialogResult.Cancel;
                         }));
                 }
@@ -263,11 +263,35 @@ namespace MIS.Tests
         {
             for (Type t = o.GetType(); t != null; t = t.BaseType)
             {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public);
                 if (f != null)
-                    return (T)f.GetValue(o);
+                    return (T)f.GetValue(f.IsStatic ? null : o);
             }
             throw new MissingFieldException(o.GetType().Name, name);
+        }
+
+        /// <summary>
+        /// Runs the answer on the first shown form that matches, from a timer of this thread, which
+        /// ticks inside the modal loop of the dialog; gives up after ten seconds.
+        /// </summary>
+        public static void WhenShown(Func<Form, bool> match, Action<Form> answer)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            DateTime until = DateTime.Now.AddSeconds(10);
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f.Visible && match(f))
+                    {
+                        timer.Stop();
+                        answer(f);
+                        return;
+                    }
+                }
+                if (DateTime.Now > until) timer.Stop();
+            };
+            timer.Start();
         }
 
         /// <summary>Pumps the message loop until done or 30 seconds.</summary>

@@ -151,12 +151,12 @@ namespace MIS.Tests
                 using (frmBillingSummary f = new frmBillingSummary(dl.GetMemberBillingSummaries(), conn))
                 {
                     f.Show();
-                    var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gvBillingSummary");
+                    var view = MisFixture.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gvBillingSummary");
                     Assert.Equal(new object[] { 2, 79.9, 200.5, "Bea Ito" }, new object[]
                     {
                         view.RowCount,
-                        Convert.ToDouble(view.CalcSummary(Field<DevExpress.XtraGrid.Columns.GridColumn>(f, "gcRate").SummaryItem)),
-                        Convert.ToDouble(view.CalcSummary(Field<DevExpress.XtraGrid.Columns.GridColumn>(f, "gcBalance").SummaryItem)),
+                        Convert.ToDouble(view.CalcSummary(MisFixture.Field<DevExpress.XtraGrid.Columns.GridColumn>(f, "gcRate").SummaryItem)),
+                        Convert.ToDouble(view.CalcSummary(MisFixture.Field<DevExpress.XtraGrid.Columns.GridColumn>(f, "gcBalance").SummaryItem)),
                         view.GetRowCellValue(0, "MemberName")
                     });
                 }
@@ -261,11 +261,6 @@ namespace MIS.Tests
             dl.InsertMemberBilling(new MemberBilling { MemberId = member.MemId, BillType = 1, CreditCardAccount = card, Rate = rate });
         }
 
-        private static T Field<T>(object owner, string name) where T : class
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-        }
-
         [Fact]
         public void ABillingBatchIsMadeFromTheMembersDue()
         {
@@ -289,21 +284,21 @@ namespace MIS.Tests
                 {
                     if (f is FrmBilling)
                     {
-                        Field<DevExpress.XtraEditors.SimpleButton>(f, "btnNew").PerformClick();
+                        MisFixture.Field<DevExpress.XtraEditors.SimpleButton>(f, "btnNew").PerformClick();
                         // The new batch is opened with a double click on its row.
                         typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                            .Invoke(Field<DevExpress.XtraGrid.GridControl>(f, "grBillingBatches").DataGridView, new object[] { EventArgs.Empty });
+                            .Invoke(MisFixture.Field<DevExpress.XtraGrid.GridControl>(f, "grBillingBatches").DataGridView, new object[] { EventArgs.Empty });
                         f.Close();
                     }
                     else if (f is frmNewBillingBatch)
                     {
-                        Field<DevExpress.XtraEditors.DateEdit>(f, "dteEndDate").DateTime = DateTime.Today.AddDays(7);
-                        Field<DevExpress.XtraEditors.SimpleButton>(f, "btnRefresh").PerformClick();
-                        Field<DevExpress.XtraEditors.SimpleButton>(f, "btnCreateBatch").PerformClick();
+                        MisFixture.Field<DevExpress.XtraEditors.DateEdit>(f, "dteEndDate").DateTime = DateTime.Today.AddDays(7);
+                        MisFixture.Field<DevExpress.XtraEditors.SimpleButton>(f, "btnRefresh").PerformClick();
+                        MisFixture.Field<DevExpress.XtraEditors.SimpleButton>(f, "btnCreateBatch").PerformClick();
                     }
                     else if (f is frmBillingDetail)
                     {
-                        var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gvBillingDetails");
+                        var view = MisFixture.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gvBillingDetails");
                         detail = new object[] { view.RowCount, view.GetRowCellValue(0, "MemberName") };
                         f.Close();
                     }
@@ -347,16 +342,16 @@ namespace MIS.Tests
                 {
                     if (f is FrmOptions)
                     {
-                        TabPage page = Field<TabPage>(f, "tabACHDirect");
+                        TabPage page = MisFixture.Field<TabPage>(f, "tabACHDirect");
                         ((TabControl)page.Parent).SelectedTab = page;
-                        Field<Control>(f, "txtFTPAddress").Text = "127.0.0.1";
-                        Field<Control>(f, "txtUserName").Text = "achdirect";
-                        Field<Control>(f, "txtPassword").Text = "achdirect-pw";
-                        Field<DevExpress.XtraEditors.SimpleButton>(f, "CmdOK").PerformClick();
+                        MisFixture.Field<Control>(f, "txtFTPAddress").Text = "127.0.0.1";
+                        MisFixture.Field<Control>(f, "txtUserName").Text = "achdirect";
+                        MisFixture.Field<Control>(f, "txtPassword").Text = "achdirect-pw";
+                        MisFixture.Field<DevExpress.XtraEditors.SimpleButton>(f, "CmdOK").PerformClick();
                     }
                     else if (f is frmSettlements)
                     {
-                        shown = Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gvSettlements").RowCount;
+                        shown = MisFixture.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gvSettlements").RowCount;
                         f.Close();
                     }
                 }))

@@ -37,12 +37,12 @@ namespace MIS.Tests
                 {
                     form.Show();
                     // The slot's dialog: the class name typed, then OK.
-                    WhenShown(f => f is Global.FrmTimeSchedule, f =>
+                    MisFixture.WhenShown(f => f is Global.FrmTimeSchedule, f =>
                     {
-                        Field<Control>(f, "txtClass").Text = "Spinning";
+                        MisFixture.Field<Control>(f, "txtClass").Text = "Spinning";
                         f.DialogResult = DialogResult.OK;
                     });
-                    Field<SchedulerControl>(form, "ScheduleCategories").ShowEditAppointmentForm(new Appointment(start, start.AddHours(1)));
+                    MisFixture.Field<SchedulerControl>(form, "ScheduleCategories").ShowEditAppointmentForm(new Appointment(start, start.AddHours(1)));
                 }
 
                 using (AdsCommand cmd = new AdsCommand("Select Subject, StartTime, EndTime, CategoryID, \"Desc\" From CategorySchedule", conn))
@@ -79,7 +79,7 @@ namespace MIS.Tests
                 // trainer and memberships.
                 DateTime moved = new DateTime(1978, 2, 13, 10, 0, 0);
                 using (FrmCategorySchedule form = new FrmCategorySchedule(conn, ds, null, daCategorySchedule))
-                    Field<SchedulerStorage>(form, "ScheduleStorage").Appointments[0].Start = moved;
+                    MisFixture.Field<SchedulerStorage>(form, "ScheduleStorage").Appointments[0].Start = moved;
 
                 Assert.Equal(moved, Convert.ToDateTime(ScalarObject(conn, "Select StartTime From CategorySchedule Where CategoryScheduleID = " + scheduleId)));
                 string desc = Convert.ToString(ScalarObject(conn, "Select \"Desc\" From CategorySchedule Where CategoryScheduleID = " + scheduleId));
@@ -111,16 +111,16 @@ namespace MIS.Tests
                 using (FrmMemberSchedule form = new FrmMemberSchedule(ds, "GOLD", memId, conn, "Ann Lee", membershipId))
                 {
                     form.Show();
-                    SchedulerControl scheduler = Field<SchedulerControl>(form, "ScheduleCategories");
-                    SchedulerStorage storage = Field<SchedulerStorage>(form, "ScheduleStorage");
+                    SchedulerControl scheduler = MisFixture.Field<SchedulerControl>(form, "ScheduleCategories");
+                    SchedulerStorage storage = MisFixture.Field<SchedulerStorage>(form, "ScheduleStorage");
 
                     // The class picked in the class list.
-                    WhenShown(f => f is ItemLists.FrmRosterSelect, f =>
+                    MisFixture.WhenShown(f => f is ItemLists.FrmRosterSelect, f =>
                     {
                         ((ItemLists.FrmRosterSelect)f).DR = classes.Rows[0];
                         f.DialogResult = DialogResult.OK;
                     });
-                    Field<Button>(form, "CmdAddNew").PerformClick();
+                    MisFixture.Field<Button>(form, "CmdAddNew").PerformClick();
 
                     Assert.True(form.bRefreshCatSchedules);
                     Assert.Equal(1, Scalar(conn, "Select Count(*) From Roster Where Membership_ID = " + membershipId + " And ScheduleID = " + scheduleId));
@@ -130,8 +130,8 @@ namespace MIS.Tests
 
                     // The class selected in the schedule, removed, and the question answered Yes.
                     scheduler.SelectedAppointments.Add(storage.Appointments[0]);
-                    WhenShown(f => f.GetType().FullName.Contains("MessageBox"), f => f.DialogResult = DialogResult.Yes);
-                    Field<Button>(form, "CmdRemoveClass").PerformClick();
+                    MisFixture.WhenShown(f => f.GetType().FullName.Contains("MessageBox"), f => f.DialogResult = DialogResult.Yes);
+                    MisFixture.Field<Button>(form, "CmdRemoveClass").PerformClick();
 
                     Assert.Equal(0, Scalar(conn, "Select Count(*) From Roster"));
                     Assert.Equal(0, Scalar(conn, "Select RosterCurrent From CategorySchedule Where CategoryScheduleID = " + scheduleId));
@@ -158,13 +158,13 @@ namespace MIS.Tests
                 {
                     form.Show();
                     // The session's editor: member and trainer chosen, then OK.
-                    WhenShown(f => f is FrmCustomEdit, f =>
+                    MisFixture.WhenShown(f => f is FrmCustomEdit, f =>
                     {
-                        Field<DevExpress.XtraEditors.LookUpEdit>(f, "cmbMember").EditValue = memId;
-                        Field<DevExpress.XtraEditors.LookUpEdit>(f, "cmbTrainer").EditValue = trainerId;
-                        Field<Button>(f, "btnOK").PerformClick();
+                        MisFixture.Field<DevExpress.XtraEditors.LookUpEdit>(f, "cmbMember").EditValue = memId;
+                        MisFixture.Field<DevExpress.XtraEditors.LookUpEdit>(f, "cmbTrainer").EditValue = trainerId;
+                        MisFixture.Field<Button>(f, "btnOK").PerformClick();
                     });
-                    Field<SchedulerControl>(form, "Training").ShowEditAppointmentForm(new Appointment(start, start.AddHours(1)));
+                    MisFixture.Field<SchedulerControl>(form, "Training").ShowEditAppointmentForm(new Appointment(start, start.AddHours(1)));
                 }
 
                 Assert.Equal(1, Scalar(conn, "Select Count(*) From EmployeeSchedule Where Emp_Id = " + trainerId + " And Mem_Id = " + memId));
@@ -172,7 +172,7 @@ namespace MIS.Tests
                 // The member's own schedule shows the session under its trainer.
                 using (FrmEmployeeSchedule form = new FrmEmployeeSchedule(conn, ds, memId, -1))
                 {
-                    SchedulerStorage storage = Field<SchedulerStorage>(form, "schedulerStorage1");
+                    SchedulerStorage storage = MisFixture.Field<SchedulerStorage>(form, "schedulerStorage1");
                     AppointmentBaseCollection shown = storage.GetAppointments(new TimeInterval(DateTime.Today, DateTime.Today.AddDays(1)));
                     Assert.Single(shown);
                     Assert.Equal("(12) Ann Lee", shown[0].Subject);
@@ -212,13 +212,13 @@ namespace MIS.Tests
                 using (FrmEmployeeSchedule form = new FrmEmployeeSchedule(conn, ds, -1, -1))
                 {
                     form.Show();
-                    SchedulerStorage storage = Field<SchedulerStorage>(form, "schedulerStorage1");
-                    WhenShown(f => f is FrmCustomEdit, f =>
+                    SchedulerStorage storage = MisFixture.Field<SchedulerStorage>(form, "schedulerStorage1");
+                    MisFixture.WhenShown(f => f is FrmCustomEdit, f =>
                     {
-                        Field<DevExpress.XtraEditors.LookUpEdit>(f, "cmbMember").EditValue = secondMember;
-                        Field<Button>(f, "btnOK").PerformClick();
+                        MisFixture.Field<DevExpress.XtraEditors.LookUpEdit>(f, "cmbMember").EditValue = secondMember;
+                        MisFixture.Field<Button>(f, "btnOK").PerformClick();
                     });
-                    Field<SchedulerControl>(form, "Training").ShowEditAppointmentForm(storage.Appointments[0]);
+                    MisFixture.Field<SchedulerControl>(form, "Training").ShowEditAppointmentForm(storage.Appointments[0]);
                     Assert.Equal("(14) Bob Stone", storage.Appointments[0].Subject);
                 }
 
@@ -257,35 +257,6 @@ namespace MIS.Tests
         private static int LastId(AdsConnection conn)
         {
             return Scalar(conn, "Select LASTAUTOINC(CONNECTION) From System.Iota");
-        }
-
-        private static T Field<T>(object owner, string name) where T : class
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-        }
-
-        /// <summary>
-        /// Runs the answer on the first shown form that matches, from a timer of this thread, which
-        /// ticks inside the modal loop of the dialog; gives up after ten seconds.
-        /// </summary>
-        private static void WhenShown(Func<Form, bool> match, Action<Form> answer)
-        {
-            Timer timer = new Timer { Interval = 50 };
-            DateTime until = DateTime.Now.AddSeconds(10);
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms)
-                {
-                    if (f.Visible && match(f))
-                    {
-                        timer.Stop();
-                        answer(f);
-                        return;
-                    }
-                }
-                if (DateTime.Now > until) timer.Stop();
-            };
-            timer.Start();
         }
     }
 }
