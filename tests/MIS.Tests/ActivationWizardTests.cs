@@ -55,7 +55,7 @@ namespace MIS.Tests
                     using (AnswerDialogs(dialog => dialog.DialogResult = DialogResult.OK))
                     {
                         Call(form, "btnActivateOnline_Click");
-                        Pump(() => Log(dir).Contains("Activation"));
+                        MisFixture.Pump(() => Log(dir).Contains("Activation"));
                     }
 
                     Assert.Contains("Activation error. This computer can't be activated online", Log(dir));
@@ -92,7 +92,7 @@ namespace MIS.Tests
                     }))
                     {
                         Call(form, "btnActivateOnline_Click");
-                        Pump(() => Log(dir).Contains("Activation failed."));
+                        MisFixture.Pump(() => Log(dir).Contains("Activation failed."));
                     }
                     Assert.Contains("Activation failed.", Log(dir));
                 });
@@ -133,7 +133,7 @@ namespace MIS.Tests
                 Call(form, "btnSupport_Click");
 
                 RichTextBox report = MisFixture.Field<RichTextBox>(form, "rtbCompInf");
-                Pump(() => report.Text.Contains("ActivationWizard Log File:"));
+                MisFixture.Pump(() => report.Text.Contains("ActivationWizard Log File:"));
 
                 Assert.Contains("General info:", report.Text);
                 Assert.Contains("Selected license model: ", report.Text);
@@ -243,17 +243,6 @@ namespace MIS.Tests
             var controls = dialog.Controls.Cast<Control>();
             controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
             controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
-        }
-
-        static void Pump(Func<bool> done)
-        {
-            DateTime until = DateTime.Now.AddSeconds(30);
-            while (!done() && DateTime.Now < until)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            Application.DoEvents();
         }
 
         static int FreePort()
