@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Advantage.Data.Provider;
@@ -11,7 +12,8 @@ namespace MIS.Tests
 {
     /// <summary>
     /// The schedule forms of 013_Schedule on a new database: a class slot of the category
-    /// schedule, a member's class roster, and a trainer's session with a member. The dialogs the
+    /// schedule, a member's class roster, a trainer's session with a member, and the training
+    /// schedule's print preview. The dialogs the
     /// forms open are answered the way a user would, from a timer while they are shown.
     /// </summary>
     public class ScheduleTests
@@ -224,6 +226,26 @@ namespace MIS.Tests
 
                 Assert.Equal(1, Scalar(conn, "Select Count(*) From EmployeeSchedule"));
                 Assert.Equal(secondMember, Scalar(conn, "Select Mem_Id From EmployeeSchedule"));
+            }
+        }
+
+        [Fact]
+        public void TrainingSchedulePreviewShowsItsPage()
+        {
+            using (TestDatabase db = new TestDatabase())
+            using (AdsConnection conn = db.Open())
+            {
+                Execute(conn, "INSERT INTO Employees (Emp_ID, FirstName, LastName, Title, Status) VALUES ('7', 'Tom', 'Hart', 'TRAINER', 'ACTIVE')");
+                DataSet ds = new DataSet();
+                ds.Tables.Add(CompanyTable());
+                using (FrmEmployeeSchedule form = new FrmEmployeeSchedule(conn, ds, -1, -1))
+                {
+                    form.Show();
+                    MisFixture.Field<DevExpress.XtraEditors.SimpleButton>(form, "btnPreview").PerformClick();
+                    Form preview = Application.OpenForms.Cast<Form>().Single(f => f.Text == "Print Preview");
+                    Assert.Contains("1 page", preview.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Select(i => i.Text));
+                    preview.Close();
+                }
             }
         }
 

@@ -50,13 +50,16 @@ namespace DevExpress.XtraPrinting
             PrintingSystem.SetPages(CreatePages());
         }
 
+        /// <summary>Shows the link's document, made first when it has none (a link outside its printing system's Links).</summary>
         public void ShowPreview()
         {
+            if (PrintingSystem.Pages.Count == 0) CreateDocument();
             PrintingSystem.ShowPreview(false, null);
         }
 
         public void ShowPreviewDialog()
         {
+            if (PrintingSystem.Pages.Count == 0) CreateDocument();
             PrintingSystem.ShowPreview(true, null);
         }
 
