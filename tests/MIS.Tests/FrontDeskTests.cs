@@ -14,7 +14,7 @@ namespace MIS.Tests
 {
     /// <summary>
     /// The front desk of 006_MIS on a new database: staff log-in, an employee added and clocked
-    /// in by ID, a member signed into a class, a walk-in signed in and out, a door and an access
+    /// in by ID, a clock-in edited in the time clock, a member signed into a class, a walk-in signed in and out, a door and an access
     /// group saved, and a member ID sent to the network sign-in server. Dialogs are answered
     /// from a timer while they are shown, as a user would.
     /// </summary>
@@ -77,6 +77,38 @@ namespace MIS.Tests
                 Pump(() => Count(main.MainConnection, "EmployeeTimes Where TimeOUT Is Null") == 1);
                 Assert.Equal(Convert.ToInt32(employee["EmployeesID"]), Scalar(main.MainConnection, "Select EmployeeID From EmployeeTimes"));
             }
+        }
+
+        [Fact]
+        public void AClockInEditedInTheTimeClockShowsItsTypedTime()
+        {
+            MisFixture.Run(mis =>
+            {
+                mis.Execute("INSERT INTO EmployeeTimes (EmployeeID, TimeIN, TimeOUT, PayRate) VALUES (1, :p0, :p1, 10)", new DateTime(2026, 3, 2, 8, 0, 0), new DateTime(2026, 3, 2, 12, 0, 0));
+                mis.LogIn();
+                DateTime timeIn = new DateTime(2026, 3, 2, 7, 30, 0);
+                DataRow shown = null;
+                using (mis.AnswerDialogs(f =>
+                {
+                    if (f is FrmEditClockIn edit)
+                    {
+                        GlobalTests.Type(timeIn.ToString("g"), edit.DteTimeIn);
+                        MisFixture.Field<DevExpress.XtraEditors.SimpleButton>(edit, "CmdOK").PerformClick();
+                    }
+                    else if (f is FrmClockedIn)
+                    {
+                        // The clock-in is opened with a double click on its row.
+                        f.GetType().GetMethod("GTimes_DoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { f, EventArgs.Empty });
+                        shown = MisFixture.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "ViewTimes").GetDataRow(0);
+                        f.Close();
+                    }
+                }))
+                    mis.Call("M_TimeClock_Click");
+
+                Assert.Equal(timeIn, shown["TimeIN"]);
+                Assert.Equal(4.5, Convert.ToDouble(shown["TotalHours"]));
+                Assert.Equal(timeIn, Convert.ToDateTime(mis.Scalar("SELECT TimeIN FROM EmployeeTimes")));
+            });
         }
 
         [Fact]

@@ -89,7 +89,13 @@ namespace MIS.Tests
                     view.SetFocusedRowCellValue("Description", "GOLD YEAR");
                     view.SetFocusedRowCellValue("Rate", 300m);
                     view.SetFocusedRowCellValue("Span", "YEARLY");
-                    view.SetFocusedRowCellValue("Quantity", 1);
+                    // The quantity is typed into its cell's spin editor, then the cell is left.
+                    view.FocusedColumn = view.Columns["Quantity"];
+                    view.ShowEditor();
+                    TextBox typed = view.ActiveEditor.Controls.OfType<TextBox>().Single();
+                    typed.SelectAll();
+                    GlobalTests.Type("2", typed);
+                    view.CloseEditor();
                     form.Close();
                 }
 
@@ -98,6 +104,7 @@ namespace MIS.Tests
                 Assert.Equal(gold, Convert.ToInt32(saved.Rows[0]["Membershiips_Parent_ID"]));
                 Assert.Equal("GOLD YEAR", saved.Rows[0]["Description"]);
                 Assert.Equal(300m, Convert.ToDecimal(saved.Rows[0]["Rate"]));
+                Assert.Equal(2, Convert.ToInt32(saved.Rows[0]["Quantity"]));
                 // A new rate is taxable as the Options say, not pro-rated.
                 Assert.Equal(true, saved.Rows[0]["Taxable"]);
                 Assert.Equal(false, saved.Rows[0]["ProRate"]);

@@ -292,7 +292,7 @@ namespace MIS.Tests
                     }
                     else if (f is frmNewBillingBatch)
                     {
-                        MisFixture.Field<DevExpress.XtraEditors.DateEdit>(f, "dteEndDate").DateTime = DateTime.Today.AddDays(7);
+                        GlobalTests.Type(DateTime.Today.AddDays(7).ToShortDateString(), MisFixture.Field<DevExpress.XtraEditors.DateEdit>(f, "dteEndDate"));
                         MisFixture.Field<DevExpress.XtraEditors.SimpleButton>(f, "btnRefresh").PerformClick();
                         MisFixture.Field<DevExpress.XtraEditors.SimpleButton>(f, "btnCreateBatch").PerformClick();
                     }

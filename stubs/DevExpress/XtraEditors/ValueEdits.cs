@@ -15,6 +15,7 @@ namespace DevExpress.XtraEditors
         readonly RepositoryItemDateEdit properties;
         object editValue;
         bool syncing;
+        string typed;
 
         public DateEdit() : this(null) { }
 
@@ -22,7 +23,6 @@ namespace DevExpress.XtraEditors
         {
             properties = shared ?? CreateProperties();
             properties.Changed += PropertiesChanged;
-            Format = DateTimePickerFormat.Short;
             ShowEmpty();
         }
 
@@ -65,9 +65,11 @@ namespace DevExpress.XtraEditors
             set => EditValue = value;
         }
 
+        /// <summary>The date as shown (or the text being typed); Mono's picker has no text without its window, so
+        /// after its form has closed the date is formatted here.</summary>
         public override string Text
         {
-            get => TextEdit.IsNull(editValue) ? "" : base.Text;
+            get => TextEdit.IsNull(editValue) ? "" : IsHandleCreated ? base.Text : Value.ToString(CustomFormat);
             set => base.Text = value;
         }
 
@@ -79,6 +81,7 @@ namespace DevExpress.XtraEditors
 
         void Show()
         {
+            typed = null;
             syncing = true;
             try
             {
@@ -109,24 +112,25 @@ namespace DevExpress.XtraEditors
             ShowFormat(f, DateTimePickerFormat.Short);
         }
 
-        /// <summary>Shows a .NET date format: a standard one ("d", "g", "t") by its culture pattern, a custom one as written.</summary>
+        /// <summary>Shows a .NET date format: a standard one ("d", "g", "t") by its culture pattern, a custom one as written.
+        /// The picker's format stays Custom: a new Format makes Mono's picker a new window, which loses the focus.</summary>
         protected void ShowFormat(string f, DateTimePickerFormat fallback)
         {
             var dtf = System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat;
             switch (f)
             {
-                case "d": Format = DateTimePickerFormat.Short; return;
-                case "D": Format = DateTimePickerFormat.Long; return;
+                case "d": f = dtf.ShortDatePattern; break;
+                case "D": f = dtf.LongDatePattern; break;
                 case "t": f = dtf.ShortTimePattern; break;
-                case "T": Format = DateTimePickerFormat.Time; return;
+                case "T": f = dtf.LongTimePattern; break;
                 case "g": f = dtf.ShortDatePattern + " " + dtf.ShortTimePattern; break;
                 case "G": f = dtf.ShortDatePattern + " " + dtf.LongTimePattern; break;
                 case "f": f = dtf.LongDatePattern + " " + dtf.ShortTimePattern; break;
                 case "F": f = dtf.FullDateTimePattern; break;
             }
             bool custom = f != null && f.Length > 1 && f.IndexOfAny(new[] { 'd', 'M', 'y', 'h', 'H', 'm', 's' }) >= 0;
-            if (custom) { Format = DateTimePickerFormat.Custom; CustomFormat = f; }
-            else Format = fallback;
+            CustomFormat = custom ? f : fallback == DateTimePickerFormat.Time ? dtf.LongTimePattern : dtf.ShortDatePattern;
+            Invalidate();
         }
 
         protected override void OnValueChanged(EventArgs eventargs)
@@ -136,7 +140,7 @@ namespace DevExpress.XtraEditors
             {
                 DateTime v = Value;
                 if (TextEdit.IsNull(editValue)) ApplyFormat();
-                if (editValue is DateTime old && Format != DateTimePickerFormat.Time) v = v.Date + old.TimeOfDay;
+                if (editValue is DateTime old && CustomFormat.IndexOfAny(new[] { 'h', 'H', 'm', 's' }) < 0) v = v.Date + old.TimeOfDay;
                 Change(v);
             }
             base.OnValueChanged(eventargs);
@@ -144,8 +148,27 @@ namespace DevExpress.XtraEditors
 
         protected override void OnKeyDown(KeyEventArgs e)
         {
-            if ((e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back) && properties.NullAllowed && !properties.ReadOnly) { Change(null); e.Handled = true; }
+            if ((e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back && typed == null) && properties.NullAllowed && !properties.ReadOnly) { Change(null); e.Handled = true; }
             base.OnKeyDown(e);
+        }
+
+        /// <summary>Typed characters make a text shown in place of the date, as in a text editor; EditValue follows
+        /// it whenever it reads as a date, and the editor shows its value again when it is left.</summary>
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            bool erase = e.KeyChar == '\b' && typed != null;
+            if (properties.ReadOnly || !erase && (char.IsControl(e.KeyChar) || e.KeyChar == '\'')) { base.OnKeyPress(e); return; }
+            typed = erase ? typed.Substring(0, Math.Max(0, typed.Length - 1)) : typed + e.KeyChar;
+            CustomFormat = typed.Length > 0 ? "'" + typed + "'" : " ";
+            Invalidate();
+            if (DateTime.TryParse(typed, out DateTime d)) EditValueChange.Apply(this, properties, ref editValue, d, false, Show);
+            e.Handled = true;
+        }
+
+        protected override void OnLeave(EventArgs e)
+        {
+            if (typed != null) Show();
+            base.OnLeave(e);
         }
 
         protected virtual void OnPropertiesChanged()
@@ -260,6 +283,13 @@ namespace DevExpress.XtraEditors
             if (!syncing && properties.ReadOnly) { Show(); return; }
             if (!syncing) Change(base.Value);
             base.OnValueChanged(e);
+        }
+
+        /// <summary>A typed number is the value at once (the up-down control takes it only when it is left).</summary>
+        protected override void OnTextChanged(EventArgs e)
+        {
+            if (!syncing && UserEdit && decimal.TryParse(Text, out decimal n)) EditValueChange.Apply(this, properties, ref editValue, n, false, Show);
+            base.OnTextChanged(e);
         }
 
         protected virtual void OnPropertiesChanged()
