@@ -118,6 +118,18 @@ namespace MIS.Tests
         }
 
         [Fact]
+        public void StatusSetFromTheStatusMenuIsShownAndSaved()
+        {
+            var profile = Open();
+            // Set once, then changed: each choice is shown in the status box.
+            MisFixture.Field<MenuItem>(profile, "M_Inactive").PerformClick();
+            MisFixture.Field<MenuItem>(profile, "M_Frozen").PerformClick();
+            Assert.Equal("FROZEN", MisFixture.Field<DevExpress.XtraEditors.TextEdit>(profile, "TxtStatus").Text);
+            MisFixture.Field<DevExpress.XtraEditors.SimpleButton>(profile, "CmdSave").PerformClick();
+            Assert.Equal("FROZEN", Scalar("SELECT Status FROM Members WHERE MEM_ID = " + memberId));
+        }
+
+        [Fact]
         public void MemberNumberOfAnotherMemberRefused()
         {
             Execute("INSERT INTO Members (MEM_ID_USER, LastName, FirstName, Status) VALUES (200, 'ROE', 'RICHARD', 'ACTIVE')");

@@ -73,6 +73,7 @@ namespace DevExpress.XtraEditors
         public PictureEdit()
         {
             SizeMode = PictureBoxSizeMode.Zoom;
+            EditorBindings.Follow(this);
             properties.Changed += (s, e) =>
             {
                 switch (properties.SizeMode)
@@ -112,7 +113,8 @@ namespace DevExpress.XtraEditors
             if (value is Image img) return img;
             if (value is byte[] bytes && bytes.Length > 0)
             {
-                try { return Image.FromStream(new MemoryStream(bytes)); } catch (ArgumentException) { return null; }
+                // Shown as a copy in 32-bit colour: Mono leaves a JPEG or GIF that it decoded undrawn on the screen.
+                try { using (Image decoded = Image.FromStream(new MemoryStream(bytes))) return new Bitmap(decoded); } catch (ArgumentException) { return null; }
             }
             return null;
         }

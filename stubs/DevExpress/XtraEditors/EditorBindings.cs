@@ -1,7 +1,8 @@
 // Part of the DevExpress.XtraEditors stand-in (DevExpress WinForms): how a changed EditValue
 // reaches the data source it is bound to. The editors post the new value to their bindings at
 // once (Mono's CurrencyManager.EndCurrentEdit does not pull values from the controls), and only
-// when it differs from the source, so that showing a row never marks it modified.
+// when it differs from the source, so that showing a row never marks it modified; a value that the
+// program sets in the current row is shown in its editors.
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -42,20 +43,41 @@ namespace DevExpress.XtraEditors
         {
             foreach (Binding b in editor.DataBindings)
             {
-                if (!string.Equals(b.PropertyName, propertyName, StringComparison.OrdinalIgnoreCase) || !b.IsBinding) continue;
-                BindingManagerBase bm = b.BindingManagerBase;
-                if (bm == null || bm.Count == 0 || bm.Position < 0) continue;
-                object current = bm.Current;
-                PropertyDescriptor field = bm.GetItemProperties().Find(b.BindingMemberInfo.BindingField, true);
-                PropertyDescriptor prop = TypeDescriptor.GetProperties(editor).Find(b.PropertyName, true);
-                if (field == null || prop == null) continue;
-                object stored = field.GetValue(current);
-                object shown = prop.GetValue(editor);
-                if (SameValue(stored, shown)) continue;
+                if (!string.Equals(b.PropertyName, propertyName, StringComparison.OrdinalIgnoreCase) || !Differs(b, editor)) continue;
                 // A value the field cannot hold (text typed into a number) stays in the editor, as it would until validation.
                 try { b.WriteValue(); }
                 catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is ArgumentException || ex is OverflowException) { }
             }
+        }
+
+        /// <summary>Shows the row's value in the editor when the program changes it in the current row (Mono's
+        /// CurrencyManager pushes such a change to its bindings only while it is editing).</summary>
+        public static void Follow(Control editor)
+        {
+            ListChangedEventHandler changed = (s, e) =>
+            {
+                var cm = (CurrencyManager)s;
+                if (e.ListChangedType != ListChangedType.ItemChanged || e.NewIndex != cm.Position || editor.IsDisposed) return;
+                foreach (Binding b in editor.DataBindings)
+                    if (b.BindingManagerBase == cm && Differs(b, editor)) b.ReadValue();
+            };
+            EventHandler hook = (s, e) =>
+            {
+                foreach (Binding b in editor.DataBindings)
+                    if (b.BindingManagerBase is CurrencyManager cm) { cm.ListChanged -= changed; cm.ListChanged += changed; }
+            };
+            editor.BindingContextChanged += hook;
+            editor.DataBindings.CollectionChanged += (s, e) => hook(s, e);
+        }
+
+        /// <summary>True when the binding is on a row and the editor's value differs from the row's.</summary>
+        static bool Differs(Binding b, Control editor)
+        {
+            BindingManagerBase bm = b.BindingManagerBase;
+            if (!b.IsBinding || bm == null || bm.Count == 0 || bm.Position < 0) return false;
+            PropertyDescriptor field = bm.GetItemProperties().Find(b.BindingMemberInfo.BindingField, true);
+            PropertyDescriptor prop = TypeDescriptor.GetProperties(editor).Find(b.PropertyName, true);
+            return field != null && prop != null && !SameValue(field.GetValue(bm.Current), prop.GetValue(editor));
         }
 
         static bool SameValue(object stored, object shown)

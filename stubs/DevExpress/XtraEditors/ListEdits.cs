@@ -29,6 +29,7 @@ namespace DevExpress.XtraEditors
         {
             properties = shared ?? CreateProperties();
             properties.Changed += PropertiesChanged;
+            EditorBindings.Follow(this);
             DropDownStyle = ComboBoxStyle.DropDown;
             if (shared != null) OnPropertiesChanged();
         }
@@ -147,6 +148,7 @@ namespace DevExpress.XtraEditors
         {
             properties = shared ?? new RepositoryItemLookUpEdit();
             properties.Changed += PropertiesChanged;
+            EditorBindings.Follow(this);
             DropDownStyle = ComboBoxStyle.DropDownList;
             if (shared != null) Rebuild();
         }
@@ -326,6 +328,7 @@ namespace DevExpress.XtraEditors
         {
             properties = new RepositoryItemRadioGroup();
             properties.Changed += (s, e) => Rebuild();
+            EditorBindings.Follow(this);
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]

@@ -25,6 +25,7 @@ namespace DevExpress.XtraEditors
         {
             properties = shared ?? CreateProperties();
             properties.Changed += PropertiesChanged;
+            EditorBindings.Follow(this);
             if (shared != null) OnPropertiesChanged();
         }
 

@@ -23,6 +23,7 @@ namespace DevExpress.XtraEditors
         {
             properties = shared ?? CreateProperties();
             properties.Changed += PropertiesChanged;
+            EditorBindings.Follow(this);
             ShowEmpty();
         }
 
@@ -213,6 +214,7 @@ namespace DevExpress.XtraEditors
         {
             properties = shared ?? new RepositoryItemSpinEdit();
             properties.Changed += PropertiesChanged;
+            EditorBindings.Follow(this);
             Minimum = decimal.MinValue;
             Maximum = decimal.MaxValue;
             DecimalPlaces = 2;
@@ -321,6 +323,7 @@ namespace DevExpress.XtraEditors
         {
             properties = new RepositoryItemCheckEdit();
             properties.Changed += (s, e) => { if (properties.Caption != "") base.Text = properties.Caption; AutoCheck = !properties.ReadOnly; };
+            EditorBindings.Follow(this);
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
