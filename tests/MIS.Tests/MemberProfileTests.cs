@@ -162,7 +162,16 @@ namespace MIS.Tests
 
             Assert.Equal(new DateTime(2031, 5, 6), Convert.ToDateTime(Scalar("SELECT Expires FROM Memberships WHERE Mem_ID = " + memberId)));
             Assert.Equal(new DateTime(2031, 5, 6), Convert.ToDateTime(Scalar("SELECT Expires FROM MembershipsHistory WHERE MEM_ID = " + memberId)));
-            Assert.Contains("GOLD", Scalar("SELECT Description FROM MemberLog WHERE MEM_ID = " + memberId).ToString());
+            // View > Member Log shows the line that the change logged.
+            string logged = null;
+            WithDialogs(MisFixture.Field<MenuItem>(profile, "M_MemberLog").PerformClick, dialog =>
+            {
+                var log = (DevExpress.XtraGrid.Views.Grid.GridView)dialog.Controls.OfType<DevExpress.XtraGrid.GridControl>().Single().MainView;
+                logged = log.GetRowCellDisplayText(0, log.Columns["Description"]);
+                dialog.Close();
+                return true;
+            });
+            Assert.Contains("GOLD", logged);
             profile.Close();
         }
 

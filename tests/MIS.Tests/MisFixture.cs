@@ -218,10 +218,16 @@ namespace MIS.Tests
                     else
                         dialog.BeginInvoke(new Action(() =>
                         {
-                            answer(dialog);
-                            // A form the answer left open (e.g. its input refused) is cancelled.
-                            if (!dialog.IsDisposed && dialog.Visible && dialog.DialogResult == DialogResult.None)
-                                dialog.DialogResult = DialogResult.Cancel;
+                            try
+                            {
+                                answer(dialog);
+                            }
+                            finally
+                            {
+                                // A form the answer left open (e.g. its input refused, or the answer failed) is cancelled.
+                                if (!dialog.IsDisposed && dialog.Visible && dialog.DialogResult == DialogResult.None)
+                                    dialog.DialogResult = DialogResult.Cancel;
+                            }
                         }));
                 }
             };

@@ -92,24 +92,37 @@ namespace MIS.Tests
             MisFixture.Run(mis =>
             {
                 int member = Invoice(mis);
-                double balanceShown = OnInvoice(mis, "CmdRefund", dialog =>
-                {
-                    if (dialog is Global.FrmPasswordInput)
-                    {
-                        ((Global.FrmPasswordInput)dialog).TxtPassword.Text = "admin";
-                        dialog.DialogResult = DialogResult.OK;
-                    }
-                    else if (dialog is FrmInvoiceRefund)
-                    {
-                        MisFixture.Field<ListView>(dialog, "LstShoppingCart").Items.Cast<ListViewItem>().Single(i => i.Text.Trim() == "Towel").Checked = true;
-                        Click(dialog, "CmdCheckOut");
-                    }
-                });
+                double balanceShown = OnRefund(mis, refund =>
+                    MisFixture.Field<ListView>(refund, "LstShoppingCart").Items.Cast<ListViewItem>().Single(i => i.Text.Trim() == "Towel").Checked = true);
 
                 Assert.Equal(20.0, balanceShown);
                 Owed(mis, member, 40, 20);
                 Assert.Equal(-2, Convert.ToInt32(mis.Scalar("SELECT Quantity FROM PurchaseDetail WHERE Description = 'Refund Towel'")));
                 Assert.True(Convert.ToBoolean(mis.Scalar("SELECT Refunded FROM PurchaseDetail WHERE Description = 'Towel'")));
+            });
+        }
+
+        [Fact]
+        public void AVoidOfACardPaymentIsSentToTheGatewayWhoseDeclineIsKept()
+        {
+            MisFixture.Run(mis =>
+            {
+                Invoice(mis);
+                mis.Execute("INSERT INTO Payments (PurchaseID, PaymentType, Amount, PaymentDate, UserInfo, Status, TransactionID, ApprovalCode) VALUES (:p0, 'CREDIT', 10, :p1, 'admin', '', 'TX-1', 'AP-1')",
+                            mis.Scalar("SELECT MAX(Purchase_ID) FROM PurchaseHeader"), DateTime.Now.AddHours(-1));
+                OnRefund(mis, refund =>
+                {
+                    // A click on the Action cell of the card payment (the older, second row), then VOID picked in its editor.
+                    var grid = MisFixture.Field<DevExpress.XtraGrid.GridControl>(refund, "GridPayments");
+                    grid.DataGridView.CurrentCell = grid.DataGridView.Rows[1].Cells[0];
+                    var payments = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
+                    payments.ShowEditor();
+                    if (payments.ActiveEditor is DevExpress.XtraEditors.ComboBoxEdit action)
+                        action.EditValue = "VOID";
+                    payments.CloseEditor();
+                });
+
+                Assert.StartsWith("DECLINED: no payment gateway", mis.Scalar("SELECT Status FROM Payments WHERE PaymentType = 'CREDIT'").ToString());
             });
         }
 
@@ -211,6 +224,24 @@ namespace MIS.Tests
                 mis.Call("M_Invoices_Click");
             Assert.Equal("", mis.Said);
             return Convert.ToDouble(balance);
+        }
+
+        /// <summary>View > Invoices > Refund (the password asked given), the refund form set by refund and checked out.</summary>
+        private static double OnRefund(MisFixture mis, Action<Form> refund)
+        {
+            return OnInvoice(mis, "CmdRefund", dialog =>
+            {
+                if (dialog is Global.FrmPasswordInput)
+                {
+                    ((Global.FrmPasswordInput)dialog).TxtPassword.Text = "admin";
+                    dialog.DialogResult = DialogResult.OK;
+                }
+                else if (dialog is FrmInvoiceRefund)
+                {
+                    refund(dialog);
+                    Click(dialog, "CmdCheckOut");
+                }
+            });
         }
 
         /// <summary>The invoice's net and paid, and the member's balance, which is what the invoice still asks.</summary>

@@ -52,8 +52,12 @@ namespace MIS.Tests
             }
         }
 
-        static string[] PrintedLines(Form form, string link)
+        /// <summary>Shows a screen, clicks its print button and returns what its link printed, a line a row.</summary>
+        static string[] Printed(Form form, string button, string link)
         {
+            form.Show();
+            Application.DoEvents();
+            PrintAndClosePreview(form, button);
             DevExpress.XtraPrinting.LinkBase l = (DevExpress.XtraPrinting.LinkBase)form.GetType()
                 .GetField(link, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
             MemoryStream ms = new MemoryStream();
@@ -73,16 +77,35 @@ namespace MIS.Tests
 
                 using (MLists.FrmGPR form = new MLists.FrmGPR(conn))
                 {
-                    form.Show();
-                    Application.DoEvents();
-                    PrintAndClosePreview(form, "CmdPrint");
-                    string[] lines = PrintedLines(form, "LinkGuestPasses");
+                    string[] lines = Printed(form, "CmdPrint", "LinkGuestPasses");
 
                     Assert.Contains("GUEST PASSES", lines);
                     Assert.Contains(lines, l => l.StartsWith("Member ID,Member,Date Issued,Date Used,First Name,Last Name,"));
                     Assert.Contains(lines, l => l.StartsWith("1001,Doe John,") && l.Contains(",Greta,Guest,") && l.Contains("Austin"));
                     Assert.Contains(lines, l => l.StartsWith("1001,Doe John,") && l.Contains(",Vic,Visitor,") && l.Contains("Dallas"));
                     Assert.Contains(lines, l => l.EndsWith(",Page 1 of 1"));
+                }
+            }
+        }
+
+        [Fact]
+        public void MemberContractsDetailPrintsEachContractsInstalmentsUnderIt()
+        {
+            using (TestDatabase db = new TestDatabase())
+            {
+                db.Execute("INSERT INTO Members (MEM_ID_USER, LastName, FirstName, Balance) VALUES (1001, 'Doe', 'John', 0)");
+                int contract = db.Execute("INSERT INTO ContractHeader (Mem_ID, Description, CDescription, Rate, StartDate, EndDate, ContractAmount, PaidAmount, Status, DaysLate, Active) VALUES (1, 'GOLD YEAR', 'Gold yearly', 25, '2026-01-01', '2026-12-31', 300, 0, 'ACTIVE', 0, true)");
+                foreach (string due in new[] { "2026-01-01", "2026-02-01" })
+                    db.Execute("INSERT INTO ContractDetail (ContractHeaderID, DueDate, Paid, LateFee) VALUES (:id, :due, false, 0)", "id", contract, "due", due);
+
+                using (AdsConnection conn = db.Open())
+                using (MLists.FrmMemberContractList form = new MLists.FrmMemberContractList(conn, ""))
+                {
+                    string[] lines = Printed(form, "MDetail", "LinkMemberContracts");
+
+                    int row = Array.FindIndex(lines, l => l.StartsWith("1001,Doe John"));
+                    Assert.Equal("Due Date,Date Paid,Description,Amount Due,Late Fee", lines[row + 1]);
+                    Assert.Equal(2, lines.Skip(row + 2).Count(l => l.Contains(",GOLD YEAR,")));
                 }
             }
         }

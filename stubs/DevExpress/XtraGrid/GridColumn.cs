@@ -15,8 +15,8 @@ namespace DevExpress.XtraGrid.Columns
     {
         internal GridColumn Owner;
         bool readOnly, allowEdit = true;
-        public bool ReadOnly { get => readOnly; set { readOnly = value; Owner?.Changed(); } }
-        public bool AllowEdit { get => allowEdit; set { allowEdit = value; Owner?.Changed(); } }
+        public bool ReadOnly { get => readOnly; set { readOnly = value; Owner?.EditOptionsChanged(); } }
+        public bool AllowEdit { get => allowEdit; set { allowEdit = value; Owner?.EditOptionsChanged(); } }
         public bool AllowFocus { get; set; } = true;
         public bool AllowSort { get; set; } = true;
         public bool AllowGroup { get; set; } = true;
@@ -46,11 +46,25 @@ namespace DevExpress.XtraGrid.Columns
 
         internal void Changed() => View?.OnColumnChanged(this);
 
+        internal bool IsReadOnly => OptionsColumn.ReadOnly || !OptionsColumn.AllowEdit || columnEdit != null && columnEdit.ReadOnly;
+
+        // Set on the shown column in place: a rebuild under the current cell breaks Mono's grid (OnCellEnter).
+        internal void EditOptionsChanged() { if (DataGridViewColumn != null) DataGridViewColumn.ReadOnly = IsReadOnly; }
+
         public string Name { get; set; } = "";
         public string Caption { get => caption; set { caption = value ?? ""; Changed(); } }
         public string FieldName { get => fieldName; set { fieldName = value ?? ""; Changed(); } }
 
         public string GetTextCaption() => caption != "" ? caption : fieldName;
+
+        /// <summary>A value's text as the column shows it (through its lookup or format).</summary>
+        internal string GetDisplayText(object v)
+        {
+            if (columnEdit is RepositoryItemLookUpEdit lookup) return lookup.GetDisplayText(v);
+            FormatInfo f = DisplayFormat;
+            if (f.FormatString == "" && columnEdit != null) f = columnEdit.DisplayFormat;
+            return f.FormatString != "" ? f.Format(v) : (v == null || v is DBNull ? "" : Convert.ToString(v));
+        }
 
         /// <summary>Position among the visible columns; -1 hides the column.</summary>
         public int VisibleIndex

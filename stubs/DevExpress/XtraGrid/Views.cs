@@ -310,6 +310,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.MouseUp += OnGridMouseUp;
             g.BindingContextChanged += OnGridBindingContextChanged;
             g.CellBeginEdit += OnCellBeginEdit;
+            g.CurrentCellChanged += OnCurrentCellChanged;
             g.Scroll += OnGridScroll;
             g.CellParsing += OnCellParsing;
         }
@@ -333,6 +334,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.MouseUp -= OnGridMouseUp;
             g.BindingContextChanged -= OnGridBindingContextChanged;
             g.CellBeginEdit -= OnCellBeginEdit;
+            g.CurrentCellChanged -= OnCurrentCellChanged;
             g.Scroll -= OnGridScroll;
             g.CellParsing -= OnCellParsing;
         }
@@ -341,7 +343,12 @@ namespace DevExpress.XtraGrid.Views.Grid
         void OnGridDoubleClick(object s, EventArgs e) => DoubleClick?.Invoke(this, e);
         void OnGridKeyDown(object s, KeyEventArgs e) => KeyDown?.Invoke(this, e);
         void OnGridKeyUp(object s, KeyEventArgs e) => KeyUp?.Invoke(this, e);
-        void OnGridKeyPress(object s, KeyPressEventArgs e) => KeyPress?.Invoke(this, e);
+        void OnGridKeyPress(object s, KeyPressEventArgs e)
+        {
+            KeyPress?.Invoke(this, e);
+            // The key that opened the in-place editor comes to the grid: it is the first character typed in the editor.
+            if (activeEditor is TextBoxBase box && !e.Handled && !char.IsControl(e.KeyChar)) { box.Text = e.KeyChar.ToString(); box.SelectionStart = 1; e.Handled = true; }
+        }
         void OnGridMouseDown(object s, MouseEventArgs e) => MouseDown?.Invoke(this, e);
         void OnGridMouseUp(object s, MouseEventArgs e) => MouseUp?.Invoke(this, e);
         void OnLayoutEvent(object s, EventArgs e) { if (!rebuilding) Layout?.Invoke(this, EventArgs.Empty); }
@@ -358,8 +365,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             try
             {
                 g.DataSource = null;
+                bool bound = gridControl.DataSource != null && HasMember(gridControl.DataSource, gridControl.DataMember);
+                // A view without columns shows the fields of its data source.
+                if (bound && Columns.Count == 0)
+                    foreach (PropertyDescriptor pd in ItemProperties(gridControl.DataSource, gridControl.DataMember) ?? new PropertyDescriptorCollection(null)) Columns.AddVisible(pd.Name, pd.Name);
                 RebuildColumns();
-                if (gridControl.DataSource != null && HasMember(gridControl.DataSource, gridControl.DataMember))
+                if (bound)
                 {
                     g.DataSource = gridControl.DataSource;
                     g.DataMember = gridControl.DataMember;
@@ -503,7 +514,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 dc.DataPropertyName = c.FieldName;
                 dc.HeaderText = c.GetTextCaption();
                 dc.Tag = c;
-                dc.ReadOnly = c.OptionsColumn.ReadOnly || !c.OptionsColumn.AllowEdit || c.ColumnEdit != null && c.ColumnEdit.ReadOnly;
+                dc.ReadOnly = c.IsReadOnly;
                 dc.SortMode = OptionsCustomization.AllowSort && c.OptionsColumn.AllowSort ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
                 c.DataGridViewColumn = dc;
                 g.Columns.Add(dc);
@@ -773,15 +784,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(FocusedRowHandle, fieldName);
 
         /// <summary>The cell's text as shown (through the column's format or lookup).</summary>
-        public string GetRowCellDisplayText(int rowHandle, GridColumn column)
-        {
-            if (column == null) return "";
-            object v = GetRowCellValue(rowHandle, column.FieldName);
-            if (column.ColumnEdit is RepositoryItemLookUpEdit lookup) return lookup.GetDisplayText(v);
-            FormatInfo f = column.DisplayFormat;
-            if (f.FormatString == "" && column.ColumnEdit != null) f = column.ColumnEdit.DisplayFormat;
-            return f.FormatString != "" ? f.Format(v) : (v == null || v is DBNull ? "" : Convert.ToString(v));
-        }
+        public string GetRowCellDisplayText(int rowHandle, GridColumn column) => column == null ? "" : column.GetDisplayText(GetRowCellValue(rowHandle, column.FieldName));
 
         public string GetRowCellDisplayText(int rowHandle, string fieldName) => GetRowCellDisplayText(rowHandle, Columns[fieldName] ?? new GridColumn { FieldName = fieldName });
         public string GetFocusedRowCellDisplayText(GridColumn column) => GetRowCellDisplayText(FocusedRowHandle, column);
@@ -866,6 +869,14 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         void OnGridScroll(object sender, ScrollEventArgs e) => CloseInplaceEditor(true);
 
+        // The grid takes Tab and Enter from the in-place editor and moves to the next cell: the editor closes there.
+        void OnCurrentCellChanged(object sender, EventArgs e)
+        {
+            bool focused = activeEditor != null && activeEditor.ContainsFocus;
+            CloseInplaceEditor(true);
+            if (focused) Grid.Focus();
+        }
+
         /// <summary>Opens the column's editor over the cell, holding the cell's value.</summary>
         void ShowInplaceEditor(int rowHandle, GridColumn column)
         {
@@ -873,12 +884,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             var g = Grid;
             Control editor = DevExpress.XtraEditors.InplaceEditors.Create(column.ColumnEdit);
             if (g == null || editor == null || column.DataGridViewColumn == null) return;
-            activeEditor = editor;
-            activeColumn = column;
-            activeRow = rowHandle;
             editor.Bounds = g.GetCellDisplayRectangle(column.DataGridViewColumn.Index, rowHandle, false);
             g.Controls.Add(editor);
             DevExpress.XtraEditors.InplaceEditors.SetValue(editor, GetRowCellValue(rowHandle, column));
+            // Open once it holds the cell's value: the item's EditValueChanged handler may close the editor (FrmInvoiceRefund's does).
+            activeEditor = editor;
+            activeColumn = column;
+            activeRow = rowHandle;
             editor.KeyDown += OnInplaceKeyDown;
             editor.Leave += OnInplaceLeave;
             editor.Focus();
@@ -1157,6 +1169,20 @@ namespace DevExpress.XtraGrid.Views.Grid
             int i = 0;
             foreach (PropertyDescriptor pd in props) Columns.Add(new GridColumn { FieldName = pd.Name, Caption = pd.Name, VisibleIndex = i++ });
             EndInit();
+        }
+
+        /// <summary>With OptionsPrint.PrintDetails, what the printout puts under a row: for each detail level
+        /// (LevelTree) where the row has child rows, the level's visible columns and the child rows' texts.</summary>
+        internal IEnumerable<Tuple<GridColumn[], List<string[]>>> PrintedDetails(int rowHandle)
+        {
+            if (!OptionsPrint.PrintDetails || !(GetRow(rowHandle) is DataRowView row)) yield break;
+            foreach (GridLevelNode node in gridControl.LevelTree.Nodes)
+            {
+                if (!(node.LevelTemplate is GridView detail)) continue;
+                GridColumn[] columns = detail.VisibleColumns;
+                List<string[]> rows = row.CreateChildView(node.RelationName).Cast<DataRowView>().Select(r => columns.Select(c => c.GetDisplayText(r[c.FieldName])).ToArray()).ToList();
+                if (rows.Count > 0) yield return Tuple.Create(columns, rows);
+            }
         }
 
         public GridColumn GetVisibleColumn(int visibleIndex) => Columns.Cast<GridColumn>().Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ElementAtOrDefault(visibleIndex);

@@ -172,6 +172,8 @@ namespace DevExpress.XtraPrinting
             foreach (DataGridViewColumn c in columns) total += c.Width;
             // As the grid prints by default, the columns share the page width in the proportions of the screen.
             float scale = total > 0 ? content.Width / total : 1F;
+            float[] widths = columns.ConvertAll(c => c.Width * scale).ToArray();
+            DevExpress.XtraGrid.Views.Grid.GridView view = (Component as DevExpress.XtraGrid.GridControl)?.MainView as DevExpress.XtraGrid.Views.Grid.GridView;
 
             Font font = grid.DefaultCellStyle.Font ?? grid.Font;
             Font bold = new Font(font, FontStyle.Bold);
@@ -179,14 +181,14 @@ namespace DevExpress.XtraPrinting
             DocumentPage page = null;
             float y = 0;
 
-            Func<Font, string[], TextAlignment[], bool, float> addRow = null;
-            addRow = (f, texts, aligns, isHeader) =>
+            Func<Font, string[], TextAlignment[], bool, float, float[], float> addRow = null;
+            addRow = (f, texts, aligns, isHeader, left, cellWidths) =>
             {
                 List<TextBrick> cells = new List<TextBrick>();
-                float x = content.Left, height = Drawing.PageDrawer.LineHeight(f) + pad.Top + pad.Bottom;
-                for (int i = 0; i < columns.Count; i++)
+                float x = left, height = Drawing.PageDrawer.LineHeight(f) + pad.Top + pad.Bottom;
+                for (int i = 0; i < cellWidths.Length; i++)
                 {
-                    float w = columns[i].Width * scale;
+                    float w = cellWidths[i];
                     TextBrick t = new TextBrick { Font = f, Text = texts[i], Alignment = aligns[i], Padding = pad, Bounds = new RectangleF(x, 0, w, 0) };
                     height = Math.Max(height, Drawing.PageDrawer.TextHeight(t));
                     cells.Add(t);
@@ -196,7 +198,7 @@ namespace DevExpress.XtraPrinting
                 {
                     page = newPage();
                     y = top;
-                    if (!isHeader) addRow(bold, HeaderTexts(columns), HeaderAligns(columns), true);
+                    if (!isHeader) addRow(bold, HeaderTexts(columns), Aligns(columns.Count, TextAlignment.MiddleCenter), true, content.Left, widths);
                 }
                 foreach (TextBrick t in cells)
                 {
@@ -204,11 +206,11 @@ namespace DevExpress.XtraPrinting
                     page.Bricks.Add(t);
                 }
                 y += height;
-                page.Bricks.Add(new LineBrick { Bounds = new RectangleF(content.Left, y - 0.5F, x - content.Left, 1F), Width = isHeader ? 2F : 0.5F, Color = isHeader ? Color.Black : Color.Gray });
+                page.Bricks.Add(new LineBrick { Bounds = new RectangleF(left, y - 0.5F, x - left, 1F), Width = isHeader ? 2F : 0.5F, Color = isHeader ? Color.Black : Color.Gray });
                 return height;
             };
 
-            addRow(bold, HeaderTexts(columns), HeaderAligns(columns), true);
+            addRow(bold, HeaderTexts(columns), Aligns(columns.Count, TextAlignment.MiddleCenter), true, content.Left, widths);
             foreach (DataGridViewRow row in grid.Rows)
             {
                 if (row.IsNewRow || !row.Visible) continue;
@@ -221,7 +223,16 @@ namespace DevExpress.XtraPrinting
                     texts[i] = v == null || v is DBNull ? "" : v.ToString();
                     aligns[i] = Align(cell.InheritedStyle.Alignment);
                 }
-                addRow(font, texts, aligns, false);
+                addRow(font, texts, aligns, false, content.Left, widths);
+                if (view == null) continue;
+                // A row's detail rows (the view's OptionsPrint.PrintDetails) print under it, indented, under their captions.
+                foreach (Tuple<DevExpress.XtraGrid.Columns.GridColumn[], List<string[]>> detail in view.PrintedDetails(row.Index))
+                {
+                    float[] detailWidths = Array.ConvertAll(detail.Item1, c => (float)c.Width);
+                    addRow(bold, Array.ConvertAll(detail.Item1, c => c.GetTextCaption()), Aligns(detailWidths.Length, TextAlignment.MiddleCenter), false, content.Left + 20, detailWidths);
+                    foreach (string[] detailTexts in detail.Item2)
+                        addRow(font, detailTexts, Aligns(detailWidths.Length, TextAlignment.MiddleLeft), false, content.Left + 20, detailWidths);
+                }
             }
             return pages;
         }
@@ -233,10 +244,10 @@ namespace DevExpress.XtraPrinting
             return texts;
         }
 
-        static TextAlignment[] HeaderAligns(List<DataGridViewColumn> columns)
+        static TextAlignment[] Aligns(int count, TextAlignment alignment)
         {
-            TextAlignment[] aligns = new TextAlignment[columns.Count];
-            for (int i = 0; i < columns.Count; i++) aligns[i] = TextAlignment.MiddleCenter;
+            TextAlignment[] aligns = new TextAlignment[count];
+            for (int i = 0; i < count; i++) aligns[i] = alignment;
             return aligns;
         }
 
