@@ -198,7 +198,12 @@ namespace MIS
 			try
 			{
 				if (MIS.Properties.Settings.Default.UseFingerPrint)
-					this.MAINFORM.scannerMan = new Neurotec.Biometrics.FPScannerMan(this);
+				{
+					// The scanner's events are invoked on frmMain, which outlives the splash; reading
+					// its Handle makes its window now, before it is shown, for them to be invoked on.
+					IntPtr mainWindow = this.MAINFORM.Handle;
+					this.MAINFORM.scannerMan = new Neurotec.Biometrics.FPScannerMan(this.MAINFORM);
+				}
 				// Checked apart from the setting, so a scanner manager already present is still
 				// started when UseFingerPrint is off.
 				if (this.MAINFORM.scannerMan != null)
