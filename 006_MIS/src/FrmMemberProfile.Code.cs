@@ -1178,6 +1178,8 @@ namespace MIS
 					photo["PhotoFinger"] = MAINFORM.Enrollment.byteImage;
 					photo["Features"] = MAINFORM.Enrollment.byteFeatures;
 					PictureFingerPrint.EditValue = photo["PhotoFinger"];
+					// As in _Save: a row still in edit would be stored without the values set here.
+					BindingContext[DSMembers, "MemberPhoto"].EndCurrentEdit();
 					DAMemberPhoto.Update(DSMembers, "MemberPhoto");
 					MAINFORM.LoadFingerPrints();
 					MAINFORM.MemberLogAdd("Fingerprint Enrolled", _memberId);
