@@ -94,7 +94,8 @@ namespace MIS
                                         if (z2 > 0)
                                         {
                                             if (DSMain.Tables["EmployeePhoto"].Rows[i]["EmpID"] != System.DBNull.Value && DSMain.Tables["EmployeePhoto"].Rows[i]["EmpID"] != null)
-                                                sIDUser = DSMain.Tables["EmployeePhoto"].Rows[i]["EmpID"].ToString();
+                                                // EmpID is the employee's EmployeesID; the sign-in takes the clock-in ID (Emp_ID).
+                                                sIDUser = DSMain.Tables["Employees"].Select("EmployeesID = " + DSMain.Tables["EmployeePhoto"].Rows[i]["EmpID"])[0]["Emp_ID"].ToString().Trim();
                                             bEmployee = true;
                                             break;
                                         }
