@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Drawing;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -32,11 +35,12 @@ namespace MIS.Tests
         }
 
         /// <summary>
-        /// A grayscale PGM of ridges that circle a centre, as a finger's whorl does.
+        /// A grayscale PGM of ridges that circle a centre, as a finger's whorl does; written whole
+        /// beside the path and then moved there, so the scanner never reads it half written.
         /// </summary>
         private static void WriteFinger(string path, int width, int height, double centreX, double centreY, double period, double twist)
         {
-            using (FileStream file = new FileStream(path, FileMode.Create))
+            using (FileStream file = new FileStream(path + ".part", FileMode.Create))
             {
                 byte[] header = Encoding.ASCII.GetBytes("P5\n" + width + " " + height + "\n255\n");
                 file.Write(header, 0, header.Length);
@@ -51,12 +55,14 @@ namespace MIS.Tests
                     }
                 }
             }
+            File.Delete(path);
+            File.Move(path + ".part", path);
         }
 
         /// <summary>
-        /// Scans through the one scanner, as frmSplash starts it and frmMain.scanner_ImageScanned
-        /// handles it: a template and the colour view of each scan, the first when capturing starts
-        /// and the next when the image file is written again.
+        /// Scans through the one scanner on a scanner manager of its own: a template and the colour
+        /// view of each scan, the first when capturing starts and the next when the image file is
+        /// written again.
         /// </summary>
         private List<KeyValuePair<byte[], Bitmap>> Scan(params Action[] fingers)
         {
@@ -87,32 +93,83 @@ namespace MIS.Tests
             return scans;
         }
 
+        /// <summary>
+        /// With Use Fingerprint on, the scanner is started as the program starts it (frmSplash's
+        /// ScannerInit after MISStart); a member's finger is enrolled from the member profile and an
+        /// employee's from the employee profile; in auto scan mode the member's finger then signs
+        /// the member in, the employee's clocks the employee in, and another finger matches nobody.
+        /// </summary>
         [Fact]
-        public void ScannedFingerMatchesItsOwnTemplateAndNotAnotherFingers()
+        public void EnrolledFingersSignInTheirMemberAndClockInTheirEmployeeAndNoOther()
         {
             string path = Path.Combine(folder, "finger.pgm");
-            var scans = Scan(
-                () => WriteFinger(path, 256, 320, 0.45, 0.55, 9, 2.0),
-                () => WriteFinger(path, 240, 300, 0.55, 0.4, 11, -1.5));
-
-            Assert.Equal(2, scans.Count);
-            Assert.Equal(new Size(256, 320), scans[0].Value.Size);
-            Assert.NotEmpty(new NFRecord(scans[0].Key).Minutiae);
-
-            VFMatcher matcher = new VFMatcher();
-            matcher.Mode = 0;
-            matcher.MatchingThreshold = 48;
-            matcher.MaximalRotation = 0x80;
-            matcher.IdentifyStart(scans[0].Key);
+            Action memberFinger = () => WriteFinger(path, 256, 320, 0.45, 0.55, 9, 2.0);
+            Action employeeFinger = () => WriteFinger(path, 256, 320, 0.35, 0.45, 10, 1.0);
+            Action otherFinger = () => WriteFinger(path, 240, 300, 0.55, 0.4, 11, -1.5);
+            Environment.SetEnvironmentVariable("FPSCANNER_IMAGE", path);
+            ApplicationSettingsBase settings = (ApplicationSettingsBase)typeof(frmMain).Assembly.GetType("MIS.Properties.Settings").GetProperty("Default").GetValue(null);
+            settings["UseFingerPrint"] = true;
             try
             {
-                Assert.True(matcher.IdentifyNext(scans[0].Key) > 0);
-                Assert.Equal(0, matcher.IdentifyNext(scans[1].Key));
+                MisFixture.Run(mis =>
+                {
+                    mis.LogIn();
+                    int member = MainProgramTests.AddMember(mis, "5001", "ACTIVE");
+                    mis.Execute("INSERT INTO Employees (Emp_ID, FirstName, LastName, Status) VALUES ('5002', 'Carl', 'Baker', 'ACTIVE')");
+                    int employee = Convert.ToInt32(mis.Scalar("SELECT EmployeesID FROM Employees WHERE Emp_ID = '5002'"));
+                    using (FrmMemberProfile profile = new FrmMemberProfile(mis.Main, member, false, "", -1, null))
+                        Enrol(mis, profile, memberFinger);
+                    using (FrmEmployeeProfile profile = new FrmEmployeeProfile(mis.Main, employee))
+                    {
+                        Enrol(mis, profile, employeeFinger);
+                        MisFixture.Field<DevExpress.XtraEditors.SimpleButton>(profile, "CmdSave").PerformClick();
+                    }
+
+                    mis.Main.M_AutoScanMode.PerformClick();
+                    using (mis.AnswerDialogs(dialog => { }))
+                    {
+                        foreach (Action finger in new[] { memberFinger, employeeFinger, otherFinger })
+                        {
+                            int cards = mis.Main.MyPictures.Count;
+                            finger();
+                            MisFixture.Pump(() => mis.Main.MyPictures.Count > cards);
+                        }
+                        // Each card blinks for about 2.4 s on a thread of its own.
+                        DateTime blinked = DateTime.Now.AddSeconds(3);
+                        MisFixture.Pump(() => DateTime.Now > blinked);
+                    }
+
+                    Assert.Equal("", mis.Said);
+                    Assert.Equal(new[] { "5001", "5002", "-1" }, mis.Main.MyPictures.Cast<Panel>().Select(card => card.Controls.Cast<Control>().First(c => "USERID".Equals(c.Tag)).Text));
+                    Assert.Equal(1, MainProgramTests.SignIns(mis, member));
+                    Assert.Equal(1L, Convert.ToInt64(mis.Scalar("SELECT COUNT(*) FROM SignIns")));
+                    Assert.Equal(employee, Convert.ToInt32(mis.Scalar("SELECT EmployeeID FROM EmployeeTimes WHERE TimeOUT IS NULL")));
+                });
             }
             finally
             {
-                matcher.IdentifyEnd();
+                settings["UseFingerPrint"] = false;
             }
+        }
+
+        /// <summary>
+        /// Clicks the profile's fingerprint picture, as a user enrols a finger, places the finger
+        /// on the scanner while the enrolment form is shown and presses its OK once the scan shows.
+        /// </summary>
+        static void Enrol(MisFixture mis, Form profile, Action finger)
+        {
+            profile.Show();
+            using (mis.AnswerDialogs(dialog =>
+            {
+                FrmEnrollment enrolment = dialog as FrmEnrollment;
+                if (enrolment == null)
+                    return;
+                finger();
+                MisFixture.Pump(() => enrolment.byteFeatures != null);
+                MisFixture.Field<DevExpress.XtraEditors.SimpleButton>(enrolment, "CmdOK").PerformClick();
+            }))
+                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(MisFixture.Field<Control>(profile, "PictureFingerPrint"), new object[] { EventArgs.Empty });
         }
 
         [Fact]

@@ -172,7 +172,7 @@ namespace MIS.Tests
             });
         }
 
-        static int AddMember(MisFixture mis, string id, string status)
+        internal static int AddMember(MisFixture mis, string id, string status)
         {
             mis.Execute("INSERT INTO Members (MEM_ID_USER, FirstName, LastName, Status, Balance) VALUES (:p0, 'Test', :p1, :p2, 0)", Convert.ToInt32(id), "Member" + id, status);
             return Convert.ToInt32(mis.Scalar("SELECT MEM_ID FROM Members WHERE MEM_ID_USER = :p0", Convert.ToInt32(id)));
@@ -266,7 +266,7 @@ namespace MIS.Tests
             Assert.Equal("", mis.Said);
         }
 
-        static int SignIns(MisFixture mis, int member)
+        internal static int SignIns(MisFixture mis, int member)
         {
             return Convert.ToInt32(mis.Scalar("SELECT COUNT(*) FROM SignIns WHERE Mem_ID = :p0 AND SignInDate = CURDATE()", member));
         }

@@ -143,7 +143,9 @@ namespace MIS.Tests
 
         /// <summary>
         /// Builds frmMain and the splash and runs MISInit.MISStart on this thread, after
-        /// beforeStart (given the MISInit). The licence dialog, if it opens, is cancelled.
+        /// beforeStart (given the MISInit), then starts the scanners as the splash does when the
+        /// start is done (ScannerInit) and closes the splash. The licence dialog, if it opens, is
+        /// cancelled.
         /// </summary>
         public void Start(Action<MISInit> beforeStart)
         {
@@ -165,6 +167,7 @@ namespace MIS.Tests
             }))
                 init.MISStart();
             Application.DoEvents();
+            typeof(frmSplash).GetMethod("ScannerInit", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(splash, null);
             splash.Dispose();
         }
 
