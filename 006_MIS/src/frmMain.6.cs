@@ -254,6 +254,7 @@ namespace MIS
 						if(MemberProfile != null)
 						{
 							DataRowView drv = (DataRowView)(MemberProfile.BindingContext[MemberProfile.DSMembers, "Members"].Current);
+							drv.BeginEdit();
 
 							if (dr["balance"] != System.DBNull.Value)
 								drv["Balance"] = Convert.ToDouble(dr["balance"]);

@@ -28,21 +28,26 @@ namespace MIS.Tests
                 mis.LogIn();
                 mis.Call("M_Refresh_ItemClick");
                 string summary = "";
+                object balanceShown = null;
 
-                // Quick Access > the member's profile > Purchase Items: a membership, a store item,
-                // cash, then the sale's summary previewed.
+                // The member's profile opened from the grid > Purchase Items: a membership, a store
+                // item, 20.00 of it by check, then the sale's summary previewed.
                 using (mis.AnswerDialogs(dialog =>
                 {
-                    if (dialog is Global.FrmQuickAccess)
+                    if (dialog is FrmMemberProfile)
                     {
-                        ((Global.FrmQuickAccess)dialog).txtScan.Text = "5001";
-                        dialog.DialogResult = DialogResult.OK;
-                    }
-                    else if (dialog is FrmMemberProfile)
                         MisFixture.Field<MenuItem>(dialog, "M_PurchaseItems").PerformClick();
+                        balanceShown = ((FrmMemberProfile)dialog).DSMembers.Tables["Members"].Rows[0]["Balance"];
+                    }
                     else if (dialog is FrmPurchaseMember)
-                        foreach (string button in new[] { "CmdAddMembership", "CmdStoreItemAdd", "CmdCheckOut", "CmdPrintSummary" })
+                    {
+                        foreach (string button in new[] { "CmdAddMembership", "CmdStoreItemAdd" })
                             Click(dialog, button);
+                        MisFixture.Field<DevExpress.XtraEditors.ComboBoxEdit>(dialog, "CmbPayType").EditValue = "CHECK";
+                        MisFixture.Field<Control>(dialog, "TxtPaid").Text = "20.00";
+                        foreach (string button in new[] { "CmdCheckOut", "CmdPrintSummary" })
+                            Click(dialog, button);
+                    }
                     else if (dialog is ItemLists.FrmMembershipSelect || dialog is ItemLists.FrmStoreItemSelect)
                         Click(dialog, "CmdSelect");
                     else if (dialog.Text == "Print Preview")
@@ -51,13 +56,14 @@ namespace MIS.Tests
                         dialog.Close();
                     }
                 }))
-                    mis.Call("M_QuickAccess_ItemClick");
+                    mis.Call("GMembers_DoubleClick");
 
                 // The receipt was laid out and sent to the receipt printer, which this machine lacks.
                 Assert.Equal("No printers are installed.\n\n(CmdCheckOut_Click)\n", mis.Said);
-                Assert.Equal(45.0, Convert.ToDouble(mis.Scalar("SELECT Paid FROM PurchaseHeader WHERE Member_ID = :p0 AND Net = 45 AND PrimaryPayment = 'CASH'", member)));
+                Assert.Equal(20.0, Convert.ToDouble(mis.Scalar("SELECT Paid FROM PurchaseHeader WHERE Member_ID = :p0 AND Net = 45 AND PrimaryPayment = 'CHECK'", member)));
                 Assert.Equal(2L, Convert.ToInt64(mis.Scalar("SELECT COUNT(*) FROM PurchaseDetail WHERE Description IN ('Silver month', 'Towel')")));
-                Assert.Equal(45.0, Convert.ToDouble(mis.Scalar("SELECT SUM(Amount) FROM Payments WHERE PaymentType = 'CASH'")));
+                Assert.Equal(20.0, Convert.ToDouble(mis.Scalar("SELECT SUM(Amount) FROM Payments WHERE PaymentType = 'CHECK'")));
+                Assert.Equal(25.0, Convert.ToDouble(balanceShown));
                 Assert.Equal(1L, Convert.ToInt64(mis.Scalar("SELECT COUNT(*) FROM Memberships WHERE Mem_ID = :p0 AND CategoryDesc = 'SILVER'", member)));
                 Assert.Equal(9, Convert.ToInt32(mis.Scalar("SELECT InStock FROM Inventory")));
                 Assert.Contains("Silver month", summary);
@@ -107,6 +113,8 @@ namespace MIS.Tests
                 });
 
                 Assert.Equal(20.0, balanceShown);
+                // The invoice with its refund line (quantity -2) is saved again from its editor.
+                OnInvoice(mis, "btnEdit", dialog => Click(dialog, "btnSave"));
                 Owed(mis, member, 40, 20);
                 Assert.Equal(-2, Convert.ToInt32(mis.Scalar("SELECT Quantity FROM PurchaseDetail WHERE Description = 'Refund Towel'")));
                 Assert.True(Convert.ToBoolean(mis.Scalar("SELECT Refunded FROM PurchaseDetail WHERE Description = 'Towel'")));
