@@ -531,7 +531,7 @@ namespace MIS
                     MessageBox.Show("Every line needs a description.");
                     return;
                 }
-                if (_items[i].Quantity < 1)
+                if (_items[i].Quantity < 1 && !(_storedQuantities.TryGetValue(_items[i], out int stored) && stored == _items[i].Quantity))
                 {
                     MessageBox.Show(string.Format("The quantity of {0} must be at least 1.", _items[i].Description));
                     return;
