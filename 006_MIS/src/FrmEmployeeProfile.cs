@@ -360,6 +360,11 @@ namespace MIS
 			}
 		}
 
+		private void DAEmpAdditionalRates_RowUpdated(object sender, AdsRowUpdatedEventArgs e)
+		{
+			MAINFORM.UpdateIdentity("EmpAdditionalRatesID", ref e);
+		}
+
 		private void ViewRates_CellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
 		{
 			CmdSave.Enabled = true;
@@ -502,6 +507,7 @@ namespace MIS
 			this.DAEmpAdditionalRates.DeleteCommand = this.adsDeleteRates;
 			this.DAEmpAdditionalRates.TableMappings.AddRange(new System.Data.Common.DataTableMapping[] {
 			new System.Data.Common.DataTableMapping("Table", "EmpAdditionalRates")});
+			this.DAEmpAdditionalRates.RowUpdated += new Advantage.Data.Provider.AdsRowUpdatedEventHandler(this.DAEmpAdditionalRates_RowUpdated);
 			// 
 			// adsSelectRates
 			// 

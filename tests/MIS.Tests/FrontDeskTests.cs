@@ -14,9 +14,10 @@ namespace MIS.Tests
 {
     /// <summary>
     /// The front desk of 006_MIS on a new database: staff log-in, an employee added and clocked
-    /// in by ID, a member signed into a class, a walk-in signed in and out, a door and an access
-    /// group saved, and a member ID sent to the network sign-in server. Dialogs are answered
-    /// from a timer while they are shown, as a user would.
+    /// in by ID, an employee's pay rate added and changed, a member signed into a class, a
+    /// walk-in signed in and out, a door and an access group saved, and a member ID sent to the
+    /// network sign-in server. Dialogs are answered from a timer while they are shown, as a user
+    /// would.
     /// </summary>
     public class FrontDeskTests
     {
@@ -77,6 +78,37 @@ namespace MIS.Tests
                 Pump(() => Count(main.MainConnection, "EmployeeTimes Where TimeOUT Is Null") == 1);
                 Assert.Equal(Convert.ToInt32(employee["EmployeesID"]), Scalar(main.MainConnection, "Select EmployeeID From EmployeeTimes"));
             }
+        }
+
+        [Fact]
+        public void APayRateAddedInTheEmployeesProfileIsChangedAndSavedAgain()
+        {
+            MisFixture.Run(mis =>
+            {
+                mis.Execute("INSERT INTO Employees (Emp_ID, FirstName, LastName, PayRate) VALUES ('5', 'Tom', 'Hart', 10)");
+                mis.LogIn();
+                mis.Call("M_Refresh_ItemClick");
+                // View > Employees > Open: a pay rate with its own clock-in ID, saved, then changed and saved again.
+                using (mis.AnswerDialogs(f =>
+                {
+                    if (f is FrmEmployees)
+                        MisFixture.Field<DevExpress.XtraEditors.SimpleButton>(f, "CmdOpen").PerformClick();
+                    else if (f is FrmEmployeeProfile)
+                    {
+                        typeof(FrmEmployeeProfile).GetMethod("CmdAddRate_LinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, null });
+                        var rates = MisFixture.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "ViewRates");
+                        rates.SetRowCellValue(0, "Emp_ID", "77");
+                        MisFixture.Field<DevExpress.XtraEditors.SimpleButton>(f, "CmdSave").PerformClick();
+                        rates.SetRowCellValue(0, "PayRate", 12m);
+                        MisFixture.Field<DevExpress.XtraEditors.SimpleButton>(f, "CmdSave").PerformClick();
+                        f.Close();
+                    }
+                }))
+                    mis.Call("M_Employees_Click");
+
+                Assert.Equal("", mis.Said);
+                Assert.Equal(12.0, Convert.ToDouble(mis.Scalar("SELECT PayRate FROM EmpAdditionalRates WHERE Emp_ID = '77'")));
+            });
         }
 
         [Fact]
