@@ -811,6 +811,8 @@ namespace MLists
 					DataSet dsData = new DataSet();
 					daMemberAdapter.Fill(dsData);
 					daMemberAdapter.SelectCommand.Dispose();
+					// MailingLabelsAvery prints the name from LabelFullName.
+					dsData.Tables[0].Columns["FullName"].ColumnName = "LabelFullName";
 
 					// The label list is narrowed only when a filter is active. With no filter
 					// every member with a contract and a full address is printed, whatever the

@@ -56,8 +56,13 @@ namespace MIS.Tests
         {
             DevExpress.XtraPrinting.LinkBase l = (DevExpress.XtraPrinting.LinkBase)form.GetType()
                 .GetField(link, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            return PrintedLines(l.PrintingSystem);
+        }
+
+        static string[] PrintedLines(DevExpress.XtraPrinting.PrintingSystemBase printing)
+        {
             MemoryStream ms = new MemoryStream();
-            l.PrintingSystem.ExportToCsv(ms);
+            printing.ExportToCsv(ms);
             return Encoding.UTF8.GetString(ms.ToArray()).Replace("\r", "").Split('\n');
         }
 
@@ -83,6 +88,32 @@ namespace MIS.Tests
                     Assert.Contains(lines, l => l.StartsWith("1001,Doe John,") && l.Contains(",Greta,Guest,") && l.Contains("Austin"));
                     Assert.Contains(lines, l => l.StartsWith("1001,Doe John,") && l.Contains(",Vic,Visitor,") && l.Contains("Dallas"));
                     Assert.Contains(lines, l => l.EndsWith(",Page 1 of 1"));
+                }
+            }
+        }
+
+        [Fact]
+        public void MemberContractMailingLabelsPrintTheNameAboveTheAddress()
+        {
+            using (TestDatabase db = new TestDatabase())
+            using (AdsConnection conn = db.Open())
+            {
+                Run(conn, "INSERT INTO Members (MEM_ID_USER, LastName, FirstName, Address, City, State, Zip, Balance) VALUES (1001, 'Doe', 'John', '1 Main St', 'Austin', 'TX', '78701', 0)");
+                Run(conn, "INSERT INTO ContractHeader (Mem_ID, Description) VALUES (1, 'Gym')");
+
+                // As Reports > Member Contracts opens it, then Print > Mailing Labels.
+                using (MLists.FrmMemberContractList form = new MLists.FrmMemberContractList(conn, "5160"))
+                {
+                    form.Show();
+                    string[] lines = null;
+                    MisFixture.WhenShown(f => f.Text == "Print Preview", f =>
+                    {
+                        lines = PrintedLines(MisFixture.Field<DevExpress.XtraPrinting.PrintingSystemBase>(f, "printingSystem"));
+                        f.Close();
+                    });
+                    MisFixture.Field<MenuItem>(form, "MMailingLabels").PerformClick();
+
+                    Assert.Equal(new[] { "Doe John", "1 Main St", "Austin TX 78701" }, lines.Select(l => l.Trim()).Where(l => l != "").ToArray());
                 }
             }
         }
