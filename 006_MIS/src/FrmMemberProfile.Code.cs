@@ -1052,7 +1052,7 @@ namespace MIS
 			if (MessageBox.Show("Delete Membership " + category + "?", "Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
 				return;
 			membership.Delete();
-			_SaveMemberships("Membership {0} Deleted", DSMembers.Tables["Memberships"].NewRow());
+			_SaveMemberships("Membership " + category + " Deleted", DSMembers.Tables["Memberships"].NewRow());
 		}
 
 		/// <summary>File, New Membership: the purchase screen.</summary>

@@ -145,7 +145,7 @@ namespace MIS.Tests
         }
 
         [Fact]
-        public void MembershipExpirationChanged()
+        public void MembershipExpirationChangedThenDeleted()
         {
             Execute("INSERT INTO Memberships (Mem_ID, CategoryDesc, Expires, Credits, Guest, SignInRate, Description, IsLocker) VALUES (" + memberId + ", 'GOLD', '2030-01-01 00:00:00', 0, false, 0, 'GOLD MONTHLY', false)");
             Execute("INSERT INTO MembershipsHistory (MEM_ID, CategoryDesc, Expires, DateSet) VALUES (" + memberId + ", 'GOLD', '2030-01-01 00:00:00', '2029-01-01 00:00:00')");
@@ -163,6 +163,15 @@ namespace MIS.Tests
             Assert.Equal(new DateTime(2031, 5, 6), Convert.ToDateTime(Scalar("SELECT Expires FROM Memberships WHERE Mem_ID = " + memberId)));
             Assert.Equal(new DateTime(2031, 5, 6), Convert.ToDateTime(Scalar("SELECT Expires FROM MembershipsHistory WHERE MEM_ID = " + memberId)));
             Assert.Contains("GOLD", Scalar("SELECT Description FROM MemberLog WHERE MEM_ID = " + memberId).ToString());
+
+            // File > Delete Membership, confirmed.
+            WithDialogs(MisFixture.Field<MenuItem>(profile, "M_DeleteMembership").PerformClick, dialog =>
+            {
+                dialog.DialogResult = DialogResult.Yes;
+                return true;
+            });
+            Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM Memberships")));
+            Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM MemberLog WHERE Description = 'Membership GOLD Deleted'")));
             profile.Close();
         }
 
