@@ -262,6 +262,7 @@ namespace MIS
 								drv["Balance"] = 0.0;
 
 							MemberProfile.BindingContext[MemberProfile.DSMembers, "Members"].EndCurrentEdit();
+							((CurrencyManager)MemberProfile.BindingContext[MemberProfile.DSMembers, "Members"]).Refresh();
 						}
 					}
 				}

@@ -37,7 +37,7 @@ namespace MIS.Tests
                     if (dialog is FrmMemberProfile)
                     {
                         MisFixture.Field<MenuItem>(dialog, "M_PurchaseItems").PerformClick();
-                        balanceShown = ((FrmMemberProfile)dialog).DSMembers.Tables["Members"].Rows[0]["Balance"];
+                        balanceShown = MisFixture.Field<DevExpress.XtraEditors.TextEdit>(dialog, "TxtBalance").EditValue;
                     }
                     else if (dialog is FrmPurchaseMember)
                     {
