@@ -60,8 +60,13 @@ namespace MIS.Tests
             PrintAndClosePreview(form, button);
             DevExpress.XtraPrinting.LinkBase l = (DevExpress.XtraPrinting.LinkBase)form.GetType()
                 .GetField(link, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            return PrintedLines(l.PrintingSystem);
+        }
+
+        static string[] PrintedLines(DevExpress.XtraPrinting.PrintingSystemBase printing)
+        {
             MemoryStream ms = new MemoryStream();
-            l.PrintingSystem.ExportToCsv(ms);
+            printing.ExportToCsv(ms);
             return Encoding.UTF8.GetString(ms.ToArray()).Replace("\r", "").Split('\n');
         }
 
@@ -106,6 +111,32 @@ namespace MIS.Tests
                     int row = Array.FindIndex(lines, l => l.StartsWith("1001,Doe John"));
                     Assert.Equal("Due Date,Date Paid,Description,Amount Due,Late Fee", lines[row + 1]);
                     Assert.Equal(2, lines.Skip(row + 2).Count(l => l.Contains(",GOLD YEAR,")));
+                }
+            }
+        }
+
+        [Fact]
+        public void MemberContractMailingLabelsPrintTheNameAboveTheAddress()
+        {
+            using (TestDatabase db = new TestDatabase())
+            using (AdsConnection conn = db.Open())
+            {
+                Run(conn, "INSERT INTO Members (MEM_ID_USER, LastName, FirstName, Address, City, State, Zip, Balance) VALUES (1001, 'Doe', 'John', '1 Main St', 'Austin', 'TX', '78701', 0)");
+                Run(conn, "INSERT INTO ContractHeader (Mem_ID, Description) VALUES (1, 'Gym')");
+
+                // As Reports > Member Contracts opens it, then Print > Mailing Labels.
+                using (MLists.FrmMemberContractList form = new MLists.FrmMemberContractList(conn, "5160"))
+                {
+                    form.Show();
+                    string[] lines = null;
+                    MisFixture.WhenShown(f => f.Text == "Print Preview", f =>
+                    {
+                        lines = PrintedLines(MisFixture.Field<DevExpress.XtraPrinting.PrintingSystemBase>(f, "printingSystem"));
+                        f.Close();
+                    });
+                    MisFixture.Field<MenuItem>(form, "MMailingLabels").PerformClick();
+
+                    Assert.Equal(new[] { "Doe John", "1 Main St", "Austin TX 78701" }, lines.Select(l => l.Trim()).Where(l => l != "").ToArray());
                 }
             }
         }
