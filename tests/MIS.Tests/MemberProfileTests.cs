@@ -124,6 +124,7 @@ namespace MIS.Tests
             // Set once, then changed: each choice is shown in the status box.
             MisFixture.Field<MenuItem>(profile, "M_Inactive").PerformClick();
             MisFixture.Field<MenuItem>(profile, "M_Frozen").PerformClick();
+            Application.DoEvents();
             Assert.Equal("FROZEN", MisFixture.Field<DevExpress.XtraEditors.TextEdit>(profile, "TxtStatus").Text);
             MisFixture.Field<DevExpress.XtraEditors.SimpleButton>(profile, "CmdSave").PerformClick();
             Assert.Equal("FROZEN", Scalar("SELECT Status FROM Members WHERE MEM_ID = " + memberId));

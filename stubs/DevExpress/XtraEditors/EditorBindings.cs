@@ -58,8 +58,13 @@ namespace DevExpress.XtraEditors
             {
                 var cm = (CurrencyManager)s;
                 if (e.ListChangedType != ListChangedType.ItemChanged || e.NewIndex != cm.Position || editor.IsDisposed) return;
-                foreach (Binding b in editor.DataBindings)
-                    if (b.BindingManagerBase == cm && Differs(b, editor)) b.ReadValue();
+                MethodInvoker read = () =>
+                {
+                    foreach (Binding b in editor.DataBindings)
+                        if (b.BindingManagerBase == cm && Differs(b, editor)) b.ReadValue();
+                };
+                // Read after the row's change has been told to every view of it.
+                if (editor.IsHandleCreated) editor.BeginInvoke(read); else read();
             };
             EventHandler hook = (s, e) =>
             {
