@@ -96,11 +96,12 @@ namespace ItemLists
 
 		private void PromotionsFill()
 		{
-			// The fill changes the grid's rows and Close the window, which belong to the window's
-			// thread: both run there. The window closes only after FillPromotions returns; if it
-			// throws, Close is not reached.
+			// The fill changes the grid's rows and the DialogResult ends the window, which belong to
+			// the window's thread: both run there. The window closes only after FillPromotions
+			// returns; if it throws, it is not closed. Close would be ignored (Mono) while the
+			// applicator is the active form, as a window manager may make it during the fill.
 			Invoke(new MethodInvoker(Applicator.FillPromotions));
-			Invoke(new MethodInvoker(Close));
+			Invoke(new MethodInvoker(delegate { DialogResult = DialogResult.OK; }));
 		}
 
 		private void FrmProcessIndicator_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e) {

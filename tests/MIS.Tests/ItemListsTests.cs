@@ -185,9 +185,22 @@ namespace MIS.Tests
 
                 using (FrmPromotionApplicator form = new FrmPromotionApplicator(main.Conn))
                 {
+                    // Modal, as Tools opens it, and the active window while the grid fills, as a window
+                    // manager may make it: the fetch window closes all the same (if not, after 5 s).
+                    bool stuck = false;
+                    DateTime late = DateTime.Now.AddSeconds(5);
+                    MisFixture.WhenShown(f => f != form && DateTime.Now > late, f => { stuck = true; f.DialogResult = DialogResult.Cancel; });
+                    MisFixture.WhenShown(f => f == form, f =>
+                    {
+                        ActivateAsAWindowManager(form);
+                        // The link has no PerformClick; its handler fetches through FrmProcessIndicator.
+                        Call(form, "lblFetchPromotions_LinkClicked", new LinkLabelLinkClickedEventArgs(null));
+                        ActivateAsAWindowManager(null);
+                        form.DialogResult = DialogResult.OK;
+                    });
+                    form.ShowDialog();
+                    Assert.False(stuck);
                     form.Show();
-                    // The link has no PerformClick; its handler fetches through FrmProcessIndicator.
-                    Call(form, "lblFetchPromotions_LinkClicked", new LinkLabelLinkClickedEventArgs(null));
 
                     GridView view = MisFixture.Field<GridView>(form, "ViewPromotionEligible");
                     Assert.Equal(1, view.RowCount);
@@ -288,6 +301,18 @@ namespace MIS.Tests
             };
             timer.Start();
             return timer;
+        }
+
+        [System.Runtime.InteropServices.DllImport("libX11")]
+        static extern int XChangeProperty(IntPtr display, IntPtr window, IntPtr property, IntPtr type, int format, int mode, ref IntPtr value, int count);
+
+        /// <summary>Makes the form (or none) the active window as a window manager does: in the root window's _NET_ACTIVE_WINDOW, which Form.ActiveForm reads.</summary>
+        static void ActivateAsAWindowManager(Form form)
+        {
+            Type x11 = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIX11");
+            Func<string, IntPtr> x = name => (IntPtr)x11.GetField(name, BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            IntPtr window = form == null ? IntPtr.Zero : form.Handle;
+            XChangeProperty(x("DisplayHandle"), x("RootWindow"), x("_NET_ACTIVE_WINDOW"), (IntPtr)33, 32, 0, ref window, 1);
         }
 
         internal static void Call(object owner, string handler, EventArgs e)
