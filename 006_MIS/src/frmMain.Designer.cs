@@ -1732,7 +1732,7 @@ namespace MIS
             // 
             // adsSelectCommand5
             // 
-            this.adsSelectCommand5.CommandText = "SELECT MD.*, MH.MembershipType FROM MembershipsDetail MD LEFT OUTER JOIN MembershipsHeader MH ON MD.Membershiips_Parent_ID = MH.Membership_Header_ID";
+            this.adsSelectCommand5.CommandText = "SELECT MD.*, MH.MembershipType, MH.Membership_Description FROM MembershipsDetail MD LEFT OUTER JOIN MembershipsHeader MH ON MD.Membershiips_Parent_ID = MH.Membership_Header_ID";
             this.adsSelectCommand5.Connection = this.MainConnection;
             // 
             // adsUpdateCommand5

@@ -27,7 +27,7 @@ namespace MIS.Tests
                 mis.Execute("UPDATE Options SET PrintReceipt = true");
                 mis.LogIn();
                 mis.Call("M_Refresh_ItemClick");
-                string summary = "";
+                string summary = "", category = "";
 
                 // Quick Access > the member's profile > Purchase Items: a membership, a store item,
                 // cash, then the sale's summary previewed.
@@ -44,7 +44,11 @@ namespace MIS.Tests
                         foreach (string button in new[] { "CmdAddMembership", "CmdStoreItemAdd", "CmdCheckOut", "CmdPrintSummary" })
                             Click(dialog, button);
                     else if (dialog is ItemLists.FrmMembershipSelect || dialog is ItemLists.FrmStoreItemSelect)
+                    {
+                        // The membership list's first column: the membership's category.
+                        category += (dialog as ItemLists.FrmMembershipSelect)?.ViewMemberships.GetRowCellDisplayText(0, "Membership_Description");
                         Click(dialog, "CmdSelect");
+                    }
                     else if (dialog.Text == "Print Preview")
                     {
                         summary = Text(MisFixture.Field<DevExpress.XtraPrinting.PrintingSystemBase>(dialog, "printingSystem"));
@@ -60,6 +64,7 @@ namespace MIS.Tests
                 Assert.Equal(45.0, Convert.ToDouble(mis.Scalar("SELECT SUM(Amount) FROM Payments WHERE PaymentType = 'CASH'")));
                 Assert.Equal(1L, Convert.ToInt64(mis.Scalar("SELECT COUNT(*) FROM Memberships WHERE Mem_ID = :p0 AND CategoryDesc = 'SILVER'", member)));
                 Assert.Equal(9, Convert.ToInt32(mis.Scalar("SELECT InStock FROM Inventory")));
+                Assert.Equal("SILVER", category);
                 Assert.Contains("Silver month", summary);
                 Assert.Contains("Towel", summary);
             });
