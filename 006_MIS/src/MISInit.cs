@@ -190,7 +190,9 @@ namespace MIS
         {
           this.Splash.ChangeStatus("Opening Connection");
 
-          // Path and server type are read from the registry again rather than reused from above.
+          // Path and server type are read from the registry again rather than reused from above,
+          // through a key opened anew: rk1 does not see what the connect dialog wrote (Mono).
+          rk1 = Registry.LocalMachine.OpenSubKey("SOFTWARE\\MIS");
           ADBPath = rk1.GetValue("DBPath");
           SDBServer = rk1.GetValue("DBServerType");
           if (ADBPath != null && SDBServer != null)

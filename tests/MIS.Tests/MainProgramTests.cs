@@ -41,6 +41,23 @@ namespace MIS.Tests
         }
 
         [Fact]
+        public void AStartWithItsDatabaseMissingAsksForItOnce()
+        {
+            // The registry names a database that is not there: the connection dialog is pointed
+            // at the made one, which the start then opens without asking again.
+            MisFixture.Run(mis =>
+            {
+                Assert.False(mis.Main.bInitFailed, mis.Said);
+                Assert.Single(mis.Said.Split('\n'), line => line.StartsWith("FrmAdsConnect"));
+            }, beforeStart: mis => Registry.LocalMachine.CreateSubKey(@"SOFTWARE\MIS").SetValue("DBPath", mis.Folder + "/missing/MIS.add"),
+            answer: (mis, dialog) =>
+            {
+                MisFixture.Field<Control>(dialog, "TxtDictionaryPath").Text = mis.DbPath;
+                MisFixture.Field<DevExpress.XtraEditors.SimpleButton>(dialog, "CmdUse").PerformClick();
+            });
+        }
+
+        [Fact]
         public void TheFirstUserLogsInThroughTheFileMenu()
         {
             MisFixture.Run(mis =>

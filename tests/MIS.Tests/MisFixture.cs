@@ -45,9 +45,10 @@ namespace MIS.Tests
         /// <summary>
         /// Runs body on a thread of its own (STA, with a WinForms synchronization context) with MIS
         /// started behind the licence check. With trial false, no trial dates are set and the
-        /// start stops at the licence dialog (Main.bInitFailed; body still runs).
+        /// start stops at the licence dialog (Main.bInitFailed; body still runs). beforeStart runs
+        /// when the database is made; answer is handed each other dialog of the start.
         /// </summary>
-        public static void Run(Action<MisFixture> body, bool trial = true)
+        public static void Run(Action<MisFixture> body, bool trial = true, Action<MisFixture> beforeStart = null, Action<MisFixture, Form> answer = null)
         {
             OnOwnThread(fixture =>
             {
@@ -70,7 +71,8 @@ namespace MIS.Tests
                                 cmd.Parameters.Add(new AdsParameter("p1", DateTime.Today.AddDays(30)));
                                 cmd.ExecuteNonQuery();
                             }
-                    });
+                        beforeStart?.Invoke(fixture);
+                    }, answer);
                     if (!fixture.Main.bInitFailed)
                     {
                         fixture.Main.Show();
@@ -143,9 +145,10 @@ namespace MIS.Tests
 
         /// <summary>
         /// Builds frmMain and the splash and runs MISInit.MISStart on this thread, after
-        /// beforeStart (given the MISInit). The licence dialog, if it opens, is cancelled.
+        /// beforeStart (given the MISInit). The licence dialog, if it opens, is cancelled; any
+        /// other is handed to answer.
         /// </summary>
-        public void Start(Action<MISInit> beforeStart)
+        public void Start(Action<MISInit> beforeStart, Action<MisFixture, Form> answer = null)
         {
             Main = new frmMain();
             frmSplash splash = new frmSplash(Main);
@@ -162,6 +165,8 @@ namespace MIS.Tests
                     LicenceShown = true;
                     dialog.DialogResult = DialogResult.Cancel;
                 }
+                else
+                    answer?.Invoke(this, dialog);
             }))
                 init.MISStart();
             Application.DoEvents();
