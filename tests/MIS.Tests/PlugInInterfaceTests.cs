@@ -35,23 +35,7 @@ namespace MIS.Tests
         [Fact]
         public void APluginAssemblyIsLoadedAndOtherFilesPassedOver()
         {
-            const string source = @"
-using System.Windows.Forms;
-using Advantage.Data.Provider;
-public class ClubReport : PlugInInterface.IPlugin
-{
-    Form form = new Form { Text = ""Club report"" };
-    public string TypePlugin { get { return ""REPORT""; } }
-    public Form MainInterface { get { return form; } }
-    public AdsConnection Connection { get; set; }
-}
-public class NotAPlugin { }";
-            var options = new CompilerParameters(new[]
-            {
-                "System.dll", "System.Data.dll", typeof(Form).Assembly.Location, typeof(IPlugin).Assembly.Location, typeof(AdsConnection).Assembly.Location,
-            }, Path.Combine(folder, "ClubReport.dll"));
-            CompilerResults built = new CSharpCodeProvider().CompileAssemblyFromSource(options, source);
-            Assert.False(built.Errors.HasErrors, string.Join("\n", built.Errors.Cast<CompilerError>()));
+            Build(folder, "ClubReport", "REPORT");
             File.WriteAllBytes(Path.Combine(folder, "native.dll"), new byte[] { 0x7f, 0x45, 0x4c, 0x46, 0, 0, 0, 0 });
 
             var connection = new AdsConnection();
@@ -62,6 +46,44 @@ public class NotAPlugin { }";
             Assert.Equal("REPORT", plugin.Instance.TypePlugin);
             Assert.Equal("Club report", plugin.Instance.MainInterface.Text);
             Assert.Same(connection, plugin.Instance.Connection);
+        }
+
+        [Fact]
+        public void AMemberInfoPluginIsLoadedAtTheStart()
+        {
+            // frmMain reads the plug-in's fields from the MemberInfo table, which holds none but
+            // its two keys in a new database. The plug-in leaves the CUSTOM folder (which other
+            // test runs share) before the start's lock is let go.
+            string custom = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "CUSTOM");
+            MisFixture.Run(mis =>
+            {
+                File.Delete(Path.Combine(custom, "MemberInfoPlugin.dll"));
+                Assert.False(mis.Main.bInitFailed, mis.Said);
+                Assert.Empty(mis.Main.PluginArrayFields);
+            }, beforeStart: mis => Build(custom, "MemberInfoPlugin", "MEMBERINFO"));
+        }
+
+        /// <summary>Compiles a plug-in of the type (a window titled "Club report") and a class that is none into folder/name.dll.</summary>
+        static void Build(string folder, string name, string type)
+        {
+            string source = @"
+using System.Windows.Forms;
+using Advantage.Data.Provider;
+public class " + name + @" : PlugInInterface.IPlugin
+{
+    Form form = new Form { Text = ""Club report"" };
+    public string TypePlugin { get { return """ + type + @"""; } }
+    public Form MainInterface { get { return form; } }
+    public AdsConnection Connection { get; set; }
+}
+public class NotAPlugin { }";
+            Directory.CreateDirectory(folder);
+            var options = new CompilerParameters(new[]
+            {
+                "System.dll", "System.Data.dll", typeof(Form).Assembly.Location, typeof(IPlugin).Assembly.Location, typeof(AdsConnection).Assembly.Location,
+            }, Path.Combine(folder, name + ".dll"));
+            CompilerResults built = new CSharpCodeProvider().CompileAssemblyFromSource(options, source);
+            Assert.False(built.Errors.HasErrors, string.Join("\n", built.Errors.Cast<CompilerError>()));
         }
     }
 }
