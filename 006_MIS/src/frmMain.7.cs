@@ -390,6 +390,8 @@ namespace MIS
                 bAdmin = Convert.ToBoolean(SRUserInfo["Admin"]);
             else
                 bAdmin = false;
+            // The admin reports have no right of their own: they are the admin's.
+            M_ReportsAdmin.Enabled = bAdmin;
 
             MLogOff.Enabled = true;
 
@@ -473,6 +475,7 @@ namespace MIS
             M_StatSignIns.Enabled = false;
             M_SignInsComparisons.Enabled = false;
             M_EmailReports.Enabled = false;
+            M_ReportsAdmin.Enabled = false;
             MStatNewMembers.Enabled = false;
             M_MembersNewOverall.Enabled = false;
             M_NewMembersCompare.Enabled = false;

@@ -689,6 +689,13 @@ namespace MIS
             frmAccessControlSettings.Dispose();
         }
 
+        private void M_ReportsAdmin_Click(object sender, EventArgs e)
+        {
+            FrmReportsAdmin pfrmReportsAdmin = new FrmReportsAdmin(MainConnection);
+            pfrmReportsAdmin.ShowDialog();
+            pfrmReportsAdmin.Dispose();
+        }
+
         private void m_AccessControlScans_Click(object sender, EventArgs e)
         {
             FrmAccessControlScans frmAccessControlScans = new FrmAccessControlScans(MainConnection);

@@ -85,6 +85,7 @@ namespace MIS
             this.M_Payments = new System.Windows.Forms.MenuItem();
             this.M_Lockers = new System.Windows.Forms.MenuItem();
             this.M_EmailReports = new System.Windows.Forms.MenuItem();
+            this.M_ReportsAdmin = new System.Windows.Forms.MenuItem();
             this.M_Help = new System.Windows.Forms.MenuItem();
             this.M_MISTutorials = new System.Windows.Forms.MenuItem();
             this.miMISHelp = new System.Windows.Forms.MenuItem();
@@ -532,7 +533,8 @@ namespace MIS
             this.M_Roster,
             this.M_Payments,
             this.M_Lockers,
-            this.M_EmailReports});
+            this.M_EmailReports,
+            this.M_ReportsAdmin});
             this.M_Report.Text = "&Reports";
             this.M_Report.Click += new System.EventHandler(this.M_File_Click);
             // 
@@ -702,6 +704,12 @@ namespace MIS
             this.M_EmailReports.Index = 20;
             this.M_EmailReports.Text = "Email Reports";
             this.M_EmailReports.Click += new System.EventHandler(this.menuItem4_Click);
+            // 
+            // M_ReportsAdmin
+            // 
+            this.M_ReportsAdmin.Index = 21;
+            this.M_ReportsAdmin.Text = "Admin Reports";
+            this.M_ReportsAdmin.Click += new System.EventHandler(this.M_ReportsAdmin_Click);
             // 
             // M_Help
             // 

@@ -305,6 +305,7 @@ namespace MIS
 		private System.Windows.Forms.MenuItem M_AccessControlSettings;
 		private System.Windows.Forms.MenuItem m_AccessControlScans;
 		private System.Windows.Forms.MenuItem M_EmailReports;
+		private System.Windows.Forms.MenuItem M_ReportsAdmin;
 		private Advantage.Data.Provider.AdsCommand adsDeleteCommand1;
 		private Advantage.Data.Provider.AdsCommand adsInsertCommand1;
 		private Advantage.Data.Provider.AdsCommand adsSelectCommand1;

@@ -72,6 +72,38 @@ namespace MIS.Tests
         }
 
         [Fact]
+        public void TheReportsMenuPrintsTheLoggedExpirationChangesWhileLoggedIn()
+        {
+            MisFixture.Run(mis =>
+            {
+                mis.Execute("INSERT INTO Members (MEM_ID_USER, FirstName, LastName) VALUES (7001, 'Ida', 'Wells')");
+                mis.Execute("INSERT INTO MemberLog (MEM_ID, UserInfo, Description, LogDate) VALUES (:p0, 'ADMIN', 'Expiration Date Changed', :p1)",
+                            mis.Scalar("SELECT MEM_ID FROM Members WHERE MEM_ID_USER = 7001"), DateTime.Now);
+                MenuItem item = MisFixture.Field<MenuItem>(mis.Main, "M_ReportsAdmin");
+                Assert.False(item.Enabled);
+                mis.LogIn();
+                Assert.True(item.Enabled);
+
+                string printed = "";
+                using (mis.AnswerDialogs(dialog =>
+                {
+                    if (dialog is MLists.FrmReportsAdmin)
+                        MisFixture.Field<DevExpress.XtraEditors.SimpleButton>(dialog, "CmdPrint").PerformClick();
+                    else if (dialog.Text == "Print Preview")
+                    {
+                        printed = MoneyTests.Text(MisFixture.Field<DevExpress.XtraPrinting.PrintingSystemBase>(dialog, "printingSystem"));
+                        dialog.Close();
+                    }
+                }))
+                    item.PerformClick();
+                Assert.Contains("7001,Wells Ida,Expiration Date Changed,", printed);
+
+                mis.Call("MLogOff_Click");
+                Assert.False(item.Enabled);
+            });
+        }
+
+        [Fact]
         public void AnAddedMemberIsFoundInTheGrid()
         {
             MisFixture.Run(mis =>

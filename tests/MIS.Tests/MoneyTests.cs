@@ -235,7 +235,7 @@ namespace MIS.Tests
         }
 
         /// <summary>The printed texts of a document, as its CSV export has them.</summary>
-        private static string Text(DevExpress.XtraPrinting.PrintingSystemBase printing)
+        internal static string Text(DevExpress.XtraPrinting.PrintingSystemBase printing)
         {
             using (System.IO.MemoryStream csv = new System.IO.MemoryStream())
             {
