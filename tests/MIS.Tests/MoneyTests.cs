@@ -27,7 +27,7 @@ namespace MIS.Tests
                 mis.Execute("UPDATE Options SET PrintReceipt = true");
                 mis.LogIn();
                 mis.Call("M_Refresh_ItemClick");
-                string summary = "";
+                string summary = "", category = "";
                 object balanceShown = null;
 
                 // The member's profile opened from the grid > Purchase Items: a membership, a store
@@ -49,7 +49,11 @@ namespace MIS.Tests
                             Click(dialog, button);
                     }
                     else if (dialog is ItemLists.FrmMembershipSelect || dialog is ItemLists.FrmStoreItemSelect)
+                    {
+                        // The membership list's first column: the membership's category.
+                        category += (dialog as ItemLists.FrmMembershipSelect)?.ViewMemberships.GetRowCellDisplayText(0, "Membership_Description");
                         Click(dialog, "CmdSelect");
+                    }
                     else if (dialog.Text == "Print Preview")
                     {
                         summary = Text(MisFixture.Field<DevExpress.XtraPrinting.PrintingSystemBase>(dialog, "printingSystem"));
@@ -66,6 +70,7 @@ namespace MIS.Tests
                 Assert.Equal(25.0, Convert.ToDouble(balanceShown));
                 Assert.Equal(1L, Convert.ToInt64(mis.Scalar("SELECT COUNT(*) FROM Memberships WHERE Mem_ID = :p0 AND CategoryDesc = 'SILVER'", member)));
                 Assert.Equal(9, Convert.ToInt32(mis.Scalar("SELECT InStock FROM Inventory")));
+                Assert.Equal("SILVER", category);
                 Assert.Contains("Silver month", summary);
                 Assert.Contains("Towel", summary);
             });
@@ -269,7 +274,7 @@ namespace MIS.Tests
         }
 
         /// <summary>The printed texts of a document, as its CSV export has them.</summary>
-        private static string Text(DevExpress.XtraPrinting.PrintingSystemBase printing)
+        internal static string Text(DevExpress.XtraPrinting.PrintingSystemBase printing)
         {
             using (System.IO.MemoryStream csv = new System.IO.MemoryStream())
             {
