@@ -60,7 +60,16 @@ namespace MIS.Tests
                 File.Delete(Path.Combine(custom, "MemberInfoPlugin.dll"));
                 Assert.False(mis.Main.bInitFailed, mis.Said);
                 Assert.Empty(mis.Main.PluginArrayFields);
-            }, beforeStart: mis => Build(custom, "MemberInfoPlugin", "MEMBERINFO"));
+            }, beforeStart: mis =>
+            {
+                Build(custom, "MemberInfoPlugin", "MEMBERINFO");
+                // A database made before the MemberInfo table: the start's update scripts make it.
+                using (AdsConnection conn = new AdsConnection("Data Source=" + mis.DbPath + "; User ID = AdsSys; TableType = ADT; ServerType = LOCAL;"))
+                {
+                    conn.Open();
+                    new AdsCommand("DROP TABLE MemberInfo", conn).ExecuteNonQuery();
+                }
+            });
         }
 
         /// <summary>Compiles a plug-in of the type (a window titled "Club report") and a class that is none into folder/name.dll.</summary>

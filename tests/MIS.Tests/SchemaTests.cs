@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using Advantage.Data.Provider;
 using Xunit;
 
@@ -7,7 +8,7 @@ namespace MIS.Tests
 {
     public class SchemaTests
     {
-        // Every table that the code names (MemberInfo is made by plug-ins).
+        // Every table that the code names.
         private static readonly string[] Tables =
         {
             "AccessControlHoliday", "AccessControlScans", "AccessGroups", "AccessGroupsDays", "BillingDetail",
@@ -16,7 +17,7 @@ namespace MIS.Tests
             "Employees", "EmployeeSchedule", "EmployeeTimes", "GuestPasses", "HourlySignIns", "Interests",
             "Inventory", "Measurements", "MemberAccessGroups", "MemberBilling", "MemberBillingNew",
             "MemberCheckingAccounts", "MemberContracts", "MemberCreditCardAccounts", "MemberInterests",
-            "MemberLog", "MemberPhoto", "Members", "Memberships", "MembershipSchedule", "MembershipsDetail",
+            "MemberInfo", "MemberLog", "MemberPhoto", "Members", "Memberships", "MembershipSchedule", "MembershipsDetail",
             "MembershipsHeader", "MembershipsHistory", "Options", "Payments", "PayTypes", "PromotionDetail",
             "PromotionHeader", "Promotions", "PurchaseDetail", "PurchaseHeader", "ReportLayouts", "Roster",
             "Settlements", "SignIns", "Tags", "Users", "WalkInIds", "WalkInTimeClock"
@@ -61,13 +62,12 @@ namespace MIS.Tests
         [Fact]
         public void UpdateScriptsReadWithTheVersionFilterOfTheStart()
         {
-            // MISInit.DataBaseScriptsRun reads Tables[0] and filters it on the dictionary version; a new
-            // database has nothing to update.
+            // MISInit.DataBaseScriptsRun reads Tables[0] and filters it on the dictionary version; a
+            // database at 0.0 gets the MemberInfo table that databases made before it lack.
             DataSet scripts = new DataSet();
             scripts.ReadXml(TestDatabase.SourcePath("006_MIS", "src", "UpdateDataBase.xml"));
             scripts.Tables[0].DefaultView.RowFilter = "Version > 0.0";
-            Assert.Empty(scripts.Tables[0].DefaultView);
-            Assert.True(scripts.Tables[0].Columns.Contains("Command"));
+            Assert.StartsWith("CREATE TABLE MemberInfo", Assert.Single(scripts.Tables[0].DefaultView.Cast<DataRowView>())["Command"].ToString());
         }
     }
 }
