@@ -89,12 +89,10 @@ namespace MIS.Tests
                     view.SetFocusedRowCellValue("Description", "GOLD YEAR");
                     view.SetFocusedRowCellValue("Rate", 300m);
                     view.SetFocusedRowCellValue("Span", "YEARLY");
-                    // The quantity is typed into its cell's spin editor, then the cell is left.
+                    // The quantity is typed into its focused cell: the first key opens the cell's spin editor, the rest go into it.
                     view.FocusedColumn = view.Columns["Quantity"];
-                    view.ShowEditor();
-                    TextBox typed = view.ActiveEditor.Controls.OfType<TextBox>().Single();
-                    typed.SelectAll();
-                    GlobalTests.Type("2", typed);
+                    GlobalTests.Type("1", MisFixture.Field<GridControl>(form, "GMembershipRates").DataGridView);
+                    GlobalTests.Type("2", view.ActiveEditor.Controls.OfType<TextBox>().Single());
                     view.CloseEditor();
                     form.Close();
                 }
@@ -104,7 +102,7 @@ namespace MIS.Tests
                 Assert.Equal(gold, Convert.ToInt32(saved.Rows[0]["Membershiips_Parent_ID"]));
                 Assert.Equal("GOLD YEAR", saved.Rows[0]["Description"]);
                 Assert.Equal(300m, Convert.ToDecimal(saved.Rows[0]["Rate"]));
-                Assert.Equal(2, Convert.ToInt32(saved.Rows[0]["Quantity"]));
+                Assert.Equal(12, Convert.ToInt32(saved.Rows[0]["Quantity"]));
                 // A new rate is taxable as the Options say, not pro-rated.
                 Assert.Equal(true, saved.Rows[0]["Taxable"]);
                 Assert.Equal(false, saved.Rows[0]["ProRate"]);

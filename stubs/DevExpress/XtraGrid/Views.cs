@@ -346,8 +346,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         void OnGridKeyPress(object s, KeyPressEventArgs e)
         {
             KeyPress?.Invoke(this, e);
-            // The key that opened the in-place editor comes to the grid: it is the first character typed in the editor.
-            if (activeEditor is TextBoxBase box && !e.Handled && !char.IsControl(e.KeyChar)) { box.Text = e.KeyChar.ToString(); box.SelectionStart = 1; e.Handled = true; }
+            // The key that opened the in-place editor comes to the grid: it is the first character typed in the editor's text box (a spin editor's is inside it).
+            TextBoxBase box = activeEditor as TextBoxBase ?? activeEditor?.Controls.OfType<TextBoxBase>().FirstOrDefault();
+            if (box != null && !e.Handled && !char.IsControl(e.KeyChar)) { box.Text = e.KeyChar.ToString(); box.SelectionStart = 1; e.Handled = true; }
         }
         void OnGridMouseDown(object s, MouseEventArgs e) => MouseDown?.Invoke(this, e);
         void OnGridMouseUp(object s, MouseEventArgs e) => MouseUp?.Invoke(this, e);
