@@ -242,7 +242,8 @@ namespace MIS.Tests
                 {
                     form.Show();
                     MisFixture.Field<DevExpress.XtraEditors.SimpleButton>(form, "btnPreview").PerformClick();
-                    Form preview = Application.OpenForms.Cast<Form>().Single(f => f.Text == "Print Preview");
+                    // The newest preview: one left open by an earlier test may still be listed.
+                    Form preview = Application.OpenForms.Cast<Form>().Last(f => f.Text == "Print Preview");
                     Assert.Contains("1 page", preview.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Select(i => i.Text));
                     preview.Close();
                 }
