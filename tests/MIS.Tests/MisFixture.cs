@@ -63,9 +63,8 @@ namespace MIS.Tests
                         typeof(MISInit).GetMethod("NewDataBaseScript", BindingFlags.Instance | BindingFlags.NonPublic)
                             .Invoke(init, new object[] { fixture.DbPath });
                         if (trial)
-                            using (AdsConnection conn = new AdsConnection("Data Source=" + fixture.DbPath + "; User ID = AdsSys; TableType = ADT; ServerType = LOCAL;"))
+                            using (AdsConnection conn = fixture.OpenFile())
                             {
-                                conn.Open();
                                 AdsCommand cmd = new AdsCommand("INSERT INTO Company (DemoInstalled, DemoExpires) VALUES (:p0, :p1)", conn);
                                 cmd.Parameters.Add(new AdsParameter("p0", DateTime.Today.AddDays(-1)));
                                 cmd.Parameters.Add(new AdsParameter("p1", DateTime.Today.AddDays(30)));
@@ -248,6 +247,14 @@ namespace MIS.Tests
             typeof(frmMain).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
                 .Invoke(Main, new object[] { Main, EventArgs.Empty });
             Application.DoEvents();
+        }
+
+        /// <summary>A connection of its own to the database file, as before the start opens the program's.</summary>
+        public AdsConnection OpenFile()
+        {
+            AdsConnection conn = new AdsConnection("Data Source=" + DbPath + "; User ID = AdsSys; TableType = ADT; ServerType = LOCAL;");
+            conn.Open();
+            return conn;
         }
 
         /// <summary>Runs SQL with :p0, :p1 … on the program's own connection.</summary>

@@ -64,11 +64,8 @@ namespace MIS.Tests
             {
                 Build(custom, "MemberInfoPlugin", "MEMBERINFO");
                 // A database made before the MemberInfo table: the start's update scripts make it.
-                using (AdsConnection conn = new AdsConnection("Data Source=" + mis.DbPath + "; User ID = AdsSys; TableType = ADT; ServerType = LOCAL;"))
-                {
-                    conn.Open();
+                using (AdsConnection conn = mis.OpenFile())
                     new AdsCommand("DROP TABLE MemberInfo", conn).ExecuteNonQuery();
-                }
             });
         }
 

@@ -60,14 +60,7 @@ namespace MIS.Tests
             PrintAndClosePreview(form, button);
             DevExpress.XtraPrinting.LinkBase l = (DevExpress.XtraPrinting.LinkBase)form.GetType()
                 .GetField(link, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-            return PrintedLines(l.PrintingSystem);
-        }
-
-        static string[] PrintedLines(DevExpress.XtraPrinting.PrintingSystemBase printing)
-        {
-            MemoryStream ms = new MemoryStream();
-            printing.ExportToCsv(ms);
-            return Encoding.UTF8.GetString(ms.ToArray()).Replace("\r", "").Split('\n');
+            return ReportRendererTests.Csv(l.PrintingSystem);
         }
 
         [Fact]
@@ -131,7 +124,7 @@ namespace MIS.Tests
                     string[] lines = null;
                     MisFixture.WhenShown(f => f.Text == "Print Preview", f =>
                     {
-                        lines = PrintedLines(MisFixture.Field<DevExpress.XtraPrinting.PrintingSystemBase>(f, "printingSystem"));
+                        lines = ReportRendererTests.Csv(MisFixture.Field<DevExpress.XtraPrinting.PrintingSystemBase>(f, "printingSystem"));
                         f.Close();
                     });
                     MisFixture.Field<MenuItem>(form, "MMailingLabels").PerformClick();

@@ -45,11 +45,10 @@ namespace MIS.Tests
             return ds;
         }
 
-        static string[] Csv(DevExpress.XtraPrinting.PrintingSystem ps)
+        /// <summary>What a printing system printed, a line a row.</summary>
+        internal static string[] Csv(DevExpress.XtraPrinting.PrintingSystemBase ps)
         {
-            MemoryStream ms = new MemoryStream();
-            ps.ExportToCsv(ms);
-            return Encoding.UTF8.GetString(ms.ToArray()).Replace("\r", "").Split('\n');
+            return MoneyTests.Text(ps).Replace("\r", "").Split('\n');
         }
 
         [Fact]
