@@ -545,6 +545,7 @@ namespace MIS
 				grid.MainView = view;
 				view.GridControl = grid;
 				view.OptionsBehavior.Editable = editable;
+				grid.UseEmbeddedNavigator = editable;
 				grid.Dock = DockStyle.Fill;
 				grid.DataSource = rows;
 				list.Text = title + " - " + _FullName();

@@ -255,5 +255,45 @@ namespace MIS.Tests
             Assert.Equal(1, choices.Count);
             profile.Close();
         }
+
+        [Fact]
+        public void MeasurementAddedInItsWindow()
+        {
+            var profile = Open();
+            var link = MisFixture.Field<LinkLabel>(profile, "lblMeasurements");
+            object refused = null;
+
+            WithDialogs(() => Click(link), dialog =>
+            {
+                var grid = dialog.Controls.OfType<DevExpress.XtraGrid.GridControl>().Single();
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
+                Assert.True(grid.EmbeddedNavigator.Visible);
+                grid.EmbeddedNavigator.PerformClick(grid.EmbeddedNavigator.Buttons.Append);
+                view.SetFocusedRowCellValue("Height", 70m);
+                view.SetFocusedRowCellValue("Weight", 180m);
+                // A letter typed into a number cell is refused (its editor stays open until cancelled); a number typed there is kept.
+                view.FocusedColumn = view.Columns["BodyFat"];
+                view.ShowEditor();
+                GlobalTests.Type("a", grid.DataGridView.EditingControl);
+                refused = view.CloseEditor() ? view.GetFocusedRowCellValue("BodyFat") : DBNull.Value;
+                view.HideEditor();
+                view.ShowEditor();
+                GlobalTests.Type("22", grid.DataGridView.EditingControl);
+                view.CloseEditor();
+                dialog.Close();
+                return true;
+            });
+
+            Assert.Equal(DBNull.Value, refused);
+            DataTable saved = new DataTable();
+            using (var conn = db.Open())
+                new Advantage.Data.Provider.AdsDataAdapter("SELECT * FROM Measurements", conn).Fill(saved);
+            Assert.Single(saved.Rows);
+            Assert.Equal(memberId, Convert.ToInt32(saved.Rows[0]["MEM_ID"]));
+            Assert.Equal(DateTime.Today, Convert.ToDateTime(saved.Rows[0]["MeasureDate"]));
+            Assert.Equal(new[] { 70m, 180m, 22m }, new[] { "Height", "Weight", "BodyFat" }.Select(c => Convert.ToDecimal(saved.Rows[0][c])));
+            Assert.Equal("1 Measurements", link.Text);
+            profile.Close();
+        }
     }
 }
