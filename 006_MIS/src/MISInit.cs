@@ -120,14 +120,14 @@ namespace MIS
                 MessageBox.Show(AdsE.Message, "Ads Server Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
               ADSFunc.FrmAdsConnect FrmAdsCon = new ADSFunc.FrmAdsConnect(this.MAINFORM.MainConnection, this.MAINFORM.sekey, true);
-              FrmAdsCon.ShowDialog();
+              this.Splash.ShowStartDialog(FrmAdsCon);
               FrmAdsCon.Dispose();
             }
             catch (Exception e)
             {
               MessageBox.Show(e.Message, "General Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
               ADSFunc.FrmAdsConnect FrmAdsCon = new ADSFunc.FrmAdsConnect(this.MAINFORM.MainConnection, this.MAINFORM.sekey, true);
-              FrmAdsCon.ShowDialog();
+              this.Splash.ShowStartDialog(FrmAdsCon);
               FrmAdsCon.Dispose();
             }
 
@@ -180,7 +180,7 @@ namespace MIS
           if (!MAINFORM.bInitFailed)
           {
             if (bShutDown)
-              MAINFORM.bInitFailed = (DlgEnterLicense.ShowDialog() == DialogResult.Cancel);
+              MAINFORM.bInitFailed = (this.Splash.ShowStartDialog(DlgEnterLicense) == DialogResult.Cancel);
           }
         }
         MAINFORM.bACH = DlgEnterLicense.bACH;
@@ -211,21 +211,21 @@ namespace MIS
                 MessageBox.Show(AdsE.Message, "Ads Server Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
               ADSFunc.FrmAdsConnect FrmAdsCon = new ADSFunc.FrmAdsConnect(this.MAINFORM.MainConnection, MAINFORM.sekey, true);
-              FrmAdsCon.ShowDialog();
+              this.Splash.ShowStartDialog(FrmAdsCon);
               FrmAdsCon.Dispose();
             }
             catch (Exception e)
             {
               MessageBox.Show(e.Message, "General Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
               ADSFunc.FrmAdsConnect FrmAdsCon = new ADSFunc.FrmAdsConnect(this.MAINFORM.MainConnection, MAINFORM.sekey, true);
-              FrmAdsCon.ShowDialog();
+              this.Splash.ShowStartDialog(FrmAdsCon);
               FrmAdsCon.Dispose();
             }
           }
           else
           {
             ADSFunc.FrmAdsConnect FrmAdsCon = new ADSFunc.FrmAdsConnect(this.MAINFORM.MainConnection, MAINFORM.sekey, true);
-            FrmAdsCon.ShowDialog();
+            this.Splash.ShowStartDialog(FrmAdsCon);
             FrmAdsCon.Dispose();
           }
 

@@ -146,6 +146,16 @@ namespace MIS
 		}
 
 		/// <summary>
+		/// Shows a dialog of the start on the splash's UI thread and waits for its answer (called from
+		/// the start's thread: a text box that scrolls on that thread waits for an X event that the
+		/// UI thread takes, under Mono).
+		/// </summary>
+		public DialogResult ShowStartDialog(Form dialog)
+		{
+			return (DialogResult)this.Invoke(new global::System.Func<DialogResult>(dialog.ShowDialog));
+		}
+
+		/// <summary>
 		/// Keep the timer looping until initialization is done. After that
 		/// start the scanners and close the splash form.
 		/// </summary>
