@@ -29,15 +29,17 @@ namespace MIS.Tests
                 cmd.ExecuteNonQuery();
         }
 
-        /// <summary>Clicks a screen's print button and closes the preview it opens.</summary>
-        static void PrintAndClosePreview(Form form, string button)
+        /// <summary>Clicks a screen's print button and closes the preview it opens (each dialog it opens is given answer's result, when answer is given).</summary>
+        static void PrintAndClosePreview(Form form, string button, Func<Form, DialogResult> answer = null)
         {
             Timer closer = new Timer();
             closer.Interval = 200;
             closer.Tick += (s, e) =>
             {
                 foreach (Form open in Application.OpenForms.Cast<Form>().ToArray())
-                    if (open != form && open.Modal)
+                    if (open != form && open.Modal && answer != null)
+                        open.DialogResult = answer(open);
+                    else if (open != form && open.Modal)
                         open.Close();
             };
             closer.Start();
@@ -61,6 +63,31 @@ namespace MIS.Tests
             DevExpress.XtraPrinting.LinkBase l = (DevExpress.XtraPrinting.LinkBase)form.GetType()
                 .GetField(link, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
             return ReportRendererTests.Csv(l.PrintingSystem);
+        }
+
+        [Fact]
+        public void BarcodeLabelsSaveAsManyGuestPassesAsTheQuantityTypedLast()
+        {
+            using (TestDatabase db = new TestDatabase())
+            using (AdsConnection conn = db.Open())
+            using (MLists.FrmBarcodeGenerator form = new MLists.FrmBarcodeGenerator(conn, false, null))
+            {
+                form.Show();
+                Application.DoEvents();
+                MisFixture.Field<DevExpress.XtraEditors.RadioGroup>(form, "rgOptions").SelectedIndex = 2;
+                TextBox quantity = MisFixture.Field<Control>(form, "TxtQuantity").Controls.OfType<TextBox>().Single();
+                foreach (string typed in new[] { "3", "5" })
+                {
+                    quantity.Focus();
+                    quantity.SelectAll();
+                    GlobalTests.Type(typed, quantity);
+                    // Saving is confirmed (Yes), no spots are skipped (OK) and the preview is closed.
+                    PrintAndClosePreview(form, "CmdPreview", dialog => dialog is MLists.FrmPrintGuestPasses ? DialogResult.OK : DialogResult.Yes);
+                }
+
+                using (AdsCommand count = new AdsCommand("SELECT COUNT(*) FROM GuestPasses", conn))
+                    Assert.Equal(3 + 5, Convert.ToInt32(count.ExecuteScalar()));
+            }
         }
 
         [Fact]

@@ -294,6 +294,14 @@ namespace DevExpress.XtraEditors
             base.OnTextChanged(e);
         }
 
+        /// <summary>Mono's up-down control takes the next text change for the text it writes here; writing the text that
+        /// already stands makes no change, and the next typed one would not count as typing.</summary>
+        protected override void UpdateEditText()
+        {
+            base.UpdateEditText();
+            ChangingText = false;
+        }
+
         protected virtual void OnPropertiesChanged()
         {
             syncing = true;
