@@ -347,9 +347,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             KeyPress?.Invoke(this, e);
             // The key that opened the in-place editor comes to the grid: it is the first character typed in the editor's text box (a spin editor's is inside it).
-            TextBoxBase box = activeEditor as TextBoxBase ?? activeEditor?.Controls.OfType<TextBoxBase>().FirstOrDefault();
+            TextBoxBase box = TextBoxOf(activeEditor);
             if (box != null && !e.Handled && !char.IsControl(e.KeyChar)) { box.Text = e.KeyChar.ToString(); box.SelectionStart = 1; e.Handled = true; }
         }
+        /// <summary>An editor's text box (a spin editor's is inside it), or null.</summary>
+        static TextBoxBase TextBoxOf(Control editor) => editor as TextBoxBase ?? editor?.Controls.OfType<TextBoxBase>().FirstOrDefault();
         void OnGridMouseDown(object s, MouseEventArgs e) => MouseDown?.Invoke(this, e);
         void OnGridMouseUp(object s, MouseEventArgs e) => MouseUp?.Invoke(this, e);
         void OnLayoutEvent(object s, EventArgs e) { if (!rebuilding) Layout?.Invoke(this, EventArgs.Empty); }
@@ -895,6 +897,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             editor.KeyDown += OnInplaceKeyDown;
             editor.Leave += OnInplaceLeave;
             editor.Focus();
+            // Its text is selected, so what is typed replaces it.
+            TextBoxOf(editor)?.SelectAll();
         }
 
         void OnInplaceKeyDown(object sender, KeyEventArgs e)
@@ -932,7 +936,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             editor.KeyDown -= OnInplaceKeyDown;
             editor.Leave -= OnInplaceLeave;
+            // The grid has the keyboard again, unless a control outside the grid has taken it (the editor may leave with
+            // the focus still in it: a drop-down editor's does when its list closes).
+            Control active = Grid?.FindForm()?.ActiveControl;
+            bool refocus = Grid != null && (active == null || active == Grid || Grid.Contains(active));
             editor.Parent?.Controls.Remove(editor);
+            if (refocus) Grid.Focus();
             if (editor.IsHandleCreated && Grid != null && Grid.IsHandleCreated) Grid.BeginInvoke((Action)editor.Dispose);
             else editor.Dispose();
             return ok;
