@@ -75,8 +75,11 @@ namespace DevExpress.XtraPrinting.Control
         public static void Show(PrintingSystemBase printingSystem, string printerName, bool modal)
         {
             PreviewWindow window = new PreviewWindow(printingSystem, printerName);
-            if (modal)
-                using (window) window.ShowDialog();
+            Form owner = Form.ActiveForm;
+            // Opened from a modal form, the preview is modal too: Mono gives the focus back to the modal form
+            // when another of its windows is activated, and the window manager then stacks the preview below it.
+            if (modal || (owner != null && owner.Modal))
+                using (window) window.ShowDialog(owner);
             else
                 window.Show();
         }
