@@ -873,12 +873,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         void OnGridScroll(object sender, ScrollEventArgs e) => CloseInplaceEditor(true);
 
         // The grid takes Tab and Enter from the in-place editor and moves to the next cell: the editor closes there.
-        void OnCurrentCellChanged(object sender, EventArgs e)
-        {
-            bool focused = activeEditor != null && activeEditor.ContainsFocus;
-            CloseInplaceEditor(true);
-            if (focused) Grid.Focus();
-        }
+        void OnCurrentCellChanged(object sender, EventArgs e) => CloseInplaceEditor(true);
 
         /// <summary>Opens the column's editor over the cell, holding the cell's value.</summary>
         void ShowInplaceEditor(int rowHandle, GridColumn column)
@@ -903,8 +898,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         void OnInplaceKeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Tab) { CloseInplaceEditor(true); Grid?.Focus(); e.Handled = true; }
-            else if (e.KeyCode == Keys.Escape) { CloseInplaceEditor(false); Grid?.Focus(); e.Handled = true; }
+            if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Tab) { CloseInplaceEditor(true); e.Handled = true; }
+            else if (e.KeyCode == Keys.Escape) { CloseInplaceEditor(false); e.Handled = true; }
         }
 
         void OnInplaceLeave(object sender, EventArgs e)
@@ -938,7 +933,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             editor.Leave -= OnInplaceLeave;
             // The grid has the keyboard again, unless a control outside the grid has taken it (the editor may leave with
             // the focus still in it: a drop-down editor's does when its list closes).
-            Control active = Grid?.FindForm()?.ActiveControl;
+            Control active = Grid?.GetContainerControl()?.ActiveControl;
             bool refocus = Grid != null && (active == null || active == Grid || Grid.Contains(active));
             editor.Parent?.Controls.Remove(editor);
             if (refocus) Grid.Focus();
