@@ -275,7 +275,8 @@ namespace MIS.Tests
                 view.FocusedColumn = view.Columns["BodyFat"];
                 view.ShowEditor();
                 GlobalTests.Type("a", grid.DataGridView.EditingControl);
-                refused = view.CloseEditor() ? view.GetFocusedRowCellValue("BodyFat") : DBNull.Value;
+                view.CloseEditor();
+                refused = view.GetFocusedRowCellValue("BodyFat");
                 view.HideEditor();
                 view.ShowEditor();
                 GlobalTests.Type("22", grid.DataGridView.EditingControl);

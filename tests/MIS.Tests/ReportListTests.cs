@@ -36,10 +36,10 @@ namespace MIS.Tests
             closer.Interval = 200;
             closer.Tick += (s, e) =>
             {
-                foreach (Form open in Application.OpenForms.Cast<Form>().ToArray())
-                    if (open != form && open.Modal && answer != null)
+                foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Modal).ToArray())
+                    if (answer != null)
                         open.DialogResult = answer(open);
-                    else if (open != form && open.Modal)
+                    else
                         open.Close();
             };
             closer.Start();
