@@ -553,6 +553,9 @@ namespace MIS
 				list.ClientSize = new Size(720, 360);
 				list.Controls.Add(grid);
 				list.ShowDialog(this);
+				// The row typed last is still in edit when the window closes.
+				if (editable)
+					view.UpdateCurrentRow();
 			}
 		}
 

@@ -281,6 +281,11 @@ namespace MIS.Tests
                 view.ShowEditor();
                 GlobalTests.Type("22", grid.DataGridView.EditingControl);
                 view.CloseEditor();
+                // The row added last is still in edit, its value still typed, when the window closes.
+                grid.EmbeddedNavigator.PerformClick(grid.EmbeddedNavigator.Buttons.Append);
+                view.FocusedColumn = view.Columns["Height"];
+                view.ShowEditor();
+                GlobalTests.Type("165", grid.DataGridView.EditingControl);
                 dialog.Close();
                 return true;
             });
@@ -289,11 +294,12 @@ namespace MIS.Tests
             DataTable saved = new DataTable();
             using (var conn = db.Open())
                 new Advantage.Data.Provider.AdsDataAdapter("SELECT * FROM Measurements", conn).Fill(saved);
-            Assert.Single(saved.Rows);
+            Assert.Equal(2, saved.Rows.Count);
             Assert.Equal(memberId, Convert.ToInt32(saved.Rows[0]["MEM_ID"]));
             Assert.Equal(DateTime.Today, Convert.ToDateTime(saved.Rows[0]["MeasureDate"]));
             Assert.Equal(new[] { 70m, 180m, 22m }, new[] { "Height", "Weight", "BodyFat" }.Select(c => Convert.ToDecimal(saved.Rows[0][c])));
-            Assert.Equal("1 Measurements", link.Text);
+            Assert.Equal(165m, Convert.ToDecimal(saved.Rows[1]["Height"]));
+            Assert.Equal("2 Measurements", link.Text);
             profile.Close();
         }
     }
