@@ -300,6 +300,19 @@ namespace MIS.Tests
             Assert.Equal(new[] { 70m, 180m, 22m }, new[] { "Height", "Weight", "BodyFat" }.Select(c => Convert.ToDecimal(saved.Rows[0][c])));
             Assert.Equal(165m, Convert.ToDecimal(saved.Rows[1]["Height"]));
             Assert.Equal("2 Measurements", link.Text);
+
+            // "-" in the window opened again takes the row off the grid at once, and out of the database when it closes.
+            int shown = -1;
+            WithDialogs(() => Click(link), dialog =>
+            {
+                var grid = dialog.Controls.OfType<DevExpress.XtraGrid.GridControl>().Single();
+                grid.EmbeddedNavigator.PerformClick(grid.EmbeddedNavigator.Buttons.Remove);
+                shown = grid.DataGridView.Rows.Count;
+                dialog.Close();
+                return true;
+            });
+            Assert.Equal(1, shown);
+            Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM Measurements")));
             profile.Close();
         }
     }

@@ -58,6 +58,12 @@ namespace DevExpress.XtraGrid
             grid.KeyPress += (s, e) => OnKeyPress(e);
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) (mainView as GridView)?.Unbind();
+            base.Dispose(disposing);
+        }
+
         /// <summary>The hosted WinForms grid.</summary>
         [Browsable(false)]
         public DataGridView DataGridView => grid;

@@ -410,6 +410,15 @@ namespace DevExpress.XtraGrid.Views.Grid
             RaiseFocusedRowChanged();
         }
 
+        /// <summary>Stops following the bound list, which may outlive the grid (a table's view raises its changes
+        /// to every grid bound to it, and one that a disposed grid throws on ends them).</summary>
+        internal void Unbind()
+        {
+            rebuilding = true;
+            Grid.DataSource = null;
+            if (cm != null) { cm.PositionChanged -= OnPositionChanged; cm.ListChanged -= OnListChanged; cm = null; }
+        }
+
         void OnPositionChanged(object sender, EventArgs e) => RaiseFocusedRowChanged();
 
         void OnListChanged(object sender, ListChangedEventArgs e)
