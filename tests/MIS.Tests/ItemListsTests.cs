@@ -68,17 +68,24 @@ namespace MIS.Tests
             }
         }
 
+        /// <summary>A new database with the Options row and the GOLD category, loaded as frmMain loads them.</summary>
+        static MainData GoldCategory(out int gold)
+        {
+            MainData main = new MainData();
+            main.Execute("Insert Into Options (MembershipTaxable) Values (true)");
+            main.Execute("Insert Into MembershipsHeader (MembershipType, Membership_Description, Package, Guest) Values ('REGULAR', 'GOLD', false, false)");
+            main.Adapter("Options", "");
+            main.Adapter("MembershipsHeader", "Membership_Header_ID");
+            gold = Convert.ToInt32(main.DS.Tables["MembershipsHeader"].Rows[0]["Membership_Header_ID"]);
+            return main;
+        }
+
         [Fact]
         public void MembershipRateIsAddedToItsCategory()
         {
-            using (MainData main = new MainData())
+            using (MainData main = GoldCategory(out int gold))
             {
-                main.Execute("Insert Into Options (MembershipTaxable) Values (true)");
-                main.Execute("Insert Into MembershipsHeader (MembershipType, Membership_Description, Package, Guest) Values ('REGULAR', 'GOLD', false, false)");
-                main.Adapter("Options", "");
-                main.Adapter("MembershipsHeader", "Membership_Header_ID");
                 AdsDataAdapter rates = main.Adapter("MembershipsDetail", "Memberships_Detail_ID");
-                int gold = Convert.ToInt32(main.DS.Tables["MembershipsHeader"].Rows[0]["Membership_Header_ID"]);
 
                 using (FrmMembershipRates form = new FrmMembershipRates(main.DS, rates, new Global.FunctionsMessages(), main.Conn))
                 {
@@ -106,6 +113,38 @@ namespace MIS.Tests
                 // A new rate is taxable as the Options say, not pro-rated.
                 Assert.Equal(true, saved.Rows[0]["Taxable"]);
                 Assert.Equal(false, saved.Rows[0]["ProRate"]);
+            }
+        }
+
+        [Fact]
+        public void NewRateIsMarkedAndSavedOnItsOwnRow()
+        {
+            using (MainData main = GoldCategory(out int gold))
+            {
+                main.Execute("Insert Into MembershipsDetail (Membershiips_Parent_ID, Description, Rate, Span, Quantity, SignInRate) Values (:p0, 'GOLD MONTH', 30, 'MONTHLY', 1, 0)", gold);
+                AdsDataAdapter rates = main.Adapter("MembershipsDetail", "Memberships_Detail_ID");
+                using (FrmMembershipRates form = new FrmMembershipRates(main.DS, rates, new Global.FunctionsMessages(), main.Conn))
+                {
+                    form.Show();
+                    GridView view = MisFixture.Field<GridView>(form, "ViewMembershipRates");
+                    GridControl rateGrid = MisFixture.Field<GridControl>(form, "GMembershipRates");
+                    DataGridView grid = rateGrid.DataGridView;
+                    rateGrid.EmbeddedNavigator.PerformClick(rateGrid.EmbeddedNavigator.Buttons.Append);
+                    // The new row's empty cells are marked on the new row, not on the saved one focused before.
+                    Assert.All(grid.Rows[0].Cells.Cast<DataGridViewCell>(), cell => Assert.Equal("", cell.ErrorText));
+                    Assert.Contains(grid.Rows[1].Cells.Cast<DataGridViewCell>(), cell => cell.ErrorText.StartsWith("Description must not be empty"));
+
+                    view.SetFocusedRowCellValue("Membershiips_Parent_ID", gold);
+                    view.SetFocusedRowCellValue("Description", "GOLD YEAR");
+                    view.SetFocusedRowCellValue("Rate", 300m);
+                    view.SetFocusedRowCellValue("Span", "YEARLY");
+                    view.SetFocusedRowCellValue("Quantity", 12);
+                    // Up leaves the filled row (the grid's own move, inside which the form's handler saves it).
+                    typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { Message.Create(grid.Handle, 0x0100, (IntPtr)Keys.Up, IntPtr.Zero) });
+                    Application.DoEvents();
+                    Assert.Equal(0, view.FocusedRowHandle);
+                }
+                Assert.Equal("GOLD YEAR", main.Scalar("Select Description From MembershipsDetail Where Rate = 300"));
             }
         }
 

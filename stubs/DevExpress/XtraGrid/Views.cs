@@ -221,7 +221,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         GridControl gridControl;
         CurrencyManager cm;
         int lastFocused = GridControl.InvalidRowHandle;
-        bool rebuilding, validating;
+        bool rebuilding, validating, raisingFocus, adding;
+        int validatedRow;
 
         public GridView()
         {
@@ -436,7 +437,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             var g = Grid;
             if (g == null || cm == null || gridControl?.DataSource == null || g.Rows.Count == cm.Count) return;
-            int pos = cm.Position;
+            // A FocusedRowChanged handler may run inside the grid's own move to the row, which rebinding would break.
+            if (raisingFocus && g.IsHandleCreated) { g.BeginInvoke((Action)SyncRows); return; }
+            int pos = cm.Position, col = g.CurrentCell?.ColumnIndex ?? -1;
             bool was = rebuilding;
             rebuilding = true;
             try
@@ -447,15 +450,20 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             finally { rebuilding = was; }
             if (pos >= 0 && pos < cm.Count) cm.Position = pos;
+            // The current cell keeps its column.
+            if (col >= 0 && pos >= 0 && pos < g.Rows.Count) { try { g.CurrentCell = g.Rows[pos].Cells[col]; } catch (InvalidOperationException) { } }
         }
 
         void RaiseFocusedRowChanged()
         {
             int now = FocusedRowHandle;
-            if (now == lastFocused) return;
+            if (now == lastFocused || adding) return;
             int prev = lastFocused;
             lastFocused = now;
-            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, now));
+            bool was = raisingFocus;
+            raisingFocus = true;
+            try { FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, now)); }
+            finally { raisingFocus = was; }
         }
 
         internal int NextVisibleIndex()
@@ -677,6 +685,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (ValidateRow == null) return true;
             validating = true;
+            validatedRow = handle;
             try
             {
                 var args = new ValidateRowEventArgs(handle, GetRow(handle));
@@ -836,11 +845,15 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (cm == null) return;
             if (!UpdateCurrentRow()) return;
-            cm.AddNew();
+            // The new row is focused once InitNewRow has filled it, so a FocusedRowChanged handler sees it filled.
+            adding = true;
+            try { cm.AddNew(); }
+            finally { adding = false; }
             SyncRows();
             int handle = cm.Position;
             dirtyRow = handle;
             InitNewRow?.Invoke(this, new InitNewRowEventArgs(handle));
+            RaiseFocusedRowChanged();
             if (Grid != null && handle >= 0 && handle < Grid.Rows.Count) Grid.InvalidateRow(handle);
         }
 
@@ -989,11 +1002,14 @@ namespace DevExpress.XtraGrid.Views.Grid
             cm?.CancelCurrentEdit();
         }
 
-        /// <summary>Marks a cell of the focused row (or the row, when column is null) as in error.</summary>
+        /// <summary>The row that column errors are about: the one being validated, else the focused row.</summary>
+        int ErrorRow => validating ? validatedRow : Grid?.CurrentCell?.RowIndex ?? FocusedRowHandle;
+
+        /// <summary>Marks a cell of ErrorRow (or the row, when column is null) as in error.</summary>
         public void SetColumnError(GridColumn column, string errorText)
         {
             var g = Grid;
-            int h = g?.CurrentCell?.RowIndex ?? FocusedRowHandle;
+            int h = ErrorRow;
             if (g == null || h < 0 || h >= g.Rows.Count) return;
             if (column?.DataGridViewColumn != null) g.Rows[h].Cells[column.DataGridViewColumn.Index].ErrorText = errorText ?? "";
             else g.Rows[h].ErrorText = errorText ?? "";
@@ -1012,7 +1028,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void ClearColumnErrors()
         {
             var g = Grid;
-            int h = g?.CurrentCell?.RowIndex ?? FocusedRowHandle;
+            int h = ErrorRow;
             if (g == null || h < 0 || h >= g.Rows.Count) return;
             g.Rows[h].ErrorText = "";
             foreach (DataGridViewCell cell in g.Rows[h].Cells) cell.ErrorText = "";
