@@ -260,13 +260,13 @@ namespace Global
 			switch(this.GSearchBy.SelectedIndex)
 			{
 				case 0:
-					DV.RowFilter="CONVERT(MEM_ID_USER, 'System.String') LIKE '"+this.TxtSearch.Text.Trim().Replace("'", "''")+"%' and MEM_ID <> "+this.IMemberID.ToString();
+					DV.RowFilter="CONVERT(MEM_ID_USER, 'System.String') LIKE '"+EscapeLike(this.TxtSearch.Text.Trim())+"%' and MEM_ID <> "+this.IMemberID.ToString();
 					break;
 				case 1:
-					DV.RowFilter="LastName LIKE '"+this.TxtSearch.Text.Trim().Replace("'", "''")+"%' and MEM_ID <> "+this.IMemberID.ToString();
+					DV.RowFilter="LastName LIKE '"+EscapeLike(this.TxtSearch.Text.Trim())+"%' and MEM_ID <> "+this.IMemberID.ToString();
 					break;
 				case 2:
-					DV.RowFilter="FirstName LIKE '"+this.TxtSearch.Text.Trim().Replace("'", "''")+"%' and MEM_ID <> "+this.IMemberID.ToString();
+					DV.RowFilter="FirstName LIKE '"+EscapeLike(this.TxtSearch.Text.Trim())+"%' and MEM_ID <> "+this.IMemberID.ToString();
 					break;
 			}
 		}
@@ -275,6 +275,18 @@ namespace Global
 		{
 			// Double-clicking an empty list does not close the dialog.
 			if(ViewMain.RowCount>0) DialogResult=DialogResult.OK;
+		}
+
+		private static string EscapeLike(string s)
+		{
+			System.Text.StringBuilder sb=new System.Text.StringBuilder();
+			foreach(char c in s)
+			{
+				if(c=='*'||c=='%'||c=='['||c==']') sb.Append('[').Append(c).Append(']');
+				else if(c=='\'') sb.Append("''");
+				else sb.Append(c);
+			}
+			return sb.ToString();
 		}
 	}
 }
