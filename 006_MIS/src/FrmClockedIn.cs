@@ -610,6 +610,7 @@ namespace MIS
             // Rebinding the grid to the filtered view makes the printable link, whose component is
             // GTimes, export only this range. The grid stays on this view and this filter
             // afterwards.
+            GTimes.DataMember = "";
             GTimes.DataSource = _mainDataSet.Tables["EmployeeTimes"].DefaultView; ;
             GTimes.RefreshDataSource();
 
