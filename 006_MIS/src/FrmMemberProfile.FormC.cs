@@ -565,7 +565,7 @@ public partial class FrmMemberProfile : System.Windows.Forms.Form
         this.TxtBodyFatGoal.Properties.LookAndFeel.UseWindowsXPTheme = true;
         this.TxtBodyFatGoal.Size = new System.Drawing.Size(75, 20);
         this.TxtBodyFatGoal.TabIndex = 12;
-        this.TxtBodyFatGoal.EnabledChanged += new System.EventHandler(this.TxtAddress_EditValueChanged);
+        this.TxtBodyFatGoal.EditValueChanged += new System.EventHandler(this.TxtAddress_EditValueChanged);
         // 
         // label37
         // 
@@ -603,7 +603,7 @@ public partial class FrmMemberProfile : System.Windows.Forms.Form
         this.TxtWeightGoal.Properties.LookAndFeel.UseWindowsXPTheme = true;
         this.TxtWeightGoal.Size = new System.Drawing.Size(75, 20);
         this.TxtWeightGoal.TabIndex = 10;
-        this.TxtWeightGoal.EnabledChanged += new System.EventHandler(this.TxtAddress_EditValueChanged);
+        this.TxtWeightGoal.EditValueChanged += new System.EventHandler(this.TxtAddress_EditValueChanged);
         // 
         // TxtOtherGoal
         // 
@@ -615,7 +615,7 @@ public partial class FrmMemberProfile : System.Windows.Forms.Form
         this.TxtOtherGoal.Properties.LookAndFeel.UseWindowsXPTheme = true;
         this.TxtOtherGoal.Size = new System.Drawing.Size(336, 20);
         this.TxtOtherGoal.TabIndex = 16;
-        this.TxtOtherGoal.EnabledChanged += new System.EventHandler(this.TxtAddress_EditValueChanged);
+        this.TxtOtherGoal.EditValueChanged += new System.EventHandler(this.TxtAddress_EditValueChanged);
         // 
         // TxtFitnessGoal
         // 
