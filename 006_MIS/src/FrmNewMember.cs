@@ -347,7 +347,7 @@ namespace MIS
             this.TxtStartDate.Properties.LookAndFeel.UseDefaultLookAndFeel = false;
             this.TxtStartDate.Properties.LookAndFeel.UseWindowsXPTheme = true;
             this.TxtStartDate.Properties.Mask.EditMask = "99/99/0000";
-            this.TxtStartDate.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+            this.TxtStartDate.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Simple;
             this.TxtStartDate.Properties.NullDate = "";
             this.TxtStartDate.Properties.VistaTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
@@ -374,7 +374,7 @@ namespace MIS
             this.TxtBirthDay.Properties.LookAndFeel.UseDefaultLookAndFeel = false;
             this.TxtBirthDay.Properties.LookAndFeel.UseWindowsXPTheme = true;
             this.TxtBirthDay.Properties.Mask.EditMask = "99/99/0000";
-            this.TxtBirthDay.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+            this.TxtBirthDay.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Simple;
             this.TxtBirthDay.Properties.NullDate = "";
             this.TxtBirthDay.Properties.VistaTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
@@ -391,7 +391,7 @@ namespace MIS
             this.TxtPhone.Properties.LookAndFeel.UseDefaultLookAndFeel = false;
             this.TxtPhone.Properties.LookAndFeel.UseWindowsXPTheme = true;
             this.TxtPhone.Properties.Mask.EditMask = "(999)000-0000";
-            this.TxtPhone.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+            this.TxtPhone.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Simple;
             this.TxtPhone.Properties.MaxLength = 15;
             this.TxtPhone.Size = new System.Drawing.Size(114, 20);
             this.TxtPhone.TabIndex = 13;
@@ -775,11 +775,17 @@ namespace MIS
 		{
 
 			bool isValid = true;
+			int iMemberId;
 
 			if (TxtMemberID.Text.Trim() == "") 
 			{
 				isValid = false;
 				sValidateString = "Member ID Cannot Be Empty";
+			}
+			else if (!int.TryParse(TxtMemberID.Text.Trim(), out iMemberId))
+			{
+				isValid = false;
+				sValidateString = "Member ID Must Be A Number";
 			}
 			else if(_mainForm.MemIDExists(TxtMemberID.Text.Trim(), -1, _parentId)) 
 			{
@@ -901,7 +907,7 @@ namespace MIS
 			// The scan form reports its birthday as a DateTime, not a string. A birthday is
 			// treated as read only when it differs from this fixed date, so an unread date never
 			// overwrites the field.
-			if (frmDLScan.dBirthDay != Convert.ToDateTime("02/13/1800"))
+			if (frmDLScan.dBirthDay != new DateTime(1800, 2, 13))
 				TxtBirthDay.EditValue = frmDLScan.dBirthDay;
 			if (frmDLScan.sSex != "")
 				CmbGender.EditValue = frmDLScan.sSex;
