@@ -122,8 +122,13 @@ namespace MIS
                 if (DSMain.HasChanges(DataRowState.Modified))
                     DAOptions.Update(DSMain, "Options");
 
-                RegistryKey osReg = Registry.LocalMachine.OpenSubKey("SOFTWARE", true);
+                // A user without the right to write the machine key saves the other settings.
+                RegistryKey osReg = null;
+                try { osReg = Registry.LocalMachine.OpenSubKey("SOFTWARE", true); }
+                catch (System.Security.SecurityException) { }
 
+                if (osReg != null)
+                {
                 RegistryKey newReg = osReg.CreateSubKey("MIS");
 
                 object val = newReg.GetValue("Language");
@@ -141,6 +146,7 @@ namespace MIS
                 // untouched.
                 if (this.CmbPrinters.Text != "")
                     newReg.SetValue("PrinterReceipt", this.CmbPrinters.Text.Trim());
+                }
 
                 if (chkFingerprint.Checked)
                     Settings.Default.UseFingerPrint = true;
