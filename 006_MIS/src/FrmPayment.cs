@@ -536,7 +536,7 @@ namespace MIS {
 
                         InsertPayment.Parameters["p5"].Value = "";
                         InsertPayment.Parameters["p6"].Value = DBNull.Value;
-                        InsertPayment.Parameters["p7"].Value = txtCreditCardNumber.EditValue;
+                        InsertPayment.Parameters["p7"].Value = cmbCheckingType.EditValue ?? "";
                         InsertPayment.Parameters["p8"].Value = accountNumber;
                         InsertPayment.Parameters["p9"].Value = TxtRoutingNumber.EditValue;
                         break;
@@ -610,9 +610,9 @@ namespace MIS {
                 selectData.SelectCommand.Dispose();
 
                 RegistryKey key = null;
-                key = Registry.LocalMachine.OpenSubKey("SOFTWARE", true);
-                RegistryKey skey = key.CreateSubKey("MIS");
-                object objValue = skey.GetValue("PrinterReceipt");
+                key = Registry.LocalMachine.OpenSubKey("SOFTWARE");
+                RegistryKey skey = key.OpenSubKey("MIS");
+                object objValue = skey != null ? skey.GetValue("PrinterReceipt") : null;
                 string sPrinter = "";
 
                 var dataLayer = new MISLib.DataLayer(MAINFORM.MainConnection.ConnectionString);
