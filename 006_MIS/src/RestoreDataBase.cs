@@ -51,7 +51,15 @@ namespace MIS
             }
             finally
             {
-                    MAINFORM.MainConnection.Open();
+                    try
+                    {
+                        MAINFORM.MainConnection.Open();
+                    }
+                    catch (System.Exception ex)
+                    {
+                        ProcessIndicator.bError = true;
+                        MAINFORM.MessagesDisplay.DisplayError(ex.Message, "General Error", "DataBaseRestore");
+                    }
                     ProcessIndicator.CloseMe(true);
 
 
