@@ -396,7 +396,7 @@ namespace MIS
 				while(DRActiveMemberChecks.Read())
 				{
 					//COUNT ALL MEMBERSHIPS OF MEMBER
-					cMemberShips.CommandText = "SELECT Count(Expires) As Kount2 From Memberships Where MEM_ID = " + Convert.ToInt32(DRActiveMemberChecks["MEM_ID"]);
+					cMemberShips.CommandText = "SELECT Count(Expires) As Kount2 From Memberships Where guest = false and MEM_ID = " + Convert.ToInt32(DRActiveMemberChecks["MEM_ID"]);
 					DRMembershipCheck = cMemberShips.ExecuteReader();
 					
 					//DATAREADER MUST HAVE ROWS
