@@ -107,8 +107,7 @@ namespace MIS
 			this.TimeOpen.DataBindings.Add("EditValue",MAINFORM.DSMain,"Company.TimeOpen");
 			this.TimeCloses.DataBindings.Add("EditValue",MAINFORM.DSMain,"Company.TimeClose");
 			this.PicLogo.DataBindings.Add("EditValue",MAINFORM.DSMain,"Company.Logo");
-			// TxtMessages has no change handler, so editing only the messages does not enable
-			// Save, though the bound value is still written on Save.
+			// TxtMessages shares the change handler, so editing only the messages enables Save.
 			this.TxtMessages.DataBindings.Add("EditValue",MAINFORM.DSMain,"Company.Message");
 
 		}
@@ -501,6 +500,7 @@ namespace MIS
 			this.TxtMessages.Properties.LookAndFeel.UseWindowsXPTheme = true;
 			this.TxtMessages.Size = new System.Drawing.Size(201, 71);
 			this.TxtMessages.TabIndex = 25;
+			this.TxtMessages.EditValueChanged += new System.EventHandler(this.TxtCompanyName_EditValueChanged);
 			// 
 			// label7
 			// 
