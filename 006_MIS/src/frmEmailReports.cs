@@ -159,6 +159,12 @@ namespace MIS
 
 		private void _LoadAttachments(object sender, System.ComponentModel.DoWorkEventArgs e)
 		{	
+			if ( InvokeRequired )
+			{
+				Invoke( new System.ComponentModel.DoWorkEventHandler( _LoadAttachments ), sender, e );
+				return;
+			}
+
 			try
 			{
 				_loadAttachmentMessage = string.Empty;
@@ -251,7 +257,7 @@ namespace MIS
 						}	
 					}
 						
-					// Each report is built from controls and forms touched on the worker thread,
+					// Each report is built from controls and forms touched on the UI thread,
 					// and this pumps messages between reports while generation runs.
 					Application.DoEvents();
 				}
