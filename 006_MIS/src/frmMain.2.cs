@@ -165,9 +165,9 @@ namespace MIS
 
         public void ChangeLanguage()
         {
-            Microsoft.Win32.RegistryKey myKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE", true);
-            Microsoft.Win32.RegistryKey Lang = myKey.CreateSubKey("MIS");
-            Object oLang = Lang.GetValue("Language");
+            Microsoft.Win32.RegistryKey myKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE", false);
+            Microsoft.Win32.RegistryKey Lang = myKey.OpenSubKey("MIS");
+            Object oLang = (Lang != null) ? Lang.GetValue("Language") : null;
             string sLang = "";
 
             if (oLang != null)
@@ -745,7 +745,7 @@ namespace MIS
                     else
                     {
                         dFirst = new DateTime(dCurrent.Year, dCurrent.Month, iSecondPayDay);
-                        dSecond = new DateTime(dStart.AddMonths(1).Year, dStart.AddMonths(1).Month, 1);
+                        dSecond = new DateTime(dCurrent.AddMonths(1).Year, dCurrent.AddMonths(1).Month, 1);
                         dEnd = dSecond.AddDays(-1);
                     }
 
