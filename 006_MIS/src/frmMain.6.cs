@@ -196,10 +196,10 @@ namespace MIS
 		public void UpdateContractStatus()
 		{
 			int iGraceDays = Convert.ToInt32(DSMain.Tables["Options"].Rows[0]["GraceLate"]);
-			double dLateFee = Convert.ToInt32(DSMain.Tables["Options"].Rows[0]["LateFeeCont"]);
+			double dLateFee = Convert.ToDouble(DSMain.Tables["Options"].Rows[0]["LateFeeCont"]);
 
 			AdsCommand CmdStatus = new AdsCommand("Update ContractHeader Set Status = 'LATE'  Where Status = 'ACTIVE' AND ContractHeaderID In (Select ContractHeaderID from ContractDetail where Paid = false And Convert(DueDate,SQL_TIMESTAMP) < Convert(CURDATE(),SQL_TIMESTAMP));", MainConnection);
-			AdsCommand CmdDue = new AdsCommand("Update ContractDetail Set LateFee = " + dLateFee + " Where Paid = false And TIMESTAMPADD(SQL_TSI_DAY," + iGraceDays + ",DueDate) < Convert(CURDATE(),SQL_TIMESTAMP) And LateFeeWaived = false And ContractHeaderID In (Select ContractHeaderID from ContractHeader where Status = 'LATE' or Status = 'ACTIVE')", MainConnection);
+			AdsCommand CmdDue = new AdsCommand("Update ContractDetail Set LateFee = " + dLateFee.ToString(System.Globalization.CultureInfo.InvariantCulture) + " Where Paid = false And TIMESTAMPADD(SQL_TSI_DAY," + iGraceDays + ",DueDate) < Convert(CURDATE(),SQL_TIMESTAMP) And LateFeeWaived = false And ContractHeaderID In (Select ContractHeaderID from ContractHeader where Status = 'LATE' or Status = 'ACTIVE')", MainConnection);
 			AdsCommand CmdDaysLate = new AdsCommand("Update ContractHeader Set DaysLate = IIF(tl.LateDays >= 0,tl.LateDays,0) From (Select ContractHeaderID, TIMESTAMPDIFF(SQL_TSI_DAY,min(DueDate),Convert(CURDATE(),SQL_TIMESTAMP)) as LateDays from ContractDetail where Paid = false Group By ContractHeaderID) tl Where ContractHeader.Active = true and tl.ContractHeaderID = ContractHeader.ContractHeaderID And (ContractHeader.Status = 'LATE' or ContractHeader.Status = 'ACTIVE')", MainConnection);	
 			try
 			{	
