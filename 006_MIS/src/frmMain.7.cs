@@ -589,7 +589,7 @@ namespace MIS
             if (DSMain.Tables["Members"].DefaultView.Count == 1)
             {
                 DSMain.Tables["Members"].DefaultView[0]["Status"] = sStatus;
-                DSMain.Tables["Members"].AcceptChanges();
+                DSMain.Tables["Members"].DefaultView[0].Row.AcceptChanges();
             }
         }
 
