@@ -245,10 +245,6 @@ namespace MIS
 				((Control)bindings[i, 0]).DataBindings.Add("EditValue", DSMembers, "Members." + (string)bindings[i, 1], true, DataSourceUpdateMode.OnPropertyChanged);
 				_boundEditors.Add((Control)bindings[i, 0]);
 			}
-			foreach (DevExpress.XtraEditors.TextEdit goal in new DevExpress.XtraEditors.TextEdit[] { TxtFitnessGoal, TxtOtherGoal })
-				goal.EditValueChanged += new EventHandler(TxtAddress_EditValueChanged);
-			foreach (DevExpress.XtraEditors.SpinEdit goal in new DevExpress.XtraEditors.SpinEdit[] { TxtWeightGoal, TxtBodyFatGoal })
-				goal.EditValueChanged += new EventHandler(TxtAddress_EditValueChanged);
 			_boundEditors.AddRange(new Control[] { cmbBillingType, cmbCreditCard, cmbChecking, dteContractStart, dteContractEnd, txtContractRemaining, txtContractBalance });
 
 			if (DSMembers.Tables["MemberPhoto"].Rows.Count == 0)
@@ -755,8 +751,7 @@ namespace MIS
 		}
 
 		/// <summary>
-		/// Any edit enables Save. The fitness editors are wired to EnabledChanged too, which
-		/// fires when a dialog disables the form: only a value other than the one shown counts.
+		/// Any edit enables Save: only a value other than the one shown counts.
 		/// </summary>
 		private void TxtAddress_EditValueChanged(object sender, EventArgs e)
 		{

@@ -20,7 +20,7 @@ namespace MIS
             this.TxtFitnessGoal.Properties.LookAndFeel.UseWindowsXPTheme = true;
             this.TxtFitnessGoal.Size = new System.Drawing.Size(336, 20);
             this.TxtFitnessGoal.TabIndex = 14;
-            this.TxtFitnessGoal.EnabledChanged += new System.EventHandler(this.TxtAddress_EditValueChanged);
+            this.TxtFitnessGoal.EditValueChanged += new System.EventHandler(this.TxtAddress_EditValueChanged);
             // 
             // label36
             // 
