@@ -237,7 +237,17 @@ namespace MIS
 		{
             // The whole payroll is computed before preview. If no employee produced a row, only a
             // message is shown.
-            DataSet DSPayroll = this.CalcPayroll();
+            // The form is disabled while computing, so the date and Print cannot change mid-run.
+            DataSet DSPayroll;
+            this.Enabled = false;
+            try
+            {
+                DSPayroll = this.CalcPayroll();
+            }
+            finally
+            {
+                this.Enabled = true;
+            }
             if (DSPayroll.Tables["Payroll"].Rows.Count > 0) 
 			{
                 // This pumps pending messages so the closed progress window is cleared from the
