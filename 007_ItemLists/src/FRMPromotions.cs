@@ -279,7 +279,9 @@ namespace ItemLists
 			// adsInsertCommand1
 			// 
 			this.adsInsertCommand1.CommandText = "INSERT INTO [Promotions] ([Description], [PromotionType], [ActionID], [Quantity], " +
-				"[RewardID]) VALUES (:p1, :p2, :p3, :p4, :p5)";
+				"[RewardID]) VALUES (:p1, :p2, :p3, :p4, :p5); " +
+				"SELECT LASTAUTOINC(STATEMENT) AS PromotionID FROM system.iota";
+			this.adsInsertCommand1.UpdatedRowSource = System.Data.UpdateRowSource.FirstReturnedRecord;
 			this.adsInsertCommand1.Parameters.Add(new Advantage.Data.Provider.AdsParameter("p1", System.Data.DbType.String, 25, "Description"));
 			this.adsInsertCommand1.Parameters.Add(new Advantage.Data.Provider.AdsParameter("p2", System.Data.DbType.String, 10, "PromotionType"));
 			this.adsInsertCommand1.Parameters.Add(new Advantage.Data.Provider.AdsParameter("p3", System.Data.DbType.Int32, 4, System.Data.ParameterDirection.Input, true, ((System.Byte)(10)), ((System.Byte)(0)), "ActionID", System.Data.DataRowVersion.Current, null));
