@@ -315,9 +315,9 @@ namespace ItemLists
 
 		private void ViewContracts_InvalidRowException(object sender, DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventArgs e)
 		{
-			// Ignore suppresses the grid's default message box, leaving the column error texts as
-			// the only feedback.
-			e.ExceptionMode = DevExpress.XtraEditors.Controls.ExceptionMode.Ignore;
+			// NoAction suppresses the grid's default message box and keeps the row's edits, leaving
+			// the column error texts as the only feedback.
+			e.ExceptionMode = DevExpress.XtraEditors.Controls.ExceptionMode.NoAction;
 		}
 
 	}
