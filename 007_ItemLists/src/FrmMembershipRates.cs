@@ -471,6 +471,7 @@ namespace ItemLists
 								if(dMembershipType != MISLib.Utilities.Shared.PunchCardMembership)
 								{
 									MessageBox.Show("Cannot Set As Credit Because Membership Is Not A Punch Card");				
+									e.Cancel = true;
 								}
 							}
 							else
@@ -478,6 +479,7 @@ namespace ItemLists
 								if(dMembershipType == MISLib.Utilities.Shared.PunchCardMembership)
 								{
 									MessageBox.Show(string.Format("Cannot Set As {0} Because Membership Is A Punch Card",e.NewValue.ToString()));
+									e.Cancel = true;
 								}
 							}
 						}
