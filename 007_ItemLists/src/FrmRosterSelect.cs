@@ -279,7 +279,7 @@ namespace ItemLists
                 DR = ViewClassSelect.GetDataRow(ViewClassSelect.FocusedRowHandle);
 
                 // Setting DialogResult on a modal form closes it.
-                DialogResult = DialogResult.OK;
+                if (DR != null) DialogResult = DialogResult.OK;
             }
         }
  
