@@ -283,7 +283,7 @@ namespace MLists
 						}
 						if(rgOptions.SelectedIndex!=1)
 						{
-							BarcodeLabels rpt=new BarcodeLabels(ds.Tables["BARCODE"].DefaultView,"BarcodeID",rgOptions.SelectedIndex==3,BUseCode39);
+							BarcodeLabels rpt=new BarcodeLabels(ds.Tables["BARCODE"].DefaultView,"BarcodeID",rgOptions.SelectedIndex==2,BUseCode39);
 							rpt.ShowPreviewDialog();
 							rpt.Dispose();
 						}
