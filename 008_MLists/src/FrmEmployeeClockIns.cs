@@ -140,7 +140,7 @@ namespace MLists
             this.ViewEmployeeClockIn.GridControl = this.GridEmployeeClockIn;
             this.ViewEmployeeClockIn.GroupSummary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
             new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Count, "PayRate", this.GPayRate, "Total = {0}"),
-            new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Count, "TotalHours", this.GTotalHours, "{0:0.00}")});
+            new DevExpress.XtraGrid.GridGroupSummaryItem(DevExpress.Data.SummaryItemType.Sum, "TotalHours", this.GTotalHours, "{0:0.00}")});
             this.ViewEmployeeClockIn.Name = "ViewEmployeeClockIn";
             this.ViewEmployeeClockIn.OptionsBehavior.Editable = false;
             this.ViewEmployeeClockIn.OptionsPrint.UsePrintStyles = true;
