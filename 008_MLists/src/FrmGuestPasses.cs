@@ -69,7 +69,7 @@ namespace MLists {
             GridGuestPasses.DataMember = "";
             // By default only passes that are not voided are shown; a null Voided value counts as
             // not voided. The Show All checkbox clears this filter and restores it when unchecked.
-            DSMembers.Tables["GuestPasses"].DefaultView.RowFilter = "Voided = false or Voided = null";
+            DSMembers.Tables["GuestPasses"].DefaultView.RowFilter = "Voided = false or Voided IS NULL";
         }        
 
         /// <summary>
@@ -449,7 +449,7 @@ namespace MLists {
             if (ChkShowAll.Checked)
                 DSMembers.Tables["GuestPasses"].DefaultView.RowFilter = "";
             else
-                DSMembers.Tables["GuestPasses"].DefaultView.RowFilter = "Voided = false or Voided = null";
+                DSMembers.Tables["GuestPasses"].DefaultView.RowFilter = "Voided = false or Voided IS NULL";
         }
 
         private void ViewGuestPasses_DoubleClick(object sender, System.EventArgs e) {
