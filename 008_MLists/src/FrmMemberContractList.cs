@@ -494,6 +494,7 @@ namespace MLists
 			// GEmail
 			// 
 			this.GEmail.Caption = "Email";
+			this.GEmail.FieldName = "Email";
 			this.GEmail.Name = "GEmail";
 			this.GEmail.Visible = true;
 			this.GEmail.VisibleIndex = 2;
@@ -501,6 +502,7 @@ namespace MLists
 			// GEmail2
 			// 
 			this.GEmail2.Caption = "Email";
+			this.GEmail2.FieldName = "Email2";
 			this.GEmail2.Name = "GEmail2";
 			this.GEmail2.Visible = true;
 			this.GEmail2.VisibleIndex = 3;
