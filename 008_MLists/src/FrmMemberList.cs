@@ -136,6 +136,7 @@ namespace MLists
 						oGridColumn.Name = "CityMemInfo";
 						oGridColumn.Caption = "CityMemInfo";
 					}
+					oGridColumn.FieldName = oGridColumn.Name;
 					ViewMemberList.Columns.Add(oGridColumn);
 				}
 			}
@@ -893,6 +894,8 @@ namespace MLists
 			for(int i = 0; i < ViewMemberList.RowCount; i++)
 			{ 
 				DataRow DR = ViewMemberList.GetDataRow(i);
+				if(DR == null)
+					continue;
 				string sEmail = MISLib.Utilities.Format.NCStr(DR["Email"]);
 				string sEmail2 = MISLib.Utilities.Format.NCStr(DR["Email2"]);
 
@@ -951,10 +954,11 @@ namespace MLists
 						"Order By m.LastName";
 					DAMemberList.Fill(DSMemberList);
 
-					// The new column gets a Name and Caption but no FieldName, so its binding to
-					// the Description field depends on how the grid resolves unbound names.
+					// The new column gets a Name, Caption and FieldName binding it to the
+					// Description field.
 					DevExpress.XtraGrid.Columns.GridColumn GInterest = new DevExpress.XtraGrid.Columns.GridColumn();
 					GInterest.Name = "Description";
+					GInterest.FieldName = "Description";
 					GInterest.Caption = "Interest";
 					GInterest.VisibleIndex = this.ViewMemberList.Columns.Count - 1;
 					this.ViewMemberList.Columns.Add(GInterest);
