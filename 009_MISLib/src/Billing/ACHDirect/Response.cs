@@ -15,8 +15,8 @@ namespace MISLib.Billing.ACHDirect
         #region Constants
 
         /// <summary>
-        /// This is the gateway's approval code. IsApproved looks for it preceded by a space inside
-        /// the response code text.
+        /// This is the gateway's approval code. IsApproved looks for it inside the response code
+        /// text.
         /// </summary>
         public const string _APPROVAL_CODE = "A01";
         private const string _MERCHANT_ID = "pg_merchant_id";
@@ -229,11 +229,10 @@ namespace MISLib.Billing.ACHDirect
             get
             {
                 bool result;
-                // The leading space is part of the match. For example, "A01 APPROVED" at the very
-                // start of the code does not contain " A01", and the upper-casing makes the match
-                // case-insensitive.
-                string code = string.Format(" {0}", _APPROVAL_CODE);
-                if (_responseCode.ToUpper().Contains(code))
+                // The upper-casing makes the match case-insensitive. A missing response code is
+                // not approved.
+                string code = string.Format("{0}", _APPROVAL_CODE);
+                if (_responseCode != null && _responseCode.ToUpper().Contains(code))
                     result = true;
                 else
                     result = false;
