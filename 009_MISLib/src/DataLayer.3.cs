@@ -229,10 +229,10 @@ namespace MISLib
                 cmd.CommandText = sb.ToString();
                 cmd.Parameters.Add(new AdsParameter("Mem_ID", signIn.MemId));
                 cmd.Parameters.Add(new AdsParameter("SignInDate", signIn.SignInDate));
-                // Only the time of day is sent: the ticks of SignInTime become a TimeSpan. For
-                // example, a value of 2:30 PM on any date gives 14:30:00 if the DateTime has no
-                // date part, and otherwise the full tick count.
-                cmd.Parameters.Add(new AdsParameter("SignInTime", new TimeSpan(signIn.SignInTime.Ticks)));
+                // Only the time of day is sent: the time-of-day part of SignInTime becomes a TimeSpan. For
+                // example, a value of 2:30 PM on any date gives 14:30:00, whether or not the
+                // DateTime has a date part.
+                cmd.Parameters.Add(new AdsParameter("SignInTime", signIn.SignInTime.TimeOfDay));
                 cmd.Parameters.Add(new AdsParameter("Class", signIn.Class));
                 // Each optional value is sent as DBNull when absent so that the column is stored
                 // as null rather than left out.
@@ -294,7 +294,7 @@ namespace MISLib
                 cmd.CommandText = sb.ToString();
                 cmd.Parameters.Add(new AdsParameter("Mem_ID", signIn.MemId));
                 cmd.Parameters.Add(new AdsParameter("SignInDate", signIn.SignInDate));
-                cmd.Parameters.Add(new AdsParameter("SignInTime", new TimeSpan(signIn.SignInTime.Ticks)));
+                cmd.Parameters.Add(new AdsParameter("SignInTime", signIn.SignInTime.TimeOfDay));
                 cmd.Parameters.Add(new AdsParameter("CreditDeduction", signIn.CreditDeduction));
                 // The parameter is named SignIN_ID while the SQL uses :SignIn_ID; the match relies
                 // on the provider comparing names without case.
