@@ -82,8 +82,6 @@ namespace MISLib
 
                 aCmd.Connection = ac;
                 aCmd.ExecuteNonQuery();
-
-                walkInTimeClock.Id = aCmd.LastAutoinc;
             }
             catch (Exception ex)
             {
