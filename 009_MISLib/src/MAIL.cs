@@ -177,9 +177,9 @@ namespace MISLib
                 // A port of 0 keeps MailBee's default port.
                 if(_port!=0)msg.SmtpServers[0].Port = _port;
                 msg.SmtpServers[0].AuthMethods = MailBee.AuthenticationMethods.Auto;
-                // This upgrades with STARTTLS only when the server offers it, so it can still fall
+                // This requires a STARTTLS upgrade, so the send fails rather than falling
                 // back to a plain connection.
-                if (_isSSl) msg.SmtpServers[0].SslMode = MailBee.Security.SslStartupMode.UseStartTlsIfSupported;
+                if (_isSSl) msg.SmtpServers[0].SslMode = MailBee.Security.SslStartupMode.UseStartTls;
 
                 msg.From.AsString = _from;
                 msg.To.AsString  = _to;

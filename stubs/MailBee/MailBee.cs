@@ -25,7 +25,6 @@ namespace MailBee.Security
     public enum SslStartupMode
     {
         None,
-        UseStartTls,
-        UseStartTlsIfSupported
+        UseStartTls
     }
 }

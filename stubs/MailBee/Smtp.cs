@@ -96,8 +96,7 @@ namespace MailBee.SmtpMail
         }
 
         /// <summary>
-        /// Sends the message through SmtpServers[0]. With UseStartTlsIfSupported a server that
-        /// refuses STARTTLS gets the message over the plain connection.
+        /// Sends the message through SmtpServers[0], upgraded with STARTTLS unless SslMode is None.
         /// </summary>
         public bool Send()
         {
@@ -108,16 +107,7 @@ namespace MailBee.SmtpMail
             }
             catch (System.Net.Mail.SmtpException ex)
             {
-                if (server.SslMode != SslStartupMode.UseStartTlsIfSupported)
-                    throw new MailBeeException(ex.Message, ex);
-                try
-                {
-                    _Send(server, false);
-                }
-                catch (System.Net.Mail.SmtpException ex2)
-                {
-                    throw new MailBeeException(ex2.Message, ex2);
-                }
+                throw new MailBeeException(ex.Message, ex);
             }
             return true;
         }
