@@ -55,12 +55,11 @@ namespace MISLib.Objects
                 
                 TimeSpan ts = endTime.Subtract(this._startTime);
 
-                // Only the Hours component of the span is used, so days are not added to the
-                // count.
+                // Whole days are converted to hours and added to the Hours component of the span.
                 if (ts.Minutes > 0 || ts.Seconds > 0 || ts.Milliseconds > 0)
-                    result = ts.Hours + 1;
+                    result = ts.Days * 24 + ts.Hours + 1;
                 else
-                    result = ts.Hours;
+                    result = ts.Days * 24 + ts.Hours;
 
                 return result;
             }
