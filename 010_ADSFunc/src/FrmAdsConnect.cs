@@ -43,13 +43,13 @@ namespace ADSFunc
 			MAINCONNECTION =mainconnection;
 			SKey = skey ;
 
-			// Opening HKLM for writing needs administrative rights. rk2 is null when the MIS key
-			// is missing, so GetValue would throw on first run.
-			Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE",true);
-			Microsoft.Win32.RegistryKey rk2 = rk.OpenSubKey("MIS",true);
+			// The keys are opened read-only, as the values are only read here. rk2 is null when
+			// the MIS key is missing, so no value is read on first run.
+			Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE",false);
+			Microsoft.Win32.RegistryKey rk2 = rk.OpenSubKey("MIS",false);
 
-			object odata =rk2.GetValue("DBPath");
-			object oserver =rk2.GetValue("DBServerType");
+			object odata =rk2==null ? null : rk2.GetValue("DBPath");
+			object oserver =rk2==null ? null : rk2.GetValue("DBServerType");
 			if(odata!=null)
 			{
 				TxtDictionaryPath.Text = odata.ToString();
