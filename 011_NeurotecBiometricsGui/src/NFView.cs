@@ -963,25 +963,25 @@ namespace Neurotec.Biometrics.Gui
 			{
 				if (template != null && allowSelection)
 				{
-					SelectedMinutiaIndex = GetMinutiaAtScreenPoint(e.X, e.Y);
+					SelectedMinutiaIndex = showMinutiae ? GetMinutiaAtScreenPoint(e.X, e.Y) : -1;
 					if (SelectedMinutiaIndex != -1)
 					{
 						return;
 					}
 
-					SelectedCoreIndex = GetCoreAtScreenPoint(e.X, e.Y);
+					SelectedCoreIndex = showSingularPoints ? GetCoreAtScreenPoint(e.X, e.Y) : -1;
 					if (SelectedCoreIndex != -1)
 					{
 						return;
 					}
 
-					SelectedDeltaIndex = GetDeltaAtScreenPoint(e.X, e.Y);
+					SelectedDeltaIndex = showSingularPoints ? GetDeltaAtScreenPoint(e.X, e.Y) : -1;
 					if (SelectedDeltaIndex != -1)
 					{
 						return;
 					}
 
-					SelectedDoubleCoreIndex = GetDoubleCoreAtScreenPoint(e.X, e.Y);
+					SelectedDoubleCoreIndex = showSingularPoints ? GetDoubleCoreAtScreenPoint(e.X, e.Y) : -1;
 					if (SelectedDoubleCoreIndex != -1)
 					{
 						return;
