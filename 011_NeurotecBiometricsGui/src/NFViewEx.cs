@@ -565,16 +565,17 @@ namespace Neurotec.Biometrics.Gui
 
 				System.Collections.ArrayList preparedArray = new System.Collections.ArrayList();
 
-				// Seeds the chain with the middle entry of the mated list. If the list is empty,
-				// Count / 2 is 0 and indexing it throws, so callers must not pass an empty mated
-				// array.
-				sorted.Add(rawIndexes[rawIndexes.Count / 2]);
-				rawIndexes.RemoveAt(rawIndexes.Count / 2);
+				// Seeds the chain with the middle entry of the mated list. An empty list leaves
+				// the chain unseeded and gives an empty path.
+				if (rawIndexes.Count > 0)
+				{
+					sorted.Add(rawIndexes[rawIndexes.Count / 2]);
+					rawIndexes.RemoveAt(rawIndexes.Count / 2);
+				}
 
 				// Each pass grows the chain by the unplaced minutia closest to any placed one,
 				// giving a nearest-neighbour spanning tree. A pass that finds nothing (only zero
-				// distances left) removes nothing, so the loop runs forever if every remaining
-				// minutia sits on a placed one.
+				// distances left) ends the loop, as every remaining minutia sits on a placed one.
 				while (rawIndexes.Count > 0)
 				{
 					int minDistance = 999999;
@@ -587,10 +588,8 @@ namespace Neurotec.Biometrics.Gui
 						{
 							int d = this.Distance(minutiaArray, (int)sorted[i], (int)rawIndexes[j]);
 							// A squared distance of zero is skipped so that a minutia at the same
-							// position as a placed one never joins the tree. The 999999 sentinel
-							// also rules out any pair whose squared distance is at least that, for
-							// example about 1000 pixels apart.
-							if (d != 0 && d < minDistance)
+							// position as a placed one never joins the tree through that pair.
+							if (d != 0 && (rawIndexOfFirstIndex == -1 || d < minDistance))
 							{
 								minDistance = d;
 								firstIndex = (int)sorted[i];
@@ -599,12 +598,14 @@ namespace Neurotec.Biometrics.Gui
 							}
 						}
 					}
-					if (minDistance != 999999)
+					if (rawIndexOfFirstIndex != -1)
 					{
 						preparedArray.Add(new NIndexPair(firstIndex, secondIndex));
 						sorted.Add(secondIndex);
 						rawIndexes.RemoveAt(rawIndexOfFirstIndex);
 					}
+					else
+						break;
 				}
 				// Pairs so far hold template minutia indexes. PreparePathArray turns them into
 				// positions in the mated array, which OnPaint and VertexOnPaint use to index
@@ -630,22 +631,23 @@ namespace Neurotec.Biometrics.Gui
 				for (int i = 0; i < array.Count; i++)
 				{
 					NIndexPair pair = (NIndexPair)array[i];
-					// Both tests run on every j. Once Index1 has been rewritten to j, it can match
-					// a later pairs[j'] whose minutia index equals j, and be rewritten again.
+					int index1 = pair.Index1, index2 = pair.Index2;
+					// Both tests run on every j against the original minutia indexes, so a
+					// rewritten value is not matched again.
 					for (int j = 0; j < pairs.Length; j++)
 					{
 						if (_matchingPairIndex == 0)
 						{
-							if (pairs[j].Index1 == pair.Index1)
+							if (pairs[j].Index1 == index1)
 								pair.Index1 = j;
-							if (pairs[j].Index1 == pair.Index2)
+							if (pairs[j].Index1 == index2)
 								pair.Index2 = j;
 						}
 						else
 						{
-							if (pairs[j].Index2 == pair.Index1)
+							if (pairs[j].Index2 == index1)
 								pair.Index1 = j;
-							if (pairs[j].Index2 == pair.Index2)
+							if (pairs[j].Index2 == index2)
 								pair.Index2 = j;
 						}
 					}
@@ -895,7 +897,7 @@ namespace Neurotec.Biometrics.Gui
 				else
 				{
 					imageHeight = this.Image.Height * correctedZoom;
-					outWidth = this.ResultImage.Width * correctedZoom;
+					outWidth = this.Image.Width * correctedZoom;
 				}
 
 				int vertexCont = vertexes.Count;
@@ -962,7 +964,7 @@ namespace Neurotec.Biometrics.Gui
 					isHovered = pairs[vertex.vertex].Index2 == hoveredMinutiaIndex;
 				}
 
-				float x = minutia.X * correctedZoom, y1 = minutia.Y * correctedZoom;
+				float x = minutia.X * correctedZoom * horzResolution / 500f, y1 = minutia.Y * correctedZoom * vertResolution / 500f;
 
 
 				if (_showColorPathMinutiae == true)
@@ -1065,8 +1067,8 @@ namespace Neurotec.Biometrics.Gui
 				using (Pen sPen = new Pen(c, f))
 				{
 					NFMinutia minutia = (NFMinutia)minutiae[minutiaIndex];
-					float x = minutia.X * correctedZoom;
-					float y1 = ((NFMinutia)minutiae[minutiaIndex]).Y * correctedZoom;
+					float x = minutia.X * correctedZoom * horzResolution / 500f;
+					float y1 = ((NFMinutia)minutiae[minutiaIndex]).Y * correctedZoom * vertResolution / 500f;
 					DrawPulseMinutia(g, sPen, minutiaIndex, x, y1);
 				}
 			}
@@ -1089,9 +1091,8 @@ namespace Neurotec.Biometrics.Gui
 		{
 			base.OnPaint(e);
 
-			// Painting needs a prepared path, mated pairs and coordinates. It also uses template,
-			// which is not checked for null here.
-			if(this.ShowPath && !this.DesignMode && _pathReady && _matchingDetails != null && _coordinates != null)
+			// Painting needs a prepared path, mated pairs, coordinates and a template.
+			if(this.ShowPath && !this.DesignMode && _pathReady && _matchingDetails != null && _coordinates != null && this.template != null)
 			{
 				Graphics g = e.Graphics;
 				using (Pen pen = new Pen(_pathColor, (int)(this.zoom * this._pathLineWidth)))
