@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Data;
+using System.Globalization;
 using DevExpress.XtraReports.UI;
 
 namespace Reports {
@@ -81,6 +82,12 @@ namespace Reports {
             lblAmountPaidSum.DataBindings.Add("Text", DSARReport.Tables[0].DefaultView, "Paid");
             lblBalance.DataBindings.Add("Text", DSARReport.Tables[0].DefaultView, "Balance");
             lblBalance.DataBindings["Text"].FormatString = "{0:C2}";
+            this.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.ARSummary_BeforePrint);
+		}
+
+		private void ARSummary_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e)
+		{
+			BalanceSum = 0;
 		}
 
 		/// <summary> 
@@ -533,21 +540,24 @@ namespace Reports {
 
 		private void lblBalance_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e)
 		{
-			// Drops the first character of the formatted text, taken as the currency symbol from
-			// the "{0:C2}" format, so the rest can be read as a number.
-			string val = this.lblBalance.Text.Substring(1, this.lblBalance.Text.Length-1);
+			// Reads the formatted text back as a currency amount, matching the "{0:C2}" format.
+			string val = this.lblBalance.Text;
+			decimal bal = 0;
+			bool parsed = true;
+			try { bal = Decimal.Parse(val, NumberStyles.Currency); }
+			catch (FormatException) { parsed = false; }
 
 			// Text that does not parse leaves the running total and the colour as they were for
 			// this row.
-			if (Microsoft.VisualBasic.Information.IsNumeric(val))
+			if (parsed)
 			{
                 // Each detail row adds its balance here, and the report footer prints this total,
                 // so it covers only rows printed before the footer.
-                BalanceSum = BalanceSum + Convert.ToDecimal(val);
+                BalanceSum = BalanceSum + bal;
                 // The label is reused for every row, so each branch sets the colour: red for an
                 // amount owed, blue for a credit, black for zero.
-                if (Convert.ToDouble(val) > 0) this.lblBalance.ForeColor = System.Drawing.Color.Red;
-                else if (Convert.ToDouble(val) < 0) this.lblBalance.ForeColor = System.Drawing.Color.Blue;
+                if (bal > 0) this.lblBalance.ForeColor = System.Drawing.Color.Red;
+                else if (bal < 0) this.lblBalance.ForeColor = System.Drawing.Color.Blue;
                 else this.lblBalance.ForeColor = System.Drawing.Color.Black;
 			}
 			

@@ -53,6 +53,7 @@ namespace DevExpress.XtraReports
 
         public List<DocumentPage> Build()
         {
+            report.RaiseBeforePrint();
             content = new RectangleF(report.Margins.Left, report.Margins.Top,
                 pageSize.Width - report.Margins.Left - report.Margins.Right,
                 pageSize.Height - report.Margins.Top - report.Margins.Bottom);

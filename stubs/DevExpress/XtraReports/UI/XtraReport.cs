@@ -53,6 +53,15 @@ namespace DevExpress.XtraReports.UI
         public bool ShowPreviewMarginLines { get; set; }
         public XRControlStyleSheet StyleSheet { get { return styleSheet; } }
 
+        /// <summary>Raised each time the document is laid out, before its first band.</summary>
+        public event PrintEventHandler BeforePrint;
+
+        internal void RaiseBeforePrint()
+        {
+            PrintEventHandler h = BeforePrint;
+            if (h != null) h(this, new PrintEventArgs());
+        }
+
         /// <summary>The printing system that holds this report's pages.</summary>
         public PrintingSystem PrintingSystem
         {
