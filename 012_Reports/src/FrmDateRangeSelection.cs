@@ -381,14 +381,14 @@ namespace Reports
 			B = new ArrayList();
 			// The filter narrows DVOverall itself, so the view passed in keeps this filter after
 			// the dialog closes. Both ends are inclusive and are written as short date strings.
-			DVOverall.RowFilter = sDateColumn + " <= '" + EndDate.ToShortDateString()
+			DVOverall.RowFilter = sDateColumn + " < '" + EndDate.AddDays(1).ToShortDateString()
 				+ "' And " + sDateColumn + " >= '" + StartDate.ToShortDateString()
 				+ "'";
 
-			dDate = StartDate;
+			dDate = StartDate.Date;
 			// One label per calendar day, both ends included; equal start and end give a single
 			// bar.
-			while (dDate <= EndDate)
+			while (dDate <= EndDate.Date)
 			{
 				A.Add(dDate.ToShortDateString());
 				dDate = dDate.AddDays(1);
@@ -432,14 +432,14 @@ namespace Reports
 
 			// Both ends snap to whole months, so picking 23 Apr 2005 to 10 Jun 2005 gives 1 Apr
 			// 2005 to 30 Jun 2005 and three labels.
-			StartDate = Convert.ToDateTime(StartDate.Month.ToString() + "/1/" + StartDate.Year.ToString());
-			EndDate = Convert.ToDateTime(EndDate.Month.ToString() + "/1/" + EndDate.Year.ToString());
+			StartDate = new DateTime(StartDate.Year, StartDate.Month, 1);
+			EndDate = new DateTime(EndDate.Year, EndDate.Month, 1);
 			// Stepping to the first of the next month and back one day lands on the last day of
 			// the end month, whatever its length.
 			EndDate = EndDate.AddMonths(1);
 			EndDate = EndDate.AddDays(-1);
 
-			DVOverall.RowFilter = sDateColumn + " <= '" + EndDate.ToShortDateString()
+			DVOverall.RowFilter = sDateColumn + " < '" + EndDate.AddDays(1).ToShortDateString()
 				+ "' And " + sDateColumn + " >= '" + StartDate.ToShortDateString()
 				+ "'";
 
@@ -489,10 +489,10 @@ namespace Reports
 
 			// The range widens to whole years, so 2005 to 2007 runs from 1 January 2005 to 31
 			// December 2007 and gives three labels.
-			StartDate = Convert.ToDateTime("1/1/" + StartDate.Year.ToString());
-			EndDate = Convert.ToDateTime("12/31/" + EndDate.Year.ToString());
+			StartDate = new DateTime(StartDate.Year, 1, 1);
+			EndDate = new DateTime(EndDate.Year, 12, 31);
 
-			DVOverall.RowFilter = sDateColumn + " <= '" + EndDate.ToShortDateString()
+			DVOverall.RowFilter = sDateColumn + " < '" + EndDate.AddDays(1).ToShortDateString()
 				+ "' And " + sDateColumn + " >= '" + StartDate.ToShortDateString()
 				+ "'";
 
