@@ -450,7 +450,7 @@ namespace Reports
             this.lblGHours.Size = new System.Drawing.Size(50, 17);
             xrSummary4.FormatString = "{0:0.00}";
             xrSummary4.IgnoreNullValues = true;
-            xrSummary4.Running = DevExpress.XtraReports.UI.SummaryRunning.Group;
+            xrSummary4.Running = DevExpress.XtraReports.UI.SummaryRunning.Report;
             this.lblGHours.Summary = xrSummary4;
             this.lblGHours.Text = "xrLabel7";
             this.lblGHours.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
@@ -466,7 +466,7 @@ namespace Reports
             this.lblGRegular.Size = new System.Drawing.Size(83, 17);
             xrSummary5.FormatString = "{0:C2}";
             xrSummary5.IgnoreNullValues = true;
-            xrSummary5.Running = DevExpress.XtraReports.UI.SummaryRunning.Group;
+            xrSummary5.Running = DevExpress.XtraReports.UI.SummaryRunning.Report;
             this.lblGRegular.Summary = xrSummary5;
             this.lblGRegular.Text = "xrLabel7";
             this.lblGRegular.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
@@ -482,7 +482,7 @@ namespace Reports
             this.lblGGrandTotal.Size = new System.Drawing.Size(92, 17);
             xrSummary6.FormatString = "{0:C2}";
             xrSummary6.IgnoreNullValues = true;
-            xrSummary6.Running = DevExpress.XtraReports.UI.SummaryRunning.Group;
+            xrSummary6.Running = DevExpress.XtraReports.UI.SummaryRunning.Report;
             this.lblGGrandTotal.Summary = xrSummary6;
             this.lblGGrandTotal.Text = "xrLabel7";
             this.lblGGrandTotal.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
@@ -498,7 +498,7 @@ namespace Reports
             this.lblGovertime.Size = new System.Drawing.Size(58, 17);
             xrSummary7.FormatString = "{0:C2}";
             xrSummary7.IgnoreNullValues = true;
-            xrSummary7.Running = DevExpress.XtraReports.UI.SummaryRunning.Group;
+            xrSummary7.Running = DevExpress.XtraReports.UI.SummaryRunning.Report;
             this.lblGovertime.Summary = xrSummary7;
             this.lblGovertime.Text = "xrLabel7";
             this.lblGovertime.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
@@ -514,7 +514,7 @@ namespace Reports
             this.lblGOTHours.Size = new System.Drawing.Size(50, 17);
             xrSummary8.FormatString = "{0:0.00}";
             xrSummary8.IgnoreNullValues = true;
-            xrSummary8.Running = DevExpress.XtraReports.UI.SummaryRunning.Group;
+            xrSummary8.Running = DevExpress.XtraReports.UI.SummaryRunning.Report;
             this.lblGOTHours.Summary = xrSummary8;
             this.lblGOTHours.Text = "xrLabel7";
             this.lblGOTHours.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
@@ -557,7 +557,7 @@ namespace Reports
             this.lblTovertime.Size = new System.Drawing.Size(58, 17);
             xrSummary9.FormatString = "{0:C2}";
             xrSummary9.IgnoreNullValues = true;
-            xrSummary9.Running = DevExpress.XtraReports.UI.SummaryRunning.Report;
+            xrSummary9.Running = DevExpress.XtraReports.UI.SummaryRunning.Group;
             this.lblTovertime.Summary = xrSummary9;
             this.lblTovertime.Text = "xrLabel7";
             this.lblTovertime.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
@@ -579,7 +579,7 @@ namespace Reports
             this.lblTRegular.Size = new System.Drawing.Size(83, 17);
             xrSummary10.FormatString = "{0:C2}";
             xrSummary10.IgnoreNullValues = true;
-            xrSummary10.Running = DevExpress.XtraReports.UI.SummaryRunning.Report;
+            xrSummary10.Running = DevExpress.XtraReports.UI.SummaryRunning.Group;
             this.lblTRegular.Summary = xrSummary10;
             this.lblTRegular.Text = "xrLabel7";
             this.lblTRegular.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
@@ -595,7 +595,7 @@ namespace Reports
             this.lblTHours.Size = new System.Drawing.Size(50, 17);
             xrSummary11.FormatString = "{0:0.00}";
             xrSummary11.IgnoreNullValues = true;
-            xrSummary11.Running = DevExpress.XtraReports.UI.SummaryRunning.Report;
+            xrSummary11.Running = DevExpress.XtraReports.UI.SummaryRunning.Group;
             this.lblTHours.Summary = xrSummary11;
             this.lblTHours.Text = "xrLabel7";
             this.lblTHours.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
@@ -611,7 +611,7 @@ namespace Reports
             this.lblTGrandTotal.Size = new System.Drawing.Size(92, 17);
             xrSummary12.FormatString = "{0:C2}";
             xrSummary12.IgnoreNullValues = true;
-            xrSummary12.Running = DevExpress.XtraReports.UI.SummaryRunning.Report;
+            xrSummary12.Running = DevExpress.XtraReports.UI.SummaryRunning.Group;
             this.lblTGrandTotal.Summary = xrSummary12;
             this.lblTGrandTotal.Text = "xrLabel7";
             this.lblTGrandTotal.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
@@ -627,7 +627,7 @@ namespace Reports
             this.lblTOTHours.Size = new System.Drawing.Size(50, 17);
             xrSummary13.FormatString = "{0:0.00}";
             xrSummary13.IgnoreNullValues = true;
-            xrSummary13.Running = DevExpress.XtraReports.UI.SummaryRunning.Report;
+            xrSummary13.Running = DevExpress.XtraReports.UI.SummaryRunning.Group;
             this.lblTOTHours.Summary = xrSummary13;
             this.lblTOTHours.Text = "xrLabel7";
             this.lblTOTHours.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;

@@ -137,9 +137,9 @@ namespace MIS.Tests
             Assert.True(bob >= 0 && jane > bob);
             Assert.Contains(",30.00,5.00,", lines[jane]);
             Assert.StartsWith("Smith Jane,", lines[jane + 1]);
-            // The group footer keeps the report's running totals: Bob's 20 hours, then 60 with Jane's.
+            // Each group footer totals its own employee: Bob's 20 hours, then Jane's 40.
             Assert.StartsWith("20.00,0.00,", lines[bob + 1]);
-            Assert.StartsWith("60.00,5.00,", lines[jane + 2]);
+            Assert.StartsWith("40.00,5.00,", lines[jane + 2]);
             // The report footer counts the employees (one group footer each) and sums every row.
             string footer = lines.Single(l => l.StartsWith("Total Employees:"));
             Assert.StartsWith("Total Employees:,2,60.00,5.00,", footer);
