@@ -284,7 +284,7 @@ namespace Schedule
             // AddRoster
             // 
             this.AddRoster.CommandText = "Update CategorySchedule Set RosterCurrent = RosterCurrent + 1,\"Desc\" = TimeDesc +t" +
-                "rim( Cast((RosterMax - RosterCurrent) as  sql_char)) + \' Open Slots\'  Where Categ" +
+                "rim( Cast((RosterMax - RosterCurrent - 1) as  sql_char)) + \' Open Slots\'  Where Categ" +
                 "oryScheduleID = :CategoryScheduleID";
             this.AddRoster.Parameters.Add(new Advantage.Data.Provider.AdsParameter("CategoryScheduleID", System.Data.DbType.String, -1));
             // 
@@ -296,7 +296,7 @@ namespace Schedule
             // RemoveRoster
             // 
             this.RemoveRoster.CommandText = "Update CategorySchedule Set RosterCurrent = RosterCurrent - 1,\"Desc\" = TimeDesc +t" +
-                "rim( Cast((RosterMax - RosterCurrent) as  sql_char)) + \' Open Slots\'  Where Categ" +
+                "rim( Cast((RosterMax - RosterCurrent + 1) as  sql_char)) + \' Open Slots\'  Where Categ" +
                 "oryScheduleID = :CategoryScheduleID";
             this.RemoveRoster.Parameters.Add(new Advantage.Data.Provider.AdsParameter("CategoryScheduleID", System.Data.DbType.String, -1));
             // 
