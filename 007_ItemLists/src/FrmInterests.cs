@@ -199,9 +199,9 @@ namespace ItemLists
 
 		private void ViewInterests_InvalidRowException(object sender, DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventArgs e)
 		{
-			// Ignore hides the grid's default prompt; the column error text is the only message
-			// shown.
-			e.ExceptionMode = DevExpress.XtraEditors.Controls.ExceptionMode.Ignore;
+			// NoAction hides the grid's default prompt and keeps the row's edits; the column error
+			// text is the only message shown.
+			e.ExceptionMode = DevExpress.XtraEditors.Controls.ExceptionMode.NoAction;
 		}
 	}
 }
