@@ -430,11 +430,10 @@ namespace MIS
 				DA.SelectCommand.Dispose();
 				
 				RegistryKey RK = null;
-				// Opening HKLM\SOFTWARE for writing and creating the MIS key needs write access to
-				// that hive; the receipt printer name is read from that key.
-				RK = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE",true);
-				RegistryKey r = RK.CreateSubKey("MIS");
-				object oRk = r.GetValue("PrinterReceipt");
+				// The receipt printer name is read from HKLM\SOFTWARE\MIS, opened read-only.
+				RK = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE");
+				RegistryKey r = RK.OpenSubKey("MIS");
+				object oRk = r != null ? r.GetValue("PrinterReceipt") : null;
 				string SelectedPrinter = "";
 				MISLib.DataLayer DL = new MISLib.DataLayer(MAINFORM.MainConnection.ConnectionString);
 

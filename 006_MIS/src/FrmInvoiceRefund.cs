@@ -695,12 +695,11 @@ namespace MIS
                 if (bPrintReceipt == true)
                 {
                     RegistryKey rkey = null;
-                    // Opens HKLM\SOFTWARE for writing and creates the MIS key if it is missing, so
-                    // the process needs write access there. A missing PrinterReceipt value leaves
-                    // the printer name empty.
-                    rkey = Registry.LocalMachine.OpenSubKey("SOFTWARE", true);
-                    RegistryKey rkeyMIS = rkey.CreateSubKey("MIS");
-                    Object oPrinter = rkeyMIS.GetValue("PrinterReceipt");
+                    // Reads HKLM\SOFTWARE\MIS without write access. A missing MIS key or
+                    // PrinterReceipt value leaves the printer name empty.
+                    rkey = Registry.LocalMachine.OpenSubKey("SOFTWARE");
+                    RegistryKey rkeyMIS = rkey.OpenSubKey("MIS");
+                    Object oPrinter = rkeyMIS != null ? rkeyMIS.GetValue("PrinterReceipt") : null;
                     string strPrinterName = "";
 
                     MISLib.DataLayer datalayerMIS = new MISLib.DataLayer(MAINFORM.MainConnection.ConnectionString);

@@ -40,12 +40,11 @@ namespace MIS
 
         private void SetLanguageOption()
         {
-            // Opening HKLM\SOFTWARE for write needs administrative rights; OpenSubKey returns null
-            // otherwise and the next call would throw.
-            RegistryKey osReg = Registry.LocalMachine.OpenSubKey("SOFTWARE", true);
+            // The language is only read, so the keys are opened read-only.
+            RegistryKey osReg = Registry.LocalMachine.OpenSubKey("SOFTWARE");
 
-            RegistryKey newReg = osReg.CreateSubKey("MIS");
-            object val = newReg.GetValue("Language");
+            RegistryKey newReg = osReg.OpenSubKey("MIS");
+            object val = newReg != null ? newReg.GetValue("Language") : null;
             // An empty or missing registry value gives the invariant culture, so resource lookups
             // fall back to the neutral resources.
             sLanguage = "";

@@ -2334,11 +2334,10 @@ namespace MIS
                 DAPurchase.SelectCommand.Dispose();
 
                 Microsoft.Win32.RegistryKey objRegistryKey = null;
-                // The key is opened writable and CreateSubKey is called, so this needs write
-                // access to HKLM\SOFTWARE.
-                objRegistryKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE", true);
-                Microsoft.Win32.RegistryKey PrinterPathKey = objRegistryKey.CreateSubKey("MIS");
-                object objPrinterDefault = PrinterPathKey.GetValue("PrinterReceipt");
+                // The keys are only read, so no write access to HKLM\SOFTWARE is needed.
+                objRegistryKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE");
+                Microsoft.Win32.RegistryKey PrinterPathKey = objRegistryKey.OpenSubKey("MIS");
+                object objPrinterDefault = PrinterPathKey != null ? PrinterPathKey.GetValue("PrinterReceipt") : null;
 
                 string sPrinterName = "";
 
