@@ -178,12 +178,17 @@ namespace MIS.Tests
 
                 WalkInTimeClock open = dl.GetOpenWalkInTimeClockByWalkInId("W-17");
                 Assert.Equal(open.Id, Assert.Single(dl.GetOpenWalkInTimeClocks()).Id);
+                int id = open.Id;
                 open.EndTime = start.AddMinutes(130);
                 dl.EndWalkInTimeClock(open);
 
                 Assert.Null(dl.GetOpenWalkInTimeClockByWalkInId("W-17"));
                 Assert.Empty(dl.GetOpenWalkInTimeClocks());
+                Assert.Equal(id, open.Id);
                 Assert.Equal(3, open.HoursSpan);
+                // A visit of a day or more counts its whole days too.
+                open.EndTime = start.AddHours(25).AddMinutes(10);
+                Assert.Equal(26, open.HoursSpan);
             }
         }
 
@@ -269,6 +274,7 @@ namespace MIS.Tests
             Response response = new SendTransaction().Send(post.GetCreditCardSaleBill(), "TEST");
 
             Assert.False(response.IsApproved);
+            Assert.True(new Response("pg_response_type=A\npg_response_code=A01\npg_response_description=APPROVED").IsApproved);
             Assert.NotEqual("A01", response.ResponseCode);
             Assert.False(string.IsNullOrWhiteSpace(response.ErrorMessage));
             Assert.Equal(new[] { "M1", "12.50", "INV9" }, new[] { response.MerchantId, response.TotalAmount, response.ConsumerOrderId });

@@ -200,6 +200,9 @@ namespace MIS.Tests
                     Assert.False(view.UpdateCurrentRow());
                     view.SetFocusedRowCellValue("ActionID", month);
                     Assert.True(view.UpdateCurrentRow());
+                    // Saved on leaving the row, it takes its new key, so a later edit or delete finds it.
+                    Call(form, "ViewPromotions_FocusedRowChanged", null);
+                    Assert.Equal(Convert.ToInt32(main.Scalar("Select Max(PromotionID) From Promotions")), view.GetFocusedDataRow()["PromotionID"]);
                     form.Close();
                 }
 

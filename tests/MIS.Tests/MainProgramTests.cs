@@ -139,6 +139,8 @@ namespace MIS.Tests
             MisFixture.Run(mis =>
             {
                 int lapsed = AddMonthly(mis, "3001", "ACTIVE", -2);
+                // A guest membership of its own does not keep a member active.
+                mis.Execute("INSERT INTO Memberships (Mem_ID, CategoryDesc, Expires, Guest) VALUES (:p0, 'GUEST', :p1, true)", lapsed, DateTime.Today.AddDays(20));
                 int renewed = AddMonthly(mis, "3002", "INACTIVE", 20);
                 int withCredits = AddMember(mis, "3003", "INACTIVE");
                 mis.Execute("INSERT INTO Memberships (Mem_ID, CategoryDesc, Credits, Guest) VALUES (:p0, 'TEN VISITS', 3, false)", withCredits);
@@ -153,10 +155,12 @@ namespace MIS.Tests
                 int contract = Convert.ToInt32(mis.Scalar("SELECT MAX(ContractHeaderID) FROM ContractHeader"));
                 mis.Execute("INSERT INTO ContractDetail (ContractHeaderID, DueDate, Paid, LateFeeWaived) VALUES (:p0, :p1, false, false)", contract, DateTime.Today.AddDays(-10));
 
+                mis.Main.DSMain.Tables["Options"].Rows[0]["LateFeeCont"] = 2.5;
                 mis.Main.UpdateContractStatus();
 
                 Assert.Equal("LATE", mis.Scalar("SELECT Status FROM ContractHeader WHERE ContractHeaderID = :p0", contract).ToString().Trim());
                 Assert.Equal(10, Convert.ToInt32(mis.Scalar("SELECT DaysLate FROM ContractHeader WHERE ContractHeaderID = :p0", contract)));
+                Assert.Equal(2.5, Convert.ToDouble(mis.Scalar("SELECT LateFee FROM ContractDetail WHERE ContractHeaderID = :p0", contract)));
             });
         }
 

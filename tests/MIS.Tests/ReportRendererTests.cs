@@ -202,6 +202,12 @@ namespace MIS.Tests
             string totals = lines.Single(l => l.Contains("140.00"));
             foreach (string total in new[] { "11.55", "10.00", "141.55", "93.30", "48.25" })
                 Assert.Contains(total, totals);
+
+            // A credit balance, shown negative, is taken off the balance total.
+            t.Rows.Add("1003 - Poe Al", new DateTime(2026, 3, 4), 0m, 0m, 0m, 0m, 5m, -5m);
+            report = new Reports.ARSummary(ds, "03/01/2026 03/31/2026");
+            report.CreateDocument();
+            Assert.Contains("43.25", Csv(report.PrintingSystem).Single(l => l.Contains("140.00")));
         }
 
         [Fact]

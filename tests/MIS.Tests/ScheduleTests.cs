@@ -127,6 +127,7 @@ namespace MIS.Tests
                     Assert.True(form.bRefreshCatSchedules);
                     Assert.Equal(1, Scalar(conn, "Select Count(*) From Roster Where Membership_ID = " + membershipId + " And ScheduleID = " + scheduleId));
                     Assert.Equal(1, Scalar(conn, "Select RosterCurrent From CategorySchedule Where CategoryScheduleID = " + scheduleId));
+                    Assert.Equal("Wednesday 19 Open Slots", ScalarObject(conn, "Select \"Desc\" From CategorySchedule Where CategoryScheduleID = " + scheduleId).ToString().Trim());
                     Assert.Equal(1, storage.Appointments.Count);
                     Assert.Equal("GOLD", storage.Appointments[0].Subject.Trim());
 
@@ -137,6 +138,7 @@ namespace MIS.Tests
 
                     Assert.Equal(0, Scalar(conn, "Select Count(*) From Roster"));
                     Assert.Equal(0, Scalar(conn, "Select RosterCurrent From CategorySchedule Where CategoryScheduleID = " + scheduleId));
+                    Assert.Equal("Wednesday 20 Open Slots", ScalarObject(conn, "Select \"Desc\" From CategorySchedule Where CategoryScheduleID = " + scheduleId).ToString().Trim());
                     Assert.Equal(0, storage.Appointments.Count);
                 }
             }
