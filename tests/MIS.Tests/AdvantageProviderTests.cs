@@ -114,7 +114,7 @@ namespace MIS.Tests
             Assert.Equal(1, insert.LastAutoinc);
             Run("INSERT INTO Members (LastName, FAMILY_ID, LinkToParent) VALUES ('Child', 1, true)");
             Run("INSERT INTO Memberships VALUES (-1, 1, 'Gold', NOW(), 5)");
-            // The copy of a parent's memberships to its children (DataLayer.4.cs), two statements in one command.
+            // The copy of a parent's memberships to its children (DataLayer.MembersPurchases.cs), two statements in one command.
             Run("Delete From Memberships Where MEM_ID in (select MEM_ID from Members where Family_ID = :familyId and LinkToParent = true);\n" +
                 "Insert Into Memberships select -1,members.MEM_ID,CategoryDesc,Expires,Credits from memberships inner join members on memberships.mem_ID = members.family_id where members.linktoparent = true and members.family_id = :familyid2;",
                 "familyId", 1, "FamilyID2", 1);
@@ -129,7 +129,7 @@ namespace MIS.Tests
             Run("INSERT INTO Members (LastName, Status, FAMILY_ID, LinkToParent) VALUES ('Child', 'ACTIVE', 1, true)");
             Run("update members set status = membersmain.status from members inner join members membersmain on members.family_id = membersmain.mem_id where members.linktoparent = true;");
             Assert.Equal("FROZEN", Row("SELECT Status FROM Members WHERE MEM_ID = 2")["Status"]);
-            // The other form (frmMain.6.cs): FROM a derived table.
+            // The other form (frmMain.ContractsAndUsers.cs): FROM a derived table.
             Run("Update Members Set FAMILY_ID = IIF(t.Kids >= 0, t.Kids, 0) From (Select FAMILY_ID As Parent, Count(*) As Kids From Members Where LinkToParent = true Group By FAMILY_ID) t Where t.Parent = Members.MEM_ID");
             Assert.Equal(1, Row("SELECT FAMILY_ID FROM Members WHERE MEM_ID = 1")["FAMILY_ID"]);
         }
