@@ -216,7 +216,7 @@ namespace MIS
 			_checkingAccounts = dl.GetMemberCheckingAccounts(_memberId);
 			cmbCreditCard.Properties.DataSource = _creditCards;
 			cmbCreditCard.Properties.DisplayMember = "PaymentToken";
-			cmbCreditCard.Properties.ValueMember = "MemberCreditCardTypeId";
+			cmbCreditCard.Properties.ValueMember = "MemberCreditCardId";
 			cmbChecking.Properties.DataSource = _checkingAccounts;
 			cmbChecking.Properties.DisplayMember = "PaymentToken";
 			cmbChecking.Properties.ValueMember = "MemberCheckingAccountId";
@@ -258,7 +258,7 @@ namespace MIS
 
 			cmbBillingType.SelectedIndex = _memberBilling != null ? _memberBilling.BillType : Format.NCInt(MemberRow["BillType"]);
 			if (_memberBilling != null && _memberBilling.CreditCardAccount != null)
-				cmbCreditCard.EditValue = _memberBilling.CreditCardAccount.MemberCreditCardTypeId;
+				cmbCreditCard.EditValue = _memberBilling.CreditCardAccount.MemberCreditCardId;
 			if (_memberBilling != null && _memberBilling.CheckingAccount != null)
 				cmbChecking.EditValue = _memberBilling.CheckingAccount.MemberCheckingAccountId;
 			if (_memberContract != null)
@@ -361,7 +361,7 @@ namespace MIS
 				_memberBilling = new MemberBilling();
 			_memberBilling.MemberId = _memberId;
 			_memberBilling.BillType = billType;
-			_memberBilling.CreditCardAccount = cmbCreditCard.EditValue == null ? null : _creditCards.Find(c => c.MemberCreditCardTypeId == Convert.ToInt32(cmbCreditCard.EditValue));
+			_memberBilling.CreditCardAccount = cmbCreditCard.EditValue == null ? null : _creditCards.Find(c => c.MemberCreditCardId == Convert.ToInt32(cmbCreditCard.EditValue));
 			_memberBilling.CheckingAccount = cmbChecking.EditValue == null ? null : _checkingAccounts.Find(c => c.MemberCheckingAccountId == Convert.ToInt32(cmbChecking.EditValue));
 			_memberBilling.Rate = cmbBillingRate.EditValue == null || cmbBillingRate.EditValue == DBNull.Value ? null : _rates.Find(r => r.Id == Convert.ToInt32(cmbBillingRate.EditValue));
 			if (isNew)

@@ -15,7 +15,7 @@ namespace MIS
                    creditCardAccount.PaymentToken)
         {
             _creditCardAccount = creditCardAccount;
-            Text = creditCardAccount.MemberCreditCardTypeId == 0 ? "New Credit Card Account" : "Credit Card Account";
+            Text = creditCardAccount.MemberCreditCardId == 0 ? "New Credit Card Account" : "Credit Card Account";
         }
 
         /// <summary>A new account (no id yet) is inserted, an existing one updated.</summary>
@@ -25,7 +25,7 @@ namespace MIS
             _creditCardAccount.FirstName = txtFirstName.Text.Trim();
             _creditCardAccount.LastName = txtLastName.Text.Trim();
             _creditCardAccount.PaymentToken = txtPaymentToken.Text.Trim();
-            if (_creditCardAccount.MemberCreditCardTypeId == 0)
+            if (_creditCardAccount.MemberCreditCardId == 0)
                 dtLayer.InsertMemberCreditCardType(_creditCardAccount);
             else
                 dtLayer.UpdateMemberCreditCardType(_creditCardAccount);

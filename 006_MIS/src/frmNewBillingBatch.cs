@@ -176,7 +176,7 @@ namespace MIS
                     bd.Amount = amount + (amount * _salesTax);
                 else
                     bd.Amount = amount;
-                bd.PaymentType = mb.CreditCardAccount.MemberCreditCardTypeId;
+                bd.PaymentType = mb.CreditCardAccount.MemberCreditCardId;
                 bd.PaymentDescription = mb.CreditCardAccount.PaymentToken;
                 bd.BillDate = mb.BillDate;
                 bd.MemberName = mb.Member.MemberFirstMiddleLast;

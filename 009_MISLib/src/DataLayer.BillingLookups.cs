@@ -85,7 +85,7 @@ namespace MISLib
                     var chAccount = new MemberCheckingAccount();
                     var membershipRate = new MembershipRate();
                     var member = new Member();
-                    ccAccount.MemberCreditCardTypeId = Format.NCInt(dr["MemberCreditCardId"]);
+                    ccAccount.MemberCreditCardId = Format.NCInt(dr["MemberCreditCardId"]);
                     ccAccount.MemberId = Format.NCInt(dr["MemberId"]);
                     ccAccount.PaymentToken = Format.NCStr(dr["CreditCardToken"]);
                     ccAccount.FirstName = Format.NCStr(dr["CreditCardFirstName"]);

@@ -201,7 +201,7 @@ namespace MISLib {
 
         #region Delete Credit Card Type
         /// <summary>
-        /// Removes one card account row by its key, which is taken from MemberCreditCardTypeId.
+        /// Removes one card account row by its key, which is taken from MemberCreditCardId.
         /// </summary>
         private void _DeleteMemberCreditCardType(MemberCreditCardAccount creditCardType)
         {
@@ -217,11 +217,11 @@ namespace MISLib {
 
                 conn.Open();
                 comm.CommandText = sb.ToString();
-                comm.Parameters.Add(new AdsParameter("MemberCreditCardId", creditCardType.MemberCreditCardTypeId));
+                comm.Parameters.Add(new AdsParameter("MemberCreditCardId", creditCardType.MemberCreditCardId));
 
                 comm.Connection = conn;
                 comm.ExecuteNonQuery();
-                creditCardType.MemberCreditCardTypeId = comm.LastAutoinc;
+                creditCardType.MemberCreditCardId = comm.LastAutoinc;
             }
             catch (Exception ex)
             {
@@ -245,7 +245,7 @@ namespace MISLib {
         #region Insert Member Credit Card Type
         /// <summary>
         /// Adds a tokenised card account. The generated key is stored back in
-        /// MemberCreditCardTypeId so later updates and deletes can find the row.
+        /// MemberCreditCardId so later updates and deletes can find the row.
         /// </summary>
         private void _InsertMemberCreditCardType(MemberCreditCardAccount creditCardType)
         {
@@ -272,7 +272,7 @@ namespace MISLib {
                 comm.ExecuteNonQuery();
                 // This must be read after the insert has run on this same command, for the same
                 // reason as for checking accounts.
-                creditCardType.MemberCreditCardTypeId = comm.LastAutoinc;
+                creditCardType.MemberCreditCardId = comm.LastAutoinc;
             }
             catch (Exception ex)
             {
@@ -310,14 +310,14 @@ namespace MISLib {
                 sb.AppendLine("Update MemberCreditCardAccounts");
                 sb.AppendLine("set PaymentToken = :PaymentToken");
                 // MemberCreditCardId is the key column, and the object carries it in
-                // MemberCreditCardTypeId.
+                // MemberCreditCardId.
                 sb.AppendLine("Where MemberCreditCardId = :MemberCreditCardId;");
 
                 conn.Open();
                 comm.CommandText = sb.ToString();
 
                 comm.Parameters.Add("PaymentToken", creditCardType.PaymentToken);
-                comm.Parameters.Add("MemberCreditCardId", creditCardType.MemberCreditCardTypeId);
+                comm.Parameters.Add("MemberCreditCardId", creditCardType.MemberCreditCardId);
 
                 comm.Connection = conn;
                 comm.ExecuteNonQuery();

@@ -176,9 +176,7 @@ namespace MISLib
 				while (rdr.Read())
 				{
 					MemberCreditCardAccount account = new MemberCreditCardAccount();
-					// The row key MemberCreditCardId is stored into MemberCreditCardTypeId on the
-					// object.
-					account.MemberCreditCardTypeId = Format.NCInt(rdr["MemberCreditCardId"]);
+					account.MemberCreditCardId = Format.NCInt(rdr["MemberCreditCardId"]);
 					account.MemberId = Format.NCInt(rdr["MEM_ID"]);
 					account.PaymentToken = Format.NCStr(rdr["PaymentToken"]);
 					account.FirstName = Format.NCStr(rdr["FirstName"]);
@@ -228,8 +226,7 @@ namespace MISLib
 				if (rdr.Read())
 				{
 					account = new MemberCreditCardAccount();
-					// As in the list query, the card's key lands in MemberCreditCardTypeId.
-					account.MemberCreditCardTypeId = Format.NCInt(rdr["MemberCreditCardId"]);
+					account.MemberCreditCardId = Format.NCInt(rdr["MemberCreditCardId"]);
 					account.MemberId = Format.NCInt(rdr["MEM_ID"]);
 					account.PaymentToken = Format.NCStr(rdr["PaymentToken"]);
 					account.FirstName = Format.NCStr(rdr["FirstName"]);

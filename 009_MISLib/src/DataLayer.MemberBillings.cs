@@ -343,8 +343,7 @@ namespace MISLib
 					MembershipRate membershipRate = new MembershipRate();
 					Member member = new Member();
 
-					// The card's id column is stored in MemberCreditCardTypeId.
-					memberCreditCardAccount.MemberCreditCardTypeId = Format.NCInt(adsDataReader["MemberCreditCardId"]);
+					memberCreditCardAccount.MemberCreditCardId = Format.NCInt(adsDataReader["MemberCreditCardId"]);
 					// MemberId on both accounts comes from the billing row, not from the account
 					// tables, so it is set even when no account matched.
 					memberCreditCardAccount.MemberId = Format.NCInt(adsDataReader["MemberId"]);

@@ -512,7 +512,7 @@ namespace MISLib
                 command.Parameters.Add("BillType", memberBilling.BillType);
                 // Only the referenced id is stored, not the account details.
                 if (memberBilling.CreditCardAccount != null)
-                    command.Parameters.Add("CreditCardAccount", memberBilling.CreditCardAccount.MemberCreditCardTypeId);
+                    command.Parameters.Add("CreditCardAccount", memberBilling.CreditCardAccount.MemberCreditCardId);
                 else
                     command.Parameters.Add("CreditCardAccount", DBNull.Value);
                 if (memberBilling.CheckingAccount != null)

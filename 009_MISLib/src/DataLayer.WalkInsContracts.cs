@@ -675,9 +675,9 @@ namespace MISLib
                 aCmd.Parameters.Add("MemberId", memberBilling.MemberId);
                 aCmd.Parameters.Add("BillType", memberBilling.BillType);
 
-                // The credit card column takes the account's MemberCreditCardTypeId value.
+                // The credit card column takes the account's MemberCreditCardId value.
                 if (memberBilling.CreditCardAccount != null)
-                    aCmd.Parameters.Add("CreditCardAccount", memberBilling.CreditCardAccount.MemberCreditCardTypeId);
+                    aCmd.Parameters.Add("CreditCardAccount", memberBilling.CreditCardAccount.MemberCreditCardId);
                 else
                     aCmd.Parameters.Add("CreditCardAccount", DBNull.Value);
 

@@ -3,7 +3,7 @@ namespace MISLib.Objects
     public class MemberCreditCardAccount
     {
         #region private fields
-        private int _memberCreditCardTypeId;
+        private int _memberCreditCardId;
         private int _memberId;
         private string _firstName;
         private string _lastName;
@@ -22,10 +22,10 @@ namespace MISLib.Objects
         #endregion
 
         #region properties
-        public int MemberCreditCardTypeId
+        public int MemberCreditCardId
         {
-            set { _memberCreditCardTypeId = value; }
-            get { return _memberCreditCardTypeId; }
+            set { _memberCreditCardId = value; }
+            get { return _memberCreditCardId; }
         }
 
         public string FirstName
