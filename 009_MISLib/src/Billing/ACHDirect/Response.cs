@@ -231,8 +231,7 @@ namespace MISLib.Billing.ACHDirect
                 bool result;
                 // The upper-casing makes the match case-insensitive. A missing response code is
                 // not approved.
-                string code = string.Format("{0}", _APPROVAL_CODE);
-                if (_responseCode != null && _responseCode.ToUpper().Contains(code))
+                if (_responseCode != null && _responseCode.ToUpper().Contains(_APPROVAL_CODE))
                     result = true;
                 else
                     result = false;
