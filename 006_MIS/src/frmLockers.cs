@@ -412,7 +412,7 @@ namespace MIS
 
         private void CmdSettings_Click(object sender, EventArgs e)
         {
-            Text = _actionLayouts.LayoutOpen(Text);
+            _actionLayouts.LayoutSettings();
         }
 
         private void CmdSaveAs_Click(object sender, EventArgs e)

@@ -91,6 +91,27 @@ namespace MIS.Tests
         }
 
         [Fact]
+        public void LockerListPrintsTheTitleSetInItsSettings()
+        {
+            using (TestDatabase db = new TestDatabase())
+            using (AdsConnection conn = db.Open())
+            using (frmLockers form = new frmLockers(new MISLib.DataLayer(conn.ConnectionString).GetLockers(1, 2, 3, 4), conn))
+            {
+                form.Show();
+                Application.DoEvents();
+                MisFixture.WhenShown(f => f.Modal, f =>
+                {
+                    if (f is MLists.FrmLayoutSettings settings)
+                        settings.txtReportTitle.EditValue = "Spa Lockers";
+                    f.DialogResult = DialogResult.OK;
+                });
+                MisFixture.Field<DevExpress.XtraEditors.SimpleButton>(form, "CmdSettings").PerformClick();
+
+                Assert.Contains("SPA LOCKERS", Printed(form, "CmdPrint", "printableComponentLink1"));
+            }
+        }
+
+        [Fact]
         public void GuestPassListPrintsItsGridWithTitleAndPageFooter()
         {
             using (TestDatabase db = new TestDatabase())
