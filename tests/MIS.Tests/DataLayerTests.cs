@@ -67,6 +67,7 @@ namespace MIS.Tests
                 Assert.Equal(new object[] { member.MemId, 2001, "Cid Moe", null },
                              new object[] { listed.MemberId, listed.MemberUserId, listed.MemberFirstMiddleLast, listed.SignOutDate });
                 Assert.Equal(signedIn.AddHours(2).ToString("g"), listed.Expires.ToString("g"));
+                Assert.Equal("IN", listed.Status);
 
                 dl.SignHourlyOut(listed);
                 Assert.Empty(dl.GetSignedInHourly());

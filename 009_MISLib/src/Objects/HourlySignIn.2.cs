@@ -122,9 +122,9 @@ namespace MISLib.Objects
                 // The label depends only on whether a sign-out date is set. The expiry time does
                 // not affect it.
                 if (_signOutDate.HasValue)
-                    result = "IN";
-                else
                     result = "OUT";
+                else
+                    result = "IN";
                 return result;
             }
         }
