@@ -273,7 +273,7 @@ namespace Global
                             if (!mailObj.Send())
                             {
                                 bError = true;
-                                this.Invoke(ChangeTheText, new Object[]{"ERROR: Failed to send email to '" + ALEmailSend[i].ToString() + "' ...\r\n"});
+                                this.Invoke(ChangeTheText, new Object[]{"ERROR: Failed to send email to '" + ALEmailSend[i].ToString() + "' ...\r\n\r\n" + TxtSend.EditValue});
                             }
                         }
                         catch (MailBee.MailBeeException e)
@@ -330,8 +330,10 @@ namespace Global
 
         private void SMTPSend_Closing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
-            // Closing mid-run stops the loop before the next recipient.
+            // Closing mid-run stops the loop before the next recipient, and the form stays open
+            // until the run has ended, since EmailSend still writes to it.
             bAbort = true;
+            e.Cancel = CmdAbort.Text != "&Close";
         }
 	}
 }

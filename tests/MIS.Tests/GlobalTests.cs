@@ -59,6 +59,21 @@ namespace MIS.Tests
                 Assert.Contains("Subject: Club rules", received);
                 Assert.Contains(Path.GetFileName(attachment), received);
                 Assert.Contains(Convert.ToBase64String(Encoding.ASCII.GetBytes("Towels are handed out at the desk.")), received.Replace("\r\n", ""));
+
+                // Closed while it sends, the window stays until the run has stopped.
+                listener.Stop();
+                using (SMTPSend form = new SMTPSend(new ArrayList { "bo@club.test" }, new ArrayList(),
+                    "desk@club.test", "", "", "127.0.0.1", "", "", port, false))
+                {
+                    form.Show();
+                    Thread send = new Thread(form.EmailSend);
+                    send.Start();
+                    form.Close();
+                    DevExpress.XtraEditors.SimpleButton abort = MisFixture.Field<DevExpress.XtraEditors.SimpleButton>(form, "CmdAbort");
+                    MisFixture.Pump(() => abort.Text == "&Close");
+                    Assert.True(send.Join(1000));
+                    Assert.True(form.Visible);
+                }
             }
             finally
             {
