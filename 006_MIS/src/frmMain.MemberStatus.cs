@@ -579,9 +579,9 @@ namespace MIS
 
 		public void UpdateIdentity(string sIdentityField, ref AdsRowUpdatedEventArgs e)
 		{
-			 // Only inserts receive a database-generated key. Updates and deletes pass through
-			 // unchanged.
-			 if(e.StatementType == StatementType.Insert)
+			 // Only inserts receive a database-generated key. Updates, deletes and a failed insert
+			 // pass through unchanged.
+			 if(e.StatementType == StatementType.Insert && e.Errors == null)
 			 {
 				  object objIdentity = null;
 				  // LASTAUTOINC(CONNECTION) returns the last autoinc value made on this

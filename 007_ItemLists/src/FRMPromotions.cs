@@ -349,8 +349,8 @@ namespace ItemLists
 		}
 
 		/// <summary>
-		/// Any exception from saving is shown as a message box and swallowed. The form then closes
-		/// unless row validation already cancelled the close.
+		/// Any exception from saving is shown as a message box, and the form stays open so the
+		/// unsaved rows are not lost.
 		/// </summary>
 		private void FrmPromotions_Closing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
@@ -369,6 +369,7 @@ namespace ItemLists
 			catch(Exception ex)
 			{
 				System.Windows.Forms.MessageBox.Show(ex.Message);
+				e.Cancel = true;
 			}
 		}
 

@@ -251,9 +251,9 @@ namespace ItemLists
 			}
 			catch(Exception exp)
 			{
-				// Errors are only shown. Unless validation cancelled it, the form still closes and
-				// unsaved changes are lost.
+				// Errors are shown, and the form stays open so unsaved changes are not lost.
 				System.Windows.Forms.MessageBox.Show(exp.Message);
+				e.Cancel = true;
 			}
 		}
 

@@ -254,9 +254,10 @@ namespace ItemLists
 			}
 			catch (Exception ex)
 			{
-				// A failed update only shows the message; Cancel keeps whatever value it had
-				// before the exception.
+				// A failed update shows the message and keeps the form open, so the changes are not
+				// lost.
 				System.Windows.Forms.MessageBox.Show(ex.Message);
+				e.Cancel = true;
 			}
 		}
 

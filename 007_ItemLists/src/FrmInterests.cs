@@ -168,6 +168,7 @@ namespace ItemLists
 			catch (Exception ex)
 			{
 				System.Windows.Forms.MessageBox.Show(ex.Message);
+				e.Cancel = true;
 			}
 		}
 

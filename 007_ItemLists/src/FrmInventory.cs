@@ -469,9 +469,8 @@ namespace ItemLists {
                 // in the row and neither validation nor the save sees it.
                 ViewInventory.CloseEditor();
                 // UpdateCurrentRow returns false when ValidateRow rejects the row, so the close is
-                // cancelled and the user stays on the row with its column errors shown. Only the
-                // grid's own result sets Cancel; an exception from the save below leaves Cancel as
-                // it was and only shows a message.
+                // cancelled and the user stays on the row with its column errors shown. An
+                // exception from the save below shows a message and also keeps the form open.
                 e.Cancel = !ViewInventory.UpdateCurrentRow();
                 if (!DSMain.HasChanges(DataRowState.Added) && !DSMain.HasChanges(DataRowState.Modified) && !DSMain.HasChanges(DataRowState.Deleted))
                     return;
@@ -479,6 +478,7 @@ namespace ItemLists {
             }
             catch (Exception ex) {
                 MessageBox.Show(ex.Message);
+                e.Cancel = true;
             }
         }
 

@@ -403,6 +403,7 @@ namespace ItemLists
 			catch(Exception Err)
 			{
 				MessageBox.Show(Err.Message);
+				e.Cancel = true;
 			}
 		}
 

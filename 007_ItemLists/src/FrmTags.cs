@@ -197,8 +197,9 @@ namespace ItemLists
             }
             catch (Exception ex)
             {
-                // A failed save is only shown here.
+                // A failed save is shown, and the form stays open with the changes.
                 MessageBox.Show(ex.Message);
+                e.Cancel = true;
             }
         }
 

@@ -1642,6 +1642,7 @@ namespace ItemLists
 			catch(Exception ex)
 			{
 				MessageBox.Show(ex.Message);
+				e.Cancel=true;
 			}			
 		}
 

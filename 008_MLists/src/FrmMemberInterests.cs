@@ -185,9 +185,9 @@ namespace MLists
             }
             catch (Exception ex)
             {
-                // Save errors are only shown; the dialog still closes unless the row update
-                // failed.
+                // Save errors are shown, and the dialog stays open with the changes.
                 MessageBox.Show(ex.Message);
+                e.Cancel = true;
             }
 
            

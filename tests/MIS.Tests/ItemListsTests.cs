@@ -203,6 +203,14 @@ namespace MIS.Tests
                     // Saved on leaving the row, it takes its new key, so a later edit or delete finds it.
                     Call(form, "ViewPromotions_FocusedRowChanged", null);
                     Assert.Equal(Convert.ToInt32(main.Scalar("Select Max(PromotionID) From Promotions")), view.GetFocusedDataRow()["PromotionID"]);
+
+                    // A save that the database refuses keeps the form open with the change.
+                    view.SetFocusedRowCellValue("Quantity", 6);
+                    main.Execute("Alter Table Promotions Rename To PromotionsAside");
+                    using (main.AnswerMessageBoxes("OK"))
+                        form.Close();
+                    Assert.True(form.Visible);
+                    main.Execute("Alter Table PromotionsAside Rename To Promotions");
                     form.Close();
                 }
 
@@ -211,7 +219,7 @@ namespace MIS.Tests
                 Assert.Equal("BUY 5 GET 1", saved.Rows[0]["Description"]);
                 Assert.Equal("PURCHASE", saved.Rows[0]["PromotionType"].ToString().Trim());
                 Assert.Equal(month, Convert.ToInt32(saved.Rows[0]["ActionID"]));
-                Assert.Equal(5, Convert.ToInt32(saved.Rows[0]["Quantity"]));
+                Assert.Equal(6, Convert.ToInt32(saved.Rows[0]["Quantity"]));
             }
         }
 

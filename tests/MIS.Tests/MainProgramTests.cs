@@ -104,6 +104,31 @@ namespace MIS.Tests
         }
 
         [Fact]
+        public void ACompanyContractThatTheDatabaseRefusesStaysOnItsListUntilSaved()
+        {
+            MisFixture.Run(mis =>
+            {
+                mis.LogIn();
+                bool stayed = false;
+                using (mis.AnswerDialogs(dialog =>
+                {
+                    DevExpress.XtraGrid.Views.Grid.GridView view = MisFixture.Field<DevExpress.XtraGrid.Views.Grid.GridView>(dialog, "ViewContracts");
+                    view.AddNewRow();
+                    view.SetFocusedRowCellValue("Description", "CORP");
+                    view.SetFocusedRowCellValue("RateID", 1);
+                    mis.Execute("ALTER TABLE Contracts RENAME TO ContractsAside");
+                    dialog.Close();
+                    stayed = dialog.Visible;
+                    mis.Execute("ALTER TABLE ContractsAside RENAME TO Contracts");
+                    dialog.Close();
+                }))
+                    mis.Call("M_Contracts_Click");
+                Assert.True(stayed, mis.Said);
+                Assert.Equal("CORP", Convert.ToString(mis.Scalar("SELECT Description FROM Contracts")).Trim());
+            });
+        }
+
+        [Fact]
         public void AnAddedMemberIsFoundInTheGrid()
         {
             MisFixture.Run(mis =>
