@@ -77,7 +77,7 @@ namespace MIS
 
         private void CmdSettings_Click(object sender, EventArgs e)
         {
-           this.Text = _actionLayouts.LayoutOpen(this.Text); 
+           _actionLayouts.LayoutSettings(); 
         }
 
         private void CmdSaveAs_Click(object sender, EventArgs e)
